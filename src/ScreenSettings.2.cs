@@ -1,0 +1,622 @@
+using Setup;
+using SecretumDominum;
+using SecretumDominum.UI.ListView;
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Drawing.Text;
+using System.Windows.Forms;
+using Util;
+
+public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocalizable
+{
+	private const int WS_EX_COMPOSITED = 0x02000000;
+
+	private void ApplyThemeColors()
+	{
+		foreach (GlacialList list in new GlacialList[] { this.listLang, this.listLog, this.listSchd, this.listScheduler })
+		{
+			list.ForeColor = ThemeColors.ColorPalette.color_4;
+			list.BackColor = ThemeColors.ColorPalette.color_0;
+			list.SuperFlatClickedColor = ThemeColors.ColorPalette.color_2;
+			list.SuperFlatHeaderColor = ThemeColors.ColorPalette.color_1;
+			list.GridColor = ThemeColors.ColorPalette.color_5;
+			list.BorderColor = ThemeColors.ColorPalette.color_3;
+			list.SelectionColor = ThemeColors.ColorPalette.color_6;
+			list.SelectedTextColor = ThemeColors.ColorPalette.color_7;
+		}
+		foreach (GlacialList list in new GlacialList[] { this.listLang, this.listLog, this.listSchd })
+		{
+			// Each call multiplies the current size, so calling this method twice scales twice.
+			// Values are truncated; for example, 20 at a scale of 1.25 gives 25, and 17 gives 21.
+			// listScheduler is themed but not scaled.
+			list.HeaderHeight = (int) (list.HeaderHeight * MainWindow.dpiScale);
+			list.ItemHeight = (int) (list.ItemHeight * MainWindow.dpiScale);
+			list.Columns.method_5(0).Width = (int) (list.Columns.method_5(0).Width * MainWindow.dpiScale);
+		}
+		foreach (CalendarControl calendarControl in new CalendarControl[] { this.calendar, this.calendarSchd })
+		{
+			calendarControl.method_202(ThemeColors.CalendarColors.color_0);
+			calendarControl.method_170(ThemeColors.CalendarColors.color_1);
+			calendarControl.method_172(ThemeColors.CalendarColors.bool_0);
+			calendarControl.method_208(ThemeColors.CalendarColors.bool_1);
+			calendarControl.method_160(ThemeColors.CalendarColors.int_0);
+			calendarControl.BackColor = ThemeColors.CalendarColors.color_2;
+			calendarControl.method_188(DateTime.Today.Date);
+			calendarControl.method_197().method_59().method_7(ThemeColors.CalendarColors.color_2);
+			calendarControl.method_197().method_59().method_9(ThemeColors.CalendarColors.color_2);
+			calendarControl.method_197().method_59().method_1().method_7(ThemeColors.CalendarColors.color_3);
+			calendarControl.method_197().method_59().method_1().method_9(ThemeColors.CalendarColors.color_3);
+			calendarControl.method_197().method_59().method_1().method_5(ThemeColors.CalendarColors.color_4);
+			calendarControl.method_197().method_59().method_1().method_3(ThemeColors.CalendarColors.color_5);
+			calendarControl.method_197().method_59().method_1().method_1(ThemeColors.CalendarColors.color_6);
+			calendarControl.method_197().method_59().method_3().method_5(ThemeColors.CalendarColors.color_7);
+			calendarControl.method_197().method_59().method_3().method_7(ThemeColors.CalendarColors.color_7);
+			calendarControl.method_197().method_59().method_3().method_3(ThemeColors.CalendarColors.color_8);
+			calendarControl.method_197().method_59().method_3().method_1(ThemeColors.CalendarColors.color_9);
+			calendarControl.method_197().method_59().method_5().method_7(ThemeColors.CalendarColors.color_10);
+			calendarControl.method_197().method_59().method_5().method_5(ThemeColors.CalendarColors.color_11);
+			calendarControl.method_197().method_59().method_5().method_3(ThemeColors.CalendarColors.color_12);
+			calendarControl.method_197().method_59().method_5().method_1(ThemeColors.CalendarColors.color_13);
+			calendarControl.method_197().method_59().method_4().method_7(ThemeColors.CalendarColors.color_14);
+			calendarControl.method_197().method_59().method_4().method_5(ThemeColors.CalendarColors.color_15);
+			calendarControl.method_197().method_59().method_4().method_3(ThemeColors.CalendarColors.color_16);
+			calendarControl.method_197().method_59().method_4().method_1(ThemeColors.CalendarColors.color_17);
+			calendarControl.method_197().method_59().method_0().method_5(ThemeColors.CalendarColors.color_18);
+			calendarControl.method_197().method_59().method_0().method_7(ThemeColors.CalendarColors.color_18);
+			calendarControl.method_197().method_59().method_0().method_3(ThemeColors.CalendarColors.color_19);
+			calendarControl.method_197().method_59().method_0().method_1(ThemeColors.CalendarColors.color_20);
+			calendarControl.method_197().method_59().method_2().method_5(ThemeColors.CalendarColors.color_21);
+			calendarControl.method_197().method_59().method_2().method_7(ThemeColors.CalendarColors.color_21);
+			calendarControl.method_197().method_59().method_2().method_3(ThemeColors.CalendarColors.color_22);
+			calendarControl.method_197().method_59().method_2().method_1(ThemeColors.CalendarColors.color_23);
+			calendarControl.method_194().method_9(ThemeColors.CalendarColors.color_24);
+			calendarControl.method_194().method_11(ThemeColors.CalendarColors.color_24);
+			calendarControl.method_194().method_23(ThemeColors.CalendarColors.color_26);
+			calendarControl.method_194().method_7(ThemeColors.CalendarColors.color_25);
+			calendarControl.method_196().method_11(ThemeColors.CalendarColors.color_27);
+			calendarControl.method_196().method_13(ThemeColors.CalendarColors.color_27);
+			calendarControl.method_196().method_5(ThemeColors.CalendarColors.color_28);
+			calendarControl.method_196().method_19(ThemeColors.CalendarColors.color_29);
+			calendarControl.method_198().method_21(ThemeColors.CalendarColors.color_30);
+			calendarControl.method_198().method_23(ThemeColors.CalendarColors.color_30);
+			calendarControl.method_198().method_29(ThemeColors.CalendarColors.color_31);
+			calendarControl.method_193().method_37(ThemeColors.CalendarColors.color_32);
+			calendarControl.method_193().method_39(ThemeColors.CalendarColors.color_32);
+			calendarControl.method_193().method_45(ThemeColors.CalendarColors.color_33);
+		}
+		foreach (RadioButton radioButton in new RadioButton[] { this.rbGeneral, this.rbScanAreas, this.rbLog, this.rbScheduler })
+		{
+			radioButton.ForeColor = ThemeColors.color_0;
+			radioButton.BackColor = ThemeColors.RadioButtonColors.color_0;
+			radioButton.FlatAppearance.BorderColor = ThemeColors.RadioButtonColors.color_1;
+			radioButton.FlatAppearance.CheckedBackColor = ThemeColors.RadioButtonColors.color_2;
+			radioButton.FlatAppearance.MouseDownBackColor = ThemeColors.RadioButtonColors.color_3;
+			radioButton.FlatAppearance.MouseOverBackColor = ThemeColors.RadioButtonColors.color_4;
+		}
+		this.chkMonday.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkTuesday.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkWednesday.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkThursday.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkFriday.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkSunday.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkSaturday.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkUserAndPassword.method_13(ThemeColors.CheckBoxColors.color_1);
+		this.chkIMHistory.method_13(ThemeColors.CheckBoxColors.color_1);
+		this.chkProfile.method_13(ThemeColors.CheckBoxColors.color_1);
+		this.chkCookies.method_13(ThemeColors.CheckBoxColors.color_1);
+		this.chkLocalTraceFiles.method_13(ThemeColors.CheckBoxColors.color_1);
+		this.chkBrowserHistory.method_13(ThemeColors.CheckBoxColors.color_1);
+		// With the "no" culture, the cookies check box uses a 10-point default font.
+		if (Setup.Helper.MyCultureInfo() == "no")
+		{
+			this.chkCookies.Font = Setup.Helper.GetDefaultFont(10f);
+		}
+		this.lUserPass.ForeColor = ThemeColors.CheckBoxColors.color_1;
+		this.lLocalTraceFiles.ForeColor = ThemeColors.CheckBoxColors.color_1;
+		this.lLanguage.ForeColor = ThemeColors.color_0;
+		this.lMediaPlayerRecent.ForeColor = ThemeColors.color_0;
+		this.lPaintRecent.ForeColor = ThemeColors.color_0;
+		this.lRunAs.ForeColor = ThemeColors.color_0;
+		this.lRunTask.ForeColor = ThemeColors.color_0;
+		this.lSecurityOptions.ForeColor = ThemeColors.color_0;
+		this.lStartRunHist.ForeColor = ThemeColors.color_0;
+		this.lTaskName.ForeColor = ThemeColors.color_0;
+		this.lTo.ForeColor = ThemeColors.color_0;
+		this.lTollFree.ForeColor = ThemeColors.color_0;
+		this.lWinTmpFiles.ForeColor = ThemeColors.color_0;
+		this.lWithPassword.ForeColor = ThemeColors.color_0;
+		this.lWordPadRecent.ForeColor = ThemeColors.color_0;
+		this.lClipboard.ForeColor = ThemeColors.color_0;
+		this.lBrokenShortcuts.ForeColor = ThemeColors.color_0;
+		this.lClean.ForeColor = ThemeColors.color_0;
+		this.lDocsHist.ForeColor = ThemeColors.color_0;
+		this.lAt.ForeColor = ThemeColors.color_0;
+		this.lOn.ForeColor = ThemeColors.color_0;
+		this.txtName.ForeColor = ThemeColors.TextBoxColors.color_0;
+		this.txtPassword.ForeColor = ThemeColors.TextBoxColors.color_0;
+		this.chkAutoCheckForUpdates.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkAutoCleanNewCookies.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkBrokenShorts.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkChromeCookies.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkChromeHist.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkChromeProfile.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkChromeUnP.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkCleanAllData.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkCleanByDate.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkClipboard.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkDaily.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkDocumentsHist.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkFileHist.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkFirefoxCookies.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkFirefoxHist.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkFirefoxProfile.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkFirefoxUnP.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkICQ.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkIeCookies.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkIeHist.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkIeUnP.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkMediaPlayerRecent.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkMinimizeAfterCleaning.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkMonthly.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkOnce.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkOnlyLogin.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkOoVoo.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkPaintRecent.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkPlaySounds.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkShowSplash.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkRecycleBin.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkRunAtStartup.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkRunWhether.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkSchdBrowserHist.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkSchdCookies.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkSchdImHist.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkSchdLocalTraceFiles.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkSchdPasswords.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkSchdProfiles.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkShowCookieWarning.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkShowPasswordPopup.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkRecetWebsiteLoginRecords.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkSkype.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkStartRunHist.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkStartScanAfterStartup.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkTrillian.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkWeekly.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkWindowsTmp.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkWordPadRecent.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkYahoo.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkHidePasswords.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkDisableProductMessages.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.btnAddSchd.SetTextColor(ThemeColors.ButtonColors.color_0);
+		this.btnRemoveSchd.SetTextColor(ThemeColors.ButtonColors.color_0);
+		this.btnApplySchd.SetTextColor(ThemeColors.ButtonColors.color_0);
+		this.btnGoBack.SetTextColor(ThemeColors.ButtonColors.color_1);
+		this.btnApply.SetTextColor(ThemeColors.ButtonColors.color_0);
+		this.btnApplyGeneral.SetTextColor(ThemeColors.ButtonColors.color_0);
+		this.btnClean.SetTextColor(ThemeColors.ButtonColors.color_3);
+		this.cbUser.ForeColor = ThemeColors.color_0;
+		ImageButton control = this.btnChangeMaster;
+		ImageButton control2 = this.btnResetMaster;
+		ImageButton control3 = this.btnAddSchd;
+		ImageButton control4 = this.btnRemoveSchd;
+		ImageButton control5 = this.btnApplySchd;
+		ImageButton control6 = this.btnApply;
+		// Only these buttons get a disabled text colour; the others keep their default.
+		this.btnApplyGeneral.SetDisabledTextColor(ThemeColors.color_10);
+		control6.SetDisabledTextColor(ThemeColors.color_10);
+		control5.SetDisabledTextColor(ThemeColors.color_10);
+		control4.SetDisabledTextColor(ThemeColors.color_10);
+		control3.SetDisabledTextColor(ThemeColors.color_10);
+		control2.SetDisabledTextColor(ThemeColors.color_10);
+		control.SetDisabledTextColor(ThemeColors.color_10);
+		// Raised above its neighbours in the z-order, which otherwise comes from the designer
+		// layout.
+		this.chkAutoCleanNewCookies.BringToFront();
+	}
+
+	/// <summary>
+	/// Scan and log settings load after the general settings; the scheduler tab is loaded only on
+	/// demand.
+	/// </summary>
+	public void LoadAllSettings()
+	{
+		this.LoadGeneralSettings();
+		this.LoadScanSettings();
+		this.LoadLog();
+	}
+
+	protected override CreateParams CreateParams
+	{
+		get
+		{
+			CreateParams createParams = base.CreateParams;
+			// WS_EX_COMPOSITED makes Windows paint this control and all its children bottom-to-top
+			// with double buffering. This reduces flicker when panels are swapped with
+			// BringToFront.
+			createParams.ExStyle |= WS_EX_COMPOSITED;
+			return createParams;
+		}
+	}
+
+	private void ScreenSettings_MouseMove(object sender, MouseEventArgs e)
+	{
+		// Dragging on the screen's background moves the main window.
+		Window.Move(this.GetMainWindow().Handle);
+	}
+
+	private void OnDateValueChanged(object sender, DateChangedEventArgs e)
+	{
+		CalendarControl control = (CalendarControl) sender;
+		// Each calendar's Tag holds the date field it edits. The event string is parsed with the
+		// current culture, and a format that culture cannot read throws here.
+		TransparentDateTime time = (TransparentDateTime) control.Tag;
+		time.method_1(DateTime.Parse(e.method_0()));
+	}
+
+	private void OnSettingsChanged(object sender, EventArgs e)
+	{
+		this.GetMainWindow().PlaySound(this.GetMainWindow().GetStartupSound());
+		// A sound plays on every option change, and Apply is re-enabled only if something now
+		// differs from the stored settings.
+		this.btnApplyGeneral.Enabled = this.HasGeneralChanges();
+	}
+
+	private void listLang_Leave(object sender, EventArgs e)
+	{
+		// Leaving the list closes every open pop-up, then pulls the schedule date forward to today
+		// if it lies in the past.
+		this.dtFrom.method_6();
+		this.dtTo.method_6();
+		this.dtSchdOn.method_6();
+		this.cbUser.HideList();
+		this.cbLanguage.HideList();
+		if (this.dtSchdOn.method_0() < DateTime.Now.Date)
+		{
+			this.dtSchdOn.method_1(DateTime.Now.Date);
+		}
+	}
+
+	private void AddListItem(GlacialList list, string text)
+	{
+		// The visible text is held in a sub-item, and the item colour comes from the current
+		// palette.
+		GLItem item = new GLItem();
+		GLSubItem item2 = new GLSubItem();
+		item.ForeColor = ThemeColors.ColorPalette.color_4;
+		item2.Text = text;
+		item.SubItems.method_8(item2);
+		list.Items.method_13(item);
+	}
+
+	private void listLang_Click(object sender, EventArgs e)
+	{
+		GlacialList list = (GlacialList) sender;
+		if (list.SelectedItems.Count > 0)
+		{
+			((TransparentCombo) list.Tag).Text = ((GLItem) list.SelectedItems[0]).Text;
+		}
+	}
+
+	private void rbScheduler_Click(object sender, EventArgs e)
+	{
+		// Each tab reloads from stored settings before showing its panel, so unsaved edits on that
+		// tab are discarded.
+		if (sender == this.rbGeneral)
+		{
+			this.LoadGeneralSettings();
+			this.pnlGeneral.BringToFront();
+		}
+		if (sender == this.rbScanAreas)
+		{
+			this.LoadScanSettings();
+			this.pnlScanAreas.BringToFront();
+		}
+		if (sender == this.rbLog)
+		{
+			this.LoadLog();
+			this.pnlLogDetails.BringToFront();
+		}
+		if (sender == this.rbScheduler)
+		{
+			this.RefreshSchedules();
+			this.pnlScheduler1.BringToFront();
+		}
+	}
+
+	public void LoadGeneralSettings()
+	{
+		string str;
+		// An unknown current culture falls back to the first language name.
+		if (!this.LanguageLookup.TryGetValue(Setup.Helper.MyCultureInfo(), out str))
+		{
+			str = this.LanguageNames[0];
+		}
+		this.cbLanguage.Text = str;
+		this.chkCleanByDate.method_19(LocalSettings.CleanByDate);
+		this.dtFrom.method_1(LocalSettings.CleanDateFrom);
+		this.dtTo.method_1(LocalSettings.CleanDateTo);
+		this.chkRunAtStartup.method_19(LocalSettings.LaunchAtStartup);
+		this.chkMinimizeAfterCleaning.method_19(LocalSettings.CloseAfterClean);
+		this.chkAutoCheckForUpdates.method_19(LocalSettings.CheckForUpdate);
+		// Scan-on-start shows as checked only when launch-at-startup is also stored as on.
+		this.chkStartScanAfterStartup.method_19(LocalSettings.ScanOnStart && LocalSettings.LaunchAtStartup);
+		this.chkShowPasswordPopup.method_19(LocalSettings.ShowPasswordPopup);
+		this.chkShowCookieWarning.method_19(LocalSettings.ShowCookiePopup);
+		this.chkAutoCleanNewCookies.method_19(LocalSettings.CleanAllNewCookies);
+		this.chkPlaySounds.method_19(LocalSettings.PlaySounds);
+		this.chkShowSplash.method_19(LocalSettings.DisableScanNotificationPopup);
+		// numHours.Value throws if CookieInterval lies outside the control's Minimum and Maximum.
+		this.numHours.Value = LocalSettings.CookieInterval;
+		this.chkHidePasswords.method_19(LocalSettings.HidePasswords);
+		this.chkRecetWebsiteLoginRecords.method_19(LocalSettings.RecentLoginsPopupEnabled);
+		this.chkDisableProductMessages.method_19(LocalSettings.NotifierTask);
+		// The master-password buttons are usable only when a master password exists.
+		this.btnChangeMaster.Enabled = this.btnResetMaster.Enabled = this.GetMainWindow().HasMasterPassword();
+	}
+
+	private void numHours_ValueChanged(object sender, EventArgs e)
+	{
+		// IsLanguageChanged runs first so IsLoaded is refreshed before HasGeneralChanges reads it.
+		// Because of short-circuiting, HasGeneralChanges, and with it IsDirty, is only
+		// re-evaluated when the language and the cookie interval are unchanged.
+		this.btnApplyGeneral.Enabled = (this.IsLanguageChanged() || this.IsLoaded || (LocalSettings.CookieInterval != ((int) this.numHours.Value))) || this.HasGeneralChanges();
+	}
+
+	private bool IsLanguageChanged()
+	{
+		string str = Setup.Helper.MyCultureInfo();
+		string str2 = "";
+		for (int i = 0; i < this.LanguageNames.Length; i++)
+		{
+			if (this.LanguageNames[i] == this.cbLanguage.Text)
+			{
+				// An unmatched combo text leaves the code empty, which differs from any non-empty
+				// current culture and therefore counts as a change.
+				str2 = this.LanguageCodes[i];
+				break;
+			}
+		}
+		// The result is also stored in IsLoaded, which HasGeneralChanges returns when nothing else
+		// differs, so a pending language switch alone keeps Apply enabled.
+		this.IsLoaded = str != str2;
+		return this.IsLoaded;
+	}
+
+	private bool HasGeneralChanges()
+	{
+		// The date settings are grouped here; flag2 below holds every other general option. Either
+		// group differing, or a pending language change, enables Apply.
+		bool flag = ((LocalSettings.CleanByDate != this.chkCleanByDate.method_18()) || (LocalSettings.CleanDateFrom != this.dtFrom.method_0())) || (LocalSettings.CleanDateTo != this.dtTo.method_0());
+		bool flag2 = (((((((((((((LocalSettings.LaunchAtStartup != this.chkRunAtStartup.method_18()) || (LocalSettings.CloseAfterClean != this.chkMinimizeAfterCleaning.method_18())) || (LocalSettings.CheckForUpdate != this.chkAutoCheckForUpdates.method_18())) || (LocalSettings.ScanOnStart != this.chkStartScanAfterStartup.method_18())) || (LocalSettings.ShowPasswordPopup != this.chkShowPasswordPopup.method_18())) || (LocalSettings.ShowCookiePopup != this.chkShowCookieWarning.method_18())) || (LocalSettings.CleanAllNewCookies != this.chkAutoCleanNewCookies.method_18())) || (LocalSettings.ShowPasswordPopup != this.chkShowPasswordPopup.method_18())) || (LocalSettings.PlaySounds != this.chkPlaySounds.method_18())) || (LocalSettings.DisableScanNotificationPopup != this.chkShowSplash.method_18())) || (LocalSettings.CookieInterval != Convert.ToInt32(this.numHours.Value))) || (LocalSettings.RecentLoginsPopupEnabled != this.chkRecetWebsiteLoginRecords.method_18())) || (LocalSettings.HidePasswords != this.chkHidePasswords.method_18())) || (LocalSettings.NotifierTask != this.chkDisableProductMessages.method_18());
+		// IsDirty is set only here and read by btnApplyGeneral_Click after NotifierTask has
+		// already been overwritten, so this comparison must run before saving to decide whether
+		// the notifier restarts.
+		this.IsDirty = LocalSettings.NotifierTask != this.chkDisableProductMessages.method_18();
+		bool flag3 = this.IsLoaded;
+		if (!(flag2 || flag))
+		{
+			return flag3;
+		}
+		return true;
+	}
+
+	/// <summary>
+	/// The date pickers follow clean-by-date. When clean-all-data is checked, the calendar is
+	/// hidden, but it is never shown again here.
+	/// </summary>
+	private void UpdateDateControlsVisibility(object sender, EventArgs e)
+	{
+		this.lFrom.Visible = this.lTo.Visible = this.dtFrom.Visible = this.dtTo.Visible = this.chkCleanByDate.method_18();
+		if (this.chkCleanAllData.method_18())
+		{
+			this.calendar.Visible = false;
+		}
+	}
+
+	private void btnApplyGeneral_Click(object sender, EventArgs e)
+	{
+		try
+		{
+			this.Cursor = Cursors.WaitCursor;
+			string str = Setup.Helper.MyCultureInfo();
+			string str2 = "";
+			for (int i = 0; i < this.LanguageNames.Length; i++)
+			{
+				if (this.LanguageNames[i] == this.cbLanguage.Text)
+				{
+					str2 = this.LanguageCodes[i];
+					break;
+				}
+			}
+			// Clears the pending-language flag so later change checks start clean after this save.
+			this.IsLoaded = false;
+			Setup.Helper.SaveLang(str2);
+			// Captured before the assignment below, since after it the stored value always equals
+			// the check box.
+			bool flag = LocalSettings.DisableScanNotificationPopup != this.chkShowSplash.method_18();
+			LocalSettings.DisableScanNotificationPopup = this.chkShowSplash.method_18();
+			LocalSettings.CleanByDate = this.chkCleanByDate.method_18();
+			// The date range is stored only while clean-by-date is on; otherwise the previously
+			// saved range is kept unchanged.
+			if (this.chkCleanByDate.method_18())
+			{
+				LocalSettings.CleanDateFrom = this.dtFrom.method_0();
+				LocalSettings.CleanDateTo = this.dtTo.method_0();
+			}
+			// Captured before HidePasswords is overwritten; it decides whether the user/password
+			// screen reloads at the end.
+			bool flag3 = LocalSettings.HidePasswords != this.chkHidePasswords.method_18();
+			LocalSettings.LaunchAtStartup = this.chkRunAtStartup.method_18();
+			LocalSettings.CloseAfterClean = this.chkMinimizeAfterCleaning.method_18();
+			LocalSettings.CleanAllNewCookies = this.chkAutoCleanNewCookies.method_18();
+			LocalSettings.CheckForUpdate = this.chkAutoCheckForUpdates.method_18();
+			// Scan-on-start is stored only together with launch-at-startup, matching how
+			// LoadGeneralSettings displays it.
+			LocalSettings.ScanOnStart = this.chkStartScanAfterStartup.method_18() && LocalSettings.LaunchAtStartup;
+			LocalSettings.ShowPasswordPopup = this.chkShowPasswordPopup.method_18();
+			LocalSettings.ShowCookiePopup = this.chkShowCookieWarning.method_18();
+			LocalSettings.ShowPasswordPopup = this.chkShowPasswordPopup.method_18();
+			LocalSettings.ShowCookiePopup = this.chkShowCookieWarning.method_18();
+			LocalSettings.PlaySounds = this.chkPlaySounds.method_18();
+			LocalSettings.CookieInterval = Convert.ToInt32(this.numHours.Value);
+			LocalSettings.HidePasswords = this.chkHidePasswords.method_18();
+			// Captured before overwriting; together with the splash flag, it decides whether tasks
+			// are rescheduled.
+			bool flag4 = LocalSettings.RecentLoginsPopupEnabled != this.chkRecetWebsiteLoginRecords.method_18();
+			LocalSettings.RecentLoginsPopupEnabled = this.chkRecetWebsiteLoginRecords.method_18();
+			LocalSettings.NotifierTask = this.chkDisableProductMessages.method_18();
+			// Set by HasGeneralChanges, so it reflects the notifier option as it was before this
+			// save.
+			if (this.IsDirty)
+			{
+				MainWindow.RunNotifier();
+			}
+			// When update checks are on, the timer handler runs immediately instead of waiting for
+			// the next tick.
+			if (LocalSettings.CheckForUpdate)
+			{
+				this.GetMainWindow().OnUpdateTimerElapsed(null);
+			}
+			// Runs on every apply, whatever the startup check box shows, so the registration
+			// always follows the value just saved.
+			MainWindow.RegisterInStartup();
+			if (flag4 || flag)
+			{
+				this.GetMainWindow().RescheduleTasksAfterScan();
+			}
+			// The application restarts only when the chosen language code differs from the current
+			// culture. SaveLang has already run by then, so the new language is in place before
+			// the restart.
+			if (str != str2)
+			{
+				this.GetMainWindow().RestartApplication(null);
+			}
+			if (flag3)
+			{
+				this.GetMainWindow().scrUserPass.LoadAllSettings();
+			}
+			// Disabled after a successful save. If any step throws, it stays enabled, while the
+			// finally block still restores the cursor.
+			this.btnApplyGeneral.Enabled = false;
+		}
+		finally
+		{
+			// Runs even when a save step throws, so the wait cursor never sticks.
+			this.Cursor = Cursors.Default;
+		}
+	}
+
+	public void AttachPromoControls(MainWindow mainWindow)
+	{
+		mainWindow.SetPhoneLabels(this.lTollFree, this.lbOffer, this.pb24h);
+	}
+
+	public void SetOptionsEnabled(bool enabled)
+	{
+		this.chkRunAtStartup.method_33(enabled);
+		this.chkMinimizeAfterCleaning.method_33(enabled);
+		this.chkStartScanAfterStartup.method_33(enabled);
+		this.chkShowPasswordPopup.method_33(enabled);
+		this.chkShowCookieWarning.method_33(enabled);
+		this.numHours.Enabled = enabled;
+		this.chkAutoCleanNewCookies.method_33(enabled);
+		this.chkHidePasswords.method_33(enabled);
+		// For unregistered users, two stored settings are forced off every time the enabled state
+		// changes, whatever the check boxes show.
+		this.ResetUnregisteredOptions();
+	}
+
+	private void ResetUnregisteredOptions()
+	{
+		// This changes the stored settings only, not the check boxes, so the screen can show
+		// values that differ from LocalSettings until it reloads.
+		if (!LocalSettings.Regged)
+		{
+			bool flag = false;
+			LocalSettings.CloseAfterClean = false;
+			LocalSettings.CleanAllNewCookies = flag;
+		}
+	}
+
+	public void RefreshCheckBoxes()
+	{
+		this.chkRunAtStartup.Invalidate();
+		this.chkMinimizeAfterCleaning.Invalidate();
+		this.chkStartScanAfterStartup.Invalidate();
+		this.chkShowPasswordPopup.Invalidate();
+		this.chkShowCookieWarning.Invalidate();
+		this.chkAutoCleanNewCookies.Invalidate();
+	}
+
+	private void btnChangeMaster_Click(object sender, EventArgs e)
+	{
+		if (this.GetMainWindow() != null)
+		{
+			// An unregistered user with an expired trial is sent to the trial screen instead of
+			// the password dialog; registered users skip the expiry check.
+			if (!LocalSettings.Regged && this.GetMainWindow().IsTrialExpired())
+			{
+				this.GetMainWindow().NavigateTo(AppScreen.TrialChangeMp);
+			}
+			else
+			{
+				this.GetMainWindow().ChangeMasterPassword();
+			}
+		}
+	}
+
+	private void btnResetMaster_Click(object sender, EventArgs e)
+	{
+		if (this.GetMainWindow() != null)
+		{
+			// The same rule as for changing the master password applies to resetting it.
+			if (!LocalSettings.Regged && this.GetMainWindow().IsTrialExpired())
+			{
+				this.GetMainWindow().NavigateTo(AppScreen.TrialChangeMp);
+			}
+			else
+			{
+				this.GetMainWindow().enterPasswordForm.method_4();
+			}
+		}
+	}
+
+	private void LoadScanSettings()
+	{
+		// Child boxes are set first; UpdateParentOptions then derives the parent group boxes from
+		// them.
+		this.SetChildChecked(this.chkFirefoxHist, LocalSettings.ScanFirefox);
+		this.SetChildChecked(this.chkChromeHist, LocalSettings.ScanChrome);
+		this.SetChildChecked(this.chkIeHist, LocalSettings.ScanIe);
+		this.SetChildChecked(this.chkFirefoxCookies, LocalSettings.ScanFirefoxCookies);
+		this.SetChildChecked(this.chkChromeCookies, LocalSettings.ScanChromeCookies);
+		this.SetChildChecked(this.chkIeCookies, LocalSettings.ScanIeCookies);
+		this.SetChildChecked(this.chkFirefoxProfile, LocalSettings.ScanFirefoxProfiles);
+		this.SetChildChecked(this.chkChromeProfile, LocalSettings.ScanChromeProfiles);
+		this.SetChildChecked(this.chkFirefoxUnP, LocalSettings.ScanFirefoxUserPass);
+		this.SetChildChecked(this.chkChromeUnP, LocalSettings.ScanChromeUserPass);
+		this.SetChildChecked(this.chkIeUnP, LocalSettings.ScanIeUserPass);
+		this.SetChildChecked(this.chkYahoo, LocalSettings.ScanYahoo);
+		this.SetChildChecked(this.chkSkype, LocalSettings.ScanSkype);
+		this.SetChildChecked(this.chkICQ, LocalSettings.ScanIcq);
+		this.SetChildChecked(this.chkTrillian, LocalSettings.ScanTrillian);
+		this.SetChildChecked(this.chkOoVoo, LocalSettings.ScanOoVoo);
+		this.SetChildChecked(this.chkWindowsTmp, LocalSettings.ScanWinTemp);
+		this.SetChildChecked(this.chkStartRunHist, LocalSettings.ScanStartRun);
+		this.SetChildChecked(this.chkClipboard, LocalSettings.ScanClipboard);
+		this.SetChildChecked(this.chkDocumentsHist, LocalSettings.ScanDocHistory);
+		this.SetChildChecked(this.chkPaintRecent, LocalSettings.ScanPaintRecent);
+		this.SetChildChecked(this.chkMediaPlayerRecent, LocalSettings.ScanMediaRecent);
+		this.SetChildChecked(this.chkWordPadRecent, LocalSettings.ScanWordpadRecent);
+		this.SetChildChecked(this.chkBrokenShorts, LocalSettings.ScanBrokenShorts);
+		this.SetChildChecked(this.chkFileHist, LocalSettings.ScanFileHist);
+		this.SetChildChecked(this.chkRecycleBin, LocalSettings.ScanRecycle);
+		this.UpdateParentOptions(this, null);
+	}
+
+	private bool HasScanChanges()
+	{
+		// Any single scan option that differs from its stored value counts as a change.
+		return (((((((((((((((((((((((((LocalSettings.ScanFirefox != this.chkFirefoxHist.method_18()) || (LocalSettings.ScanChrome != this.chkChromeHist.method_18())) || (LocalSettings.ScanIe != this.chkIeHist.method_18())) || (LocalSettings.ScanFirefoxCookies != this.chkFirefoxCookies.method_18())) || (LocalSettings.ScanChromeCookies != this.chkChromeCookies.method_18())) || (LocalSettings.ScanIeCookies != this.chkIeCookies.method_18())) || (LocalSettings.ScanFirefoxUserPass != this.chkFirefoxUnP.method_18())) || (LocalSettings.ScanChromeUserPass != this.chkChromeUnP.method_18())) || (LocalSettings.ScanIeUserPass != this.chkIeUnP.method_18())) || (LocalSettings.ScanYahoo != this.chkYahoo.method_18())) || (LocalSettings.ScanSkype != this.chkSkype.method_18())) || (LocalSettings.ScanIcq != this.chkICQ.method_18())) || (LocalSettings.ScanTrillian != this.chkTrillian.method_18())) || (LocalSettings.ScanOoVoo != this.chkOoVoo.method_18())) || (LocalSettings.ScanChromeProfiles != this.chkChromeProfile.method_18())) || (LocalSettings.ScanFirefoxProfiles != this.chkFirefoxProfile.method_18())) || (LocalSettings.ScanWinTemp != this.chkWindowsTmp.method_18())) || (LocalSettings.ScanStartRun != this.chkStartRunHist.method_18())) || (LocalSettings.ScanClipboard != this.chkClipboard.method_18())) || (LocalSettings.ScanDocHistory != this.chkDocumentsHist.method_18())) || (LocalSettings.ScanPaintRecent != this.chkPaintRecent.method_18())) || (LocalSettings.ScanMediaRecent != this.chkMediaPlayerRecent.method_18())) || (LocalSettings.ScanWordpadRecent != this.chkWordPadRecent.method_18())) || (LocalSettings.ScanBrokenShorts != this.chkBrokenShorts.method_18())) || (LocalSettings.ScanFileHist != this.chkFileHist.method_18())) || (LocalSettings.ScanRecycle != this.chkRecycleBin.method_18());
+	}
+}
