@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
 using DalleTec.UI.ListView;
+using ItemChangedEventArgs = DalleTec.UI.ListView.ItemChangedEventArgs;
 
 [System.Reflection.DefaultMember("Item")]
 public sealed class ItemCollection : CollectionBase
@@ -177,7 +178,7 @@ public sealed class ItemCollection : CollectionBase
     public GLItem CreateItem(int index, string text)
     {
         GLItem glitem_ = new GLItem(GetOwner());
-        glitem_.SubItems.method_5(0).Text = text;
+        glitem_.SubItems.GetSubItem(0).Text = text;
         index = InsertItem(index, glitem_);
         return glitem_;
     }
@@ -258,7 +259,7 @@ public sealed class ItemCollection : CollectionBase
         }
         for (int i = start; i < Count; i++)
         {
-            if (text == ItemAt(i).SubItems.method_5(column).Text)
+            if (text == ItemAt(i).SubItems.GetSubItem(column).Text)
             {
                 return i;
             }

@@ -1,0 +1,4 @@
+namespace DalleTec.UI.ListView
+{
+    public delegate void ItemChangedHandler(object sender, ItemChangedEventArgs e);
+}

@@ -1,0 +1,10 @@
+namespace DalleTec.UI.ListView
+{
+    /// <summary>
+    /// Interaction state of the list.
+    /// </summary>
+    public enum ListStates
+    {
+        stateNone
+    }
+}
