@@ -106,7 +106,7 @@ public sealed class CategoryCombo : UserControl
         this.GetDropdownList().Location = new Point(base.Location.X, base.Location.Y + base.Height);
         this.GetDropdownList().Width = base.Width;
         // Width 187 at dpiScale 1.5 gives a first column of 187 - 30 = 157.
-        this.GetDropdownList().Columns.method_5(0).Width = (int)((float)this.GetDropdownList().Width - 20f * MainWindow.dpiScale);
+        this.GetDropdownList().Columns.ColumnAt(0).Width = (int)((float)this.GetDropdownList().Width - 20f * MainWindow.dpiScale);
         this.GetDropdownList().Visible = true;
         this.GetDropdownList().BringToFront();
         this.GetDropdownList().Focus();

@@ -93,16 +93,16 @@ public sealed partial class CookiePopup : Form
 		this.lMessage.Text   = Strings.CookiesWillBeRemovedText();
 		this.chkDoNotShowAgain.Text = Strings.DoNotShowAgainText();
 		this.chkCleanAllNewCookies.Text = Strings.CleanAllNewCookiesText();
-		this.listCookieData.Columns.GetColumn(0).Text = Strings.HostText();
-		this.listCookieData.Columns.GetColumn(1).Text = Strings.NameText();
-		this.listCookieData.Columns.GetColumn(2).Text = Strings.ValueText();
+		this.listCookieData.Columns.ColumnAt(0).Text = Strings.HostText();
+		this.listCookieData.Columns.ColumnAt(1).Text = Strings.NameText();
+		this.listCookieData.Columns.ColumnAt(2).Text = Strings.ValueText();
 
 		// Scales the designer sizes by the DPI factor. This runs once, in the constructor, so the
 		// sizes are not scaled again.
-		this.listCookieData.Columns.GetColumn(0).Width = (int)(this.listCookieData.Columns.GetColumn(0).Width * MainWindow.dpiScale);
-		this.listCookieData.Columns.GetColumn(1).Width = (int)(this.listCookieData.Columns.GetColumn(1).Width * MainWindow.dpiScale);
-		this.listCookieData.Columns.GetColumn(2).Width = (int)(this.listCookieData.Columns.GetColumn(2).Width * MainWindow.dpiScale);
-		this.listCookieData.Columns.GetColumn(3).Width = (int)(this.listCookieData.Columns.GetColumn(3).Width * MainWindow.dpiScale);
+		this.listCookieData.Columns.ColumnAt(0).Width = (int)(this.listCookieData.Columns.ColumnAt(0).Width * MainWindow.dpiScale);
+		this.listCookieData.Columns.ColumnAt(1).Width = (int)(this.listCookieData.Columns.ColumnAt(1).Width * MainWindow.dpiScale);
+		this.listCookieData.Columns.ColumnAt(2).Width = (int)(this.listCookieData.Columns.ColumnAt(2).Width * MainWindow.dpiScale);
+		this.listCookieData.Columns.ColumnAt(3).Width = (int)(this.listCookieData.Columns.ColumnAt(3).Width * MainWindow.dpiScale);
 		this.listCookieData.HeaderHeight = (int)(this.listCookieData.HeaderHeight * MainWindow.dpiScale);
 		this.listCookieData.ItemHeight = (int)(this.listCookieData.ItemHeight * MainWindow.dpiScale);
 
@@ -199,7 +199,7 @@ public sealed partial class CookiePopup : Form
 				ImageIndex = (int)cookieInfo.Browser
 			}
 		});
-		this.listCookieData.Items.Add(gLItem);
+		this.listCookieData.Items.AddItem(gLItem);
 	}
 
 	#region Methods
@@ -459,7 +459,7 @@ public sealed partial class CookiePopup : Form
 		{
 			return;
 		}
-		string toolTipText = this.listCookieData.Items.GetItem(e.GetItemIndex()).SubItems.GetSubItem(e.GetSubItemIndex()).Text;
+		string toolTipText = this.listCookieData.Items.ItemAt(e.GetItemIndex()).SubItems.GetSubItem(e.GetSubItemIndex()).Text;
 		if (string.IsNullOrEmpty(toolTipText))
 		{
 			return;

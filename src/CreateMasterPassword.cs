@@ -61,7 +61,7 @@ public sealed class CreateMasterPassword : Form
         // 36.
         this.cbSecurityQuestion.GetList().HeaderHeight = (int)((float)this.cbSecurityQuestion.GetList().HeaderHeight * MainWindow.dpiScale);
         this.cbSecurityQuestion.GetList().ItemHeight = (int)((float)this.cbSecurityQuestion.GetList().ItemHeight * MainWindow.dpiScale);
-        this.cbSecurityQuestion.GetList().Columns.GetColumn(0).Width = (int)((float)this.cbSecurityQuestion.GetList().Columns.GetColumn(0).Width * MainWindow.dpiScale);
+        this.cbSecurityQuestion.GetList().Columns.ColumnAt(0).Width = (int)((float)this.cbSecurityQuestion.GetList().Columns.ColumnAt(0).Width * MainWindow.dpiScale);
         this.lSecurityQuestion.Text = Strings.SecurityQuestionLabel() + ":";
         this.lAnswer.Text = Strings.AnswerText() + ":";
         this.lPassword.Text = Strings.PasswordColonText();
@@ -159,7 +159,7 @@ public sealed class CreateMasterPassword : Form
         gLItem.ForeColor = ThemeColors.ColorPalette.TextColor;
         gLSubItem.Text = question;
         gLItem.SubItems.Add(gLSubItem);
-        list.Items.Add(gLItem);
+        list.Items.AddItem(gLItem);
     }
 
     /// <summary>

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using Perpetuum.Manager;
 using System.Security.Cryptography;
 using Setup;
-using SecretumDominum.UI.ListView;
+using DalleTec.UI.ListView;
 
 
 public sealed class EntryMasterPassword : Form
@@ -150,7 +150,7 @@ public sealed class EntryMasterPassword : Form
         };
         item.ForeColor = ThemeColors.ColorPalette.color_4;
         item.SubItems.Add(subItem1);
-        glacialList.Items.Add(item);
+        glacialList.Items.AddItem(item);
     }
     private void btnShow_Click(object sender, EventArgs e)
     {
@@ -300,7 +300,7 @@ public sealed class EntryMasterPassword : Form
         if (cbCategory.Glist.SelectedItems.Count > 0)
         {
             var item = (GLItem) cbCategory.Glist.SelectedItems[0];
-            Category = (Category) item.SubItems[0].Tag;
+            Category = (Category) item.SubItems.GetSubItem(0).Tag;
 
         }
         else if(_categoryChanged)

@@ -97,7 +97,7 @@ public sealed class QuestionCombo : UserControl
             this.GetDropdownList().Tag = this;
             this.GetDropdownList().Location = new Point(this.Location.X, this.Location.Y + this.Height);
             this.GetDropdownList().Width = this.Width;
-            this.GetDropdownList().Columns.method_5(0).Width = (int)(this.GetDropdownList().Width - 20f * MainWindow.dpiScale);
+            this.GetDropdownList().Columns.ColumnAt(0).Width = (int)(this.GetDropdownList().Width - 20f * MainWindow.dpiScale);
             this.GetDropdownList().Visible = true;
             this.GetDropdownList().BringToFront();
             this.GetDropdownList().Focus();

@@ -2,7 +2,8 @@ using Microsoft.Win32;
 using Perpetuum.Manager;
 using Setup;
 using SecretumDominum;
-using SecretumDominum.UI.ListView;
+using DalleTec.UI.ListView;
+using ItemChangedEventArgs = DalleTec.UI.ListView.ItemChangedEventArgs;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -370,7 +371,7 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
                 this.exportTotal = num2;
                 foreach (GLItem glitem in this.list.Items)
                 {
-                    if (glitem.SubItems.method_5(0).Checked)
+                    if (glitem.SubItems.GetSubItem(0).Checked)
                     {
                         Record record = (Record)glitem.Tag;
                         streamWriter.WriteLine(record.ToCsvString(categoryList));
@@ -556,7 +557,7 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
         int num = 0;
         foreach (GLItem glitem in this.list.Items)
         {
-            if (glitem.SubItems.method_5(0).Checked)
+            if (glitem.SubItems.GetSubItem(0).Checked)
             {
                 num++;
             }
@@ -592,7 +593,7 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
             ImageAlignment = HorizontalAlignment.Right,
             Tag = "Password"
         };
-        glitem.SubItems.method_6(new GLSubItem[]
+        glitem.SubItems.AddRange(new GLSubItem[]
         {
             item,
             item2,
@@ -622,7 +623,7 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
             ForeColor = ThemeColors.ColorPalette.color_15,
             BackColor = ThemeColors.ColorPalette.color_0
         };
-        glitem.SubItems.method_6(new GLSubItem[]
+        glitem.SubItems.AddRange(new GLSubItem[]
         {
             item,
             item2
@@ -671,7 +672,7 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
     {
         foreach (GLItem glitem in this.list.Items)
         {
-            glitem.SubItems.method_5(2).ImageIndex = ((glitem.Selected ? 1 : 0));
+            glitem.SubItems.GetSubItem(2).ImageIndex = ((glitem.Selected ? 1 : 0));
         }
     }
 
@@ -965,7 +966,7 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
                 }
                 foreach (GLItem current in this.list.Items)
                 {
-                    if (current.SubItems.method_5(0).Checked)
+                    if (current.SubItems.GetSubItem(0).Checked)
                     {
                         Record record = (Record)current.Tag;
                         this.GetWindow().database.DeleteRecord(record.Id);
@@ -1071,12 +1072,12 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
     /// </summary>
     private void list_ItemChanged(object sender, ItemChangedEventArgs e)
     {
-        if (e.method_6() == ItemChangeKind.SubItemChanged)
+        if (e.GetChangeKind() == ItemChangeKind.SubItemChanged)
         {
             this.list.Columns.ColumnAt(0).Checked = (this.CountChecked() == this.list.Items.Count);
             return;
         }
-        if (e.method_6() == ItemChangeKind.ItemCountChanged)
+        if (e.GetChangeKind() == ItemChangeKind.ItemCountChanged)
         {
             if (this.list.Items.Count > 9)
             {
@@ -1105,9 +1106,9 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
 
     private void list_HoverEvent(object sender, CellEventArgs e)
     {
-        if (e.method_2() != -1)
+        if (e.GetItemIndex() != -1)
         {
-            string text = this.list.Items.ItemAt(e.method_2()).SubItems.method_5(e.method_3()).Text;
+            string text = this.list.Items.ItemAt(e.GetItemIndex()).SubItems.GetSubItem(e.GetSubItemIndex()).Text;
             if (!string.IsNullOrEmpty(text))
             {
                 this.toolTip.SetToolTip(this.list, text);
@@ -1127,20 +1128,20 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
     /// </summary>
     private void listCategory_MouseOverCell(object sender, CellEventArgs e)
     {
-        if (this.lastHoverRow != e.method_2())
+        if (this.lastHoverRow != e.GetItemIndex())
         {
             this.toolTip.RemoveAll();
             this.toolTip = new ToolTip();
         }
-        this.lastHoverRow = e.method_2();
+        this.lastHoverRow = e.GetItemIndex();
     }
 
     private void listCategory_HoverEvent(object sender, CellEventArgs e)
     {
         // Guards against hovering below the last row or over a row without a category Tag.
-        if (e.method_2() != -1 && e.method_2() <= this.listCategory.Items.Count - 1 && this.listCategory.Items.ItemAt(e.method_2()).Tag != null)
+        if (e.GetItemIndex() != -1 && e.GetItemIndex() <= this.listCategory.Items.Count - 1 && this.listCategory.Items.ItemAt(e.GetItemIndex()).Tag != null)
         {
-            Category category = (Category)this.listCategory.Items.ItemAt(e.method_2()).Tag;
+            Category category = (Category)this.listCategory.Items.ItemAt(e.GetItemIndex()).Tag;
             if (!string.IsNullOrEmpty(category.ToolTip))
             {
                 this.toolTip.SetToolTip(this.listCategory, category.ToolTip);
@@ -1297,7 +1298,7 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
         this.list.ItemChangedEvent -= this.list_ItemChanged;
         foreach (GLItem glitem in this.list.Items)
         {
-            glitem.SubItems.method_5(0).Checked = value;
+            glitem.SubItems.GetSubItem(0).Checked = value;
         }
         this.list.ItemChangedEvent += this.list_ItemChanged;
     }
@@ -1666,7 +1667,7 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
         designSubItem3.ImageAlignment = HorizontalAlignment.Left;
         designSubItem3.Text = "1111";
         designSubItem3.TextAlignment = ContentAlignment.MiddleLeft;
-        designItem.SubItems.method_6(new GLSubItem[]
+        designItem.SubItems.AddRange(new GLSubItem[]
         {
             designSubItem1,
             designSubItem2,

@@ -68,14 +68,14 @@ public sealed class ScreenProfile2 : UserControl, IScreenHost
 		if (this.GetMainWindow() != null && this.GetMainWindow().GetSelectedBrowserProfile() != null)
 		{
 			BrowserProfile profile = this.GetMainWindow().GetSelectedBrowserProfile();
-			this.list1.Columns.method_5(0).Text = Strings.AddressText();
-			this.list1.Columns.method_5(1).Text = Strings.CityText();
-			this.list1.Columns.method_5(2).Text = Strings.StateText();
-			this.list1.Columns.method_5(3).Text = Strings.CountryText();
-			this.list1.Columns.method_5(4).Text = Strings.ZipCodeText();
-			this.list2.Columns.method_5(0).Text = Strings.PhoneText();
-			this.list2.Columns.method_5(1).Text = Strings.EmailText();
-			this.list2.Columns.method_5(2).Text = Strings.CreditCardText();
+			this.list1.Columns.ColumnAt(0).Text = Strings.AddressText();
+			this.list1.Columns.ColumnAt(1).Text = Strings.CityText();
+			this.list1.Columns.ColumnAt(2).Text = Strings.StateText();
+			this.list1.Columns.ColumnAt(3).Text = Strings.CountryText();
+			this.list1.Columns.ColumnAt(4).Text = Strings.ZipCodeText();
+			this.list2.Columns.ColumnAt(0).Text = Strings.PhoneText();
+			this.list2.Columns.ColumnAt(1).Text = Strings.EmailText();
+			this.list2.Columns.ColumnAt(2).Text = Strings.CreditCardText();
 			this.list1.Items.Clear();
 			this.list2.Items.Clear();
 			this.lName.Text = profile.Name;
@@ -168,16 +168,16 @@ public sealed class ScreenProfile2 : UserControl, IScreenHost
 			// address column becomes 230 px, then 287 px on the next load.
 			if (!this.columnsScaled)
 			{
-				this.list1.Columns.method_5(0).Width = (int)((float)this.list1.Columns.method_5(0).Width * MainWindow.dpiScale);
-				this.list1.Columns.method_5(1).Width = (int)((float)this.list1.Columns.method_5(1).Width * MainWindow.dpiScale);
-				this.list1.Columns.method_5(2).Width = (int)((float)this.list1.Columns.method_5(2).Width * MainWindow.dpiScale);
-				this.list1.Columns.method_5(3).Width = (int)((float)this.list1.Columns.method_5(3).Width * MainWindow.dpiScale);
-				this.list1.Columns.method_5(4).Width = (int)((float)this.list1.Columns.method_5(4).Width * MainWindow.dpiScale);
+				this.list1.Columns.ColumnAt(0).Width = (int)((float)this.list1.Columns.ColumnAt(0).Width * MainWindow.dpiScale);
+				this.list1.Columns.ColumnAt(1).Width = (int)((float)this.list1.Columns.ColumnAt(1).Width * MainWindow.dpiScale);
+				this.list1.Columns.ColumnAt(2).Width = (int)((float)this.list1.Columns.ColumnAt(2).Width * MainWindow.dpiScale);
+				this.list1.Columns.ColumnAt(3).Width = (int)((float)this.list1.Columns.ColumnAt(3).Width * MainWindow.dpiScale);
+				this.list1.Columns.ColumnAt(4).Width = (int)((float)this.list1.Columns.ColumnAt(4).Width * MainWindow.dpiScale);
 				this.list1.HeaderHeight = (int)((float)this.list1.HeaderHeight * MainWindow.dpiScale);
 				this.list1.ItemHeight = (int)((float)this.list1.ItemHeight * MainWindow.dpiScale);
-				this.list2.Columns.method_5(0).Width = (int)((float)this.list2.Columns.method_5(0).Width * MainWindow.dpiScale);
-				this.list2.Columns.method_5(1).Width = (int)((float)this.list2.Columns.method_5(1).Width * MainWindow.dpiScale);
-				this.list2.Columns.method_5(2).Width = (int)((float)this.list2.Columns.method_5(2).Width * MainWindow.dpiScale);
+				this.list2.Columns.ColumnAt(0).Width = (int)((float)this.list2.Columns.ColumnAt(0).Width * MainWindow.dpiScale);
+				this.list2.Columns.ColumnAt(1).Width = (int)((float)this.list2.Columns.ColumnAt(1).Width * MainWindow.dpiScale);
+				this.list2.Columns.ColumnAt(2).Width = (int)((float)this.list2.Columns.ColumnAt(2).Width * MainWindow.dpiScale);
 				this.list2.HeaderHeight = (int)((float)this.list2.HeaderHeight * MainWindow.dpiScale);
 				this.list2.ItemHeight = (int)((float)this.list2.ItemHeight * MainWindow.dpiScale);
 				this.columnsScaled = true;
@@ -239,9 +239,9 @@ public sealed class ScreenProfile2 : UserControl, IScreenHost
 		gLItem.ForeColor = ThemeColors.ColorPalette.color_4;
 		for (int i = 0; i < list.Columns.Count; i++)
 		{
-			gLItem.SubItems.method_8(new GLSubItem());
+			gLItem.SubItems.Add(new GLSubItem());
 		}
-		list.Items.method_13(gLItem);
+		list.Items.AddItem(gLItem);
 	}
 
 	/// <summary>
@@ -252,7 +252,7 @@ public sealed class ScreenProfile2 : UserControl, IScreenHost
 	{
 		for (int i = 0; i < values.Count; i++)
 		{
-			list.Items.method_7(i).SubItems.method_5(column).Text = values[i];
+			list.Items.ItemAt(i).SubItems.GetSubItem(column).Text = values[i];
 		}
 	}
 
@@ -378,7 +378,7 @@ public sealed class ScreenProfile2 : UserControl, IScreenHost
 		this.list1.CheckBoxUnchecked = ImageResources.CheckboxUncheck2();
 		this.list1.CheckBoxUncheckedDisabled = ImageResources.CheckboxUncheck2Disabled();
 		this.list1.CheckBoxUncheckedPen = null;
-		this.list1.Columns.method_13(new GLColumn[]
+		this.list1.Columns.AddRange(new GLColumn[]
 		{
 			new GLColumn
 			{
@@ -526,7 +526,7 @@ public sealed class ScreenProfile2 : UserControl, IScreenHost
 		this.list2.CheckBoxUnchecked = ImageResources.CheckboxUncheck2();
 		this.list2.CheckBoxUncheckedDisabled = ImageResources.CheckboxUncheck2Disabled();
 		this.list2.CheckBoxUncheckedPen = null;
-		this.list2.Columns.method_13(new GLColumn[]
+		this.list2.Columns.AddRange(new GLColumn[]
 		{
 			new GLColumn
 			{

@@ -81,7 +81,7 @@ public sealed class ScreenRecords : UserControl, IScreenHost
 	{
 		base.Cursor = Cursors.WaitCursor;
 		FillList(list);
-		btnExport.Visible = list.Count > 0;
+		btnExport.Visible = list.Items.Count > 0;
 		base.Cursor = Cursors.Default;
 	}
 
@@ -201,8 +201,8 @@ public sealed class ScreenRecords : UserControl, IScreenHost
 		{
 			Text = CombinePath(record.Source, record.Value)
 		};
-		item.SubItems.method_6(new GLSubItem[2] { item2, item3 });
-		glacialList.Items.method_13(item);
+		item.SubItems.AddRange(new GLSubItem[2] { item2, item3 });
+		glacialList.Items.AddItem(item);
 	}
 
 	private int CountCheckedItems(GlacialList glacialList)
@@ -218,7 +218,7 @@ public sealed class ScreenRecords : UserControl, IScreenHost
 		int num = 0;
 		foreach (GLItem item in glacialList.Items)
 		{
-			if (item.SubItems.method_5(0).Checked)
+			if (item.SubItems.GetSubItem(0).Checked)
 			{
 				num++;
 			}
@@ -272,11 +272,11 @@ public sealed class ScreenRecords : UserControl, IScreenHost
 	private void OnListHover(object sender, CellEventArgs e)
 	{
 		// A row index of -1 means no item is under the pointer.
-		if (e.method_2() == -1)
+		if (e.GetItemIndex() == -1)
 		{
 			return;
 		}
-		string text = list.Items.method_7(e.method_2()).SubItems.method_5(e.method_3()).Text;
+		string text = list.Items.ItemAt(e.GetItemIndex()).SubItems.GetSubItem(e.GetSubItemIndex()).Text;
 		if (!string.IsNullOrEmpty(text))
 		{
 			toolTip.SetToolTip(list, text);

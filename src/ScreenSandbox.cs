@@ -6,7 +6,8 @@ using System.Threading;
 using System.Windows.Forms;
 using Perpetuum;
 using SecretumDominum;
-using SecretumDominum.UI.ListView;
+using DalleTec.UI.ListView;
+using ItemChangedEventArgs = DalleTec.UI.ListView.ItemChangedEventArgs;
 using Util;
 using Util.Browser;
 
@@ -30,16 +31,16 @@ public sealed class ScreenSandbox : UserControl, IScreenHost, ILocalizable
 		btnSave.Text = Strings.SaveText();
 		btnDelete.Text = Strings.ProtectedListDeleteButton();
 
-		list.Columns.GetColumn(0).Text = Strings.UserPassWebsiteLabel();
-		list.Columns.GetColumn(1).Text = Strings.AllDomainPagesText();
-		list.Columns.GetColumn(2).Text = Strings.OnlySpecificUrlText();
+		list.Columns.ColumnAt(0).Text = Strings.UserPassWebsiteLabel();
+		list.Columns.ColumnAt(1).Text = Strings.AllDomainPagesText();
+		list.Columns.ColumnAt(2).Text = Strings.OnlySpecificUrlText();
 
 		//resize if windows zoom
-		list.Columns.GetColumn(0).Width = (int)(list.Columns.GetColumn(0).Width*MainWindow.dpiScale);
+		list.Columns.ColumnAt(0).Width = (int)(list.Columns.ColumnAt(0).Width*MainWindow.dpiScale);
 		// All column widths and row heights are scaled by the same DPI factor, so the columns
 		// still fill the list. For example, a width of 148 at a scale of 1.25 becomes 185.
-		list.Columns.GetColumn(1).Width = (int)(list.Columns.GetColumn(1).Width*MainWindow.dpiScale);
-		list.Columns.GetColumn(2).Width = (int)(list.Columns.GetColumn(2).Width*MainWindow.dpiScale);
+		list.Columns.ColumnAt(1).Width = (int)(list.Columns.ColumnAt(1).Width*MainWindow.dpiScale);
+		list.Columns.ColumnAt(2).Width = (int)(list.Columns.ColumnAt(2).Width*MainWindow.dpiScale);
 		list.HeaderHeight = (int) (list.HeaderHeight*MainWindow.dpiScale);
 		list.ItemHeight = (int)(list.ItemHeight*MainWindow.dpiScale);
 
@@ -233,7 +234,7 @@ public sealed class ScreenSandbox : UserControl, IScreenHost, ILocalizable
 		//usually i would use custom colored SubItems but problem here,it would show
 		//selection colors of the subitem if selected
 		glitem.ForeColor = ThemeColors.ColorPalette.Text;
-		list.Items.Add(glitem);
+		list.Items.AddItem(glitem);
 	}
 	#endregion AddItemToGuard
 
@@ -312,7 +313,7 @@ public sealed class ScreenSandbox : UserControl, IScreenHost, ILocalizable
 	{
 		for (int i = 0; i < list.Items.Count; i++)
 		{
-			list.Items.GetItem(i).SubItems.GetSubItem(0).Checked = value;
+			list.Items.ItemAt(i).SubItems.GetSubItem(0).Checked = value;
 		}
 	}
 	#endregion SelectAll
@@ -336,7 +337,7 @@ public sealed class ScreenSandbox : UserControl, IScreenHost, ILocalizable
 			}
 			if (itemToRemove != null)
 			{
-				list.Items.Remove(itemToRemove);
+				list.Items.RemoveItem(itemToRemove);
 			}
 		}
 		if (list.Items.Count == 0)
@@ -468,7 +469,7 @@ public sealed class ScreenSandbox : UserControl, IScreenHost, ILocalizable
 		}
 
 		//check if actual list is different than initial one
-		bool itemsHasChanged = !(list.Count == savedUrls.Count);
+		bool itemsHasChanged = !(list.Items.Count == savedUrls.Count);
 		if (!itemsHasChanged)
 		{
 			int num = 0;
@@ -476,8 +477,8 @@ public sealed class ScreenSandbox : UserControl, IScreenHost, ILocalizable
 			{
 				for (int j = 0; j < list.Items.Count; j++)
 				{
-					if (savedUrls[i].Equals((URL) list.Items.GetItem(j).Tag) &&
-						savedUrls[i].Checked == ((URL) list.Items.GetItem(j).Tag).Checked)
+					if (savedUrls[i].Equals((URL) list.Items.ItemAt(j).Tag) &&
+						savedUrls[i].Checked == ((URL) list.Items.ItemAt(j).Tag).Checked)
 					{
 						num++;
 					}
@@ -623,7 +624,7 @@ public sealed class ScreenSandbox : UserControl, IScreenHost, ILocalizable
 			return;
 		}
 
-		string strTooltip = list.Items.GetItem(e.GetItemIndex()).SubItems.GetSubItem(e.GetSubItemIndex()).Text;
+		string strTooltip = list.Items.ItemAt(e.GetItemIndex()).SubItems.GetSubItem(e.GetSubItemIndex()).Text;
 		if (string.IsNullOrEmpty(strTooltip))
 		{
 			return;

@@ -1,6 +1,6 @@
 using Setup;
 using SecretumDominum;
-using SecretumDominum.UI.ListView;
+using DalleTec.UI.ListView;
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -32,7 +32,7 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 			// listScheduler is themed but not scaled.
 			list.HeaderHeight = (int) (list.HeaderHeight * MainWindow.dpiScale);
 			list.ItemHeight = (int) (list.ItemHeight * MainWindow.dpiScale);
-			list.Columns.method_5(0).Width = (int) (list.Columns.method_5(0).Width * MainWindow.dpiScale);
+			list.Columns.ColumnAt(0).Width = (int) (list.Columns.ColumnAt(0).Width * MainWindow.dpiScale);
 		}
 		foreach (CalendarControl calendarControl in new CalendarControl[] { this.calendar, this.calendarSchd })
 		{
@@ -284,8 +284,8 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		GLSubItem item2 = new GLSubItem();
 		item.ForeColor = ThemeColors.ColorPalette.color_4;
 		item2.Text = text;
-		item.SubItems.method_8(item2);
-		list.Items.method_13(item);
+		item.SubItems.Add(item2);
+		list.Items.AddItem(item);
 	}
 
 	private void listLang_Click(object sender, EventArgs e)

@@ -10,6 +10,7 @@ using Microsoft.Win32.TaskScheduler;
 using Perpetuum;
 using SecretumDominum;
 using Setup;
+using DalleTec.UI.ListView;
 using Util;
 
 public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocalizable
@@ -232,12 +233,12 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
                 var texts = line.Split('|');
                 if (texts.Length == 2)
                 {
-                    var lsi = new SecretumDominum.UI.ListView.GLItem();
+                    var lsi = new DalleTec.UI.ListView.GLItem();
                     lsi.ForeColor = Color.FromArgb(205, ThemeColors.ColorPalette.BlackFontColor);
-                    var sub1 = new SecretumDominum.UI.ListView.GLSubItem { Text = texts[0] };
-                    var sub2 = new SecretumDominum.UI.ListView.GLSubItem { Text = texts[1], ForeColor = ThemeColors.ColorPalette.BlackFontColor };
+                    var sub1 = new DalleTec.UI.ListView.GLSubItem { Text = texts[0] };
+                    var sub2 = new DalleTec.UI.ListView.GLSubItem { Text = texts[1], ForeColor = ThemeColors.ColorPalette.BlackFontColor };
                     lsi.SubItems.AddRange(new[] { sub1, sub2 });
-                    listLog.Items.Add(lsi);
+                    listLog.Items.AddItem(lsi);
                 }
             }
         }
@@ -291,7 +292,7 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
         }
 
         // Only the first selected row is removed. Its Text is the full registered task name.
-        var taskName = ((SecretumDominum.UI.ListView.GLItem)listScheduler.SelectedItems[0]).Text;
+        var taskName = ((DalleTec.UI.ListView.GLItem)listScheduler.SelectedItems[0]).Text;
 
         RemoveTask(taskName);
         try
@@ -432,7 +433,7 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 
         if (listSchd.Items.Count > 0)
         {
-            cbUser.Text = listSchd.Items.GetItem(0).Text;
+            cbUser.Text = listSchd.Items.ItemAt(0).Text;
         }
 
         SyncWeekdayChecks(null, null);
@@ -441,19 +442,19 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 
     private void AddTaskRow(Task task)
     {
-        var lst = new SecretumDominum.UI.ListView.GLItem();
+        var lst = new DalleTec.UI.ListView.GLItem();
         lst.ForeColor = ThemeColors.ColorPalette.BlackFontColor;
         // A next run time before year 2012 is shown as the one-time label instead of a date.
         var nextRun = task.NextRunTime.Year < 2012
             ? Strings.OnceSchedule()
             : task.NextRunTime.ToShortDateString() + " " + task.NextRunTime.ToShortTimeString();
-        var sub1 = new SecretumDominum.UI.ListView.GLSubItem { Text = task.Name };
-        var sub2 = new SecretumDominum.UI.ListView.GLSubItem { Text = nextRun };
-        var sub3 = new SecretumDominum.UI.ListView.GLSubItem { Text = task.State.ToString() };
-        var sub4 = new SecretumDominum.UI.ListView.GLSubItem { Checked = false };
+        var sub1 = new DalleTec.UI.ListView.GLSubItem { Text = task.Name };
+        var sub2 = new DalleTec.UI.ListView.GLSubItem { Text = nextRun };
+        var sub3 = new DalleTec.UI.ListView.GLSubItem { Text = task.State.ToString() };
+        var sub4 = new DalleTec.UI.ListView.GLSubItem { Checked = false };
         lst.SubItems.AddRange(new[] { sub1, sub2, sub3, sub4 });
 
-        listScheduler.Items.Add(lst);
+        listScheduler.Items.AddItem(lst);
     }
 
     /// <summary>
@@ -831,12 +832,12 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
     /// </summary>
     private void ShowScheduleTooltip(object sender, CellEventArgs e)
     {
-        if (e.GetRowIndex() == -1)
+        if (e.GetItemIndex() == -1)
         {
             return;
         }
 
-        var toolTipText = listScheduler.Items.GetItem(e.GetRowIndex()).SubItems.GetItem(e.GetColumnIndex()).Text;
+        var toolTipText = listScheduler.Items.ItemAt(e.GetItemIndex()).SubItems.GetSubItem(e.GetSubItemIndex()).Text;
         if (string.IsNullOrEmpty(toolTipText))
         {
             return;

@@ -1,8 +1,10 @@
+using DalleTec.UI.ListView;
 using Microsoft.Win32.TaskScheduler;
 using Perpetuum;
 using Setup;
 using System;
 using System.Windows.Forms;
+using ItemChangedEventArgs = DalleTec.UI.ListView.ItemChangedEventArgs;
 
 public sealed partial class ScreenSettings : System.Windows.Forms.UserControl, IScreenHost, ILocalizable
 {
@@ -10,14 +12,14 @@ public sealed partial class ScreenSettings : System.Windows.Forms.UserControl, I
 
     private void OnScheduleItemClicked(object sender, ItemChangedEventArgs e)
     {
-        if (e.GetKind() == ItemChangeKind.CheckChanged && e.GetSubItem().Checked)
+        if (e.GetChangeKind() == ItemChangeKind.CheckChanged && e.GetSubItem().Checked)
         {
             // The checkbox is flipped straight back so it works as a one-shot click. Only a change
             // to checked gets past the test above, so the reverse change this line raises does
             // nothing here.
             e.GetSubItem().Checked = !e.GetSubItem().Checked;
 
-            string taskName = e.GetItem().SubItems.GetAt(0).Text;
+            string taskName = e.GetItem().SubItems.GetSubItem(0).Text;
 
             if (string.IsNullOrEmpty(taskName))
                 return;
@@ -151,10 +153,10 @@ public sealed partial class ScreenSettings : System.Windows.Forms.UserControl, I
                 chkOnlyLogin.SetChecked(false);
                 foreach (DalleTec.UI.ListView.GLItem user in listSchd.Items)
                 {
-                    if (user.SubItems.GetAt(0).Text == task.Definition.Principal.UserId)
+                    if (user.SubItems.GetSubItem(0).Text == task.Definition.Principal.UserId)
                     {
                         user.Selected = true;
-                        cbUser.Text = user.SubItems.GetAt(0).Text;
+                        cbUser.Text = user.SubItems.GetSubItem(0).Text;
                     }
                 }
             }

@@ -419,15 +419,15 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
         this.btnRemoveSchd.Text = Strings.RemoveButton();
         this.btnApplySchd.Text = Strings.ApplyButton();
         this.btnGoBack.Text = Strings.GoBackText();
-        this.listScheduler.Columns.method_5(0).Text = Strings.TaskNameColumn();
-        this.listScheduler.Columns.method_5(1).Text = Strings.TaskNextRunColumn();
-        this.listScheduler.Columns.method_5(2).Text = Strings.TaskStateColumn();
+        this.listScheduler.Columns.ColumnAt(0).Text = Strings.TaskNameColumn();
+        this.listScheduler.Columns.ColumnAt(1).Text = Strings.TaskNextRunColumn();
+        this.listScheduler.Columns.ColumnAt(2).Text = Strings.TaskStateColumn();
         // The column widths and row heights from the designer are multiplied by dpiScale once,
         // here. Running this again would scale them twice. At a scale of 1.25, a 100-pixel column
         // becomes 125.
-        this.listScheduler.Columns.method_5(0).Width = (int)((float)this.listScheduler.Columns.method_5(0).Width * MainWindow.dpiScale);
-        this.listScheduler.Columns.method_5(1).Width = (int)((float)this.listScheduler.Columns.method_5(1).Width * MainWindow.dpiScale);
-        this.listScheduler.Columns.method_5(2).Width = (int)((float)this.listScheduler.Columns.method_5(2).Width * MainWindow.dpiScale);
+        this.listScheduler.Columns.ColumnAt(0).Width = (int)((float)this.listScheduler.Columns.ColumnAt(0).Width * MainWindow.dpiScale);
+        this.listScheduler.Columns.ColumnAt(1).Width = (int)((float)this.listScheduler.Columns.ColumnAt(1).Width * MainWindow.dpiScale);
+        this.listScheduler.Columns.ColumnAt(2).Width = (int)((float)this.listScheduler.Columns.ColumnAt(2).Width * MainWindow.dpiScale);
         this.listScheduler.HeaderHeight = (int)((float)this.listScheduler.HeaderHeight * MainWindow.dpiScale);
         this.listScheduler.ItemHeight = (int)((float)this.listScheduler.ItemHeight * MainWindow.dpiScale);
         this.lAt.Text = Strings.AtLabel();
