@@ -36,7 +36,7 @@ public sealed class CustomCheckBox : UserControl
 
     private IContainer components;
     private PictureBox imgGlyph;
-    private CaptionLabel lText;
+    private TransparentLabel lText;
     private PictureBox image;
     private TransparentTablePanel transparentTablePanel1;
 
@@ -330,7 +330,7 @@ public sealed class CustomCheckBox : UserControl
     {
         this.transparentTablePanel1 = new TransparentTablePanel();
         this.imgGlyph = new PictureBox();
-        this.lText = new CaptionLabel();
+        this.lText = new TransparentLabel();
         this.image = new PictureBox();
         this.transparentTablePanel1.SuspendLayout();
         ((ISupportInitialize)(this.imgGlyph)).BeginInit();

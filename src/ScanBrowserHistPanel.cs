@@ -35,7 +35,7 @@ public sealed class ScanBrowserHistPanel : UserControl, IProgressHost
     private Label lErrFf;
     private Label lErrIe;
     private Label lDescription;
-    private BarChart chart;
+    private CHistogramControl chart;
     private TransparentFlowPanel fpStatus;
     private Label lStatus;
     private Label lStatusValue;
@@ -48,7 +48,7 @@ public sealed class ScanBrowserHistPanel : UserControl, IProgressHost
         this.SetStyle(ControlStyles.UserPaint | ControlStyles.ResizeRedraw | ControlStyles.Selectable | ControlStyles.UserMouse | ControlStyles.SupportsTransparentBackColor | ControlStyles.AllPaintingInWmPaint | ControlStyles.DoubleBuffer, true);
         this.progressBar.SetBorderColor(ThemeColors.ProgressColors.BorderColor);
         this.progressBar.BackColor = ThemeColors.ProgressColors.BackgroundColor;
-        this.progressBar.SetValueColor(ThemeColors.ProgressColors.ValueColor);
+        this.progressBar.SetBarColor(ThemeColors.ProgressColors.ValueColor);
         this.chart.ForeColor = ThemeColors.TextColor;
         this.lBad.Text = Strings.BadText();
         this.lFair.Text = Strings.FairText();
@@ -268,7 +268,7 @@ public sealed class ScanBrowserHistPanel : UserControl, IProgressHost
         this.lStatus = new System.Windows.Forms.Label();
         this.lStatusValue = new System.Windows.Forms.Label();
         this.leDamage = new DamageGauge();
-        this.chart = new BarChart();
+        this.chart = new CHistogramControl();
         this.progressBar = new ProgressIndicator();
         ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).BeginInit();
@@ -459,15 +459,15 @@ public sealed class ScanBrowserHistPanel : UserControl, IProgressHost
         this.chart.TabIndex = 3;
         this.progressBar.BackColor = System.Drawing.Color.FromArgb(0, 25, 65);
         this.progressBar.SetBorderColor(System.Drawing.Color.FromArgb(0, 25, 65));
-        this.progressBar.SetGradientStyle(ProgressIndicator.ProgressBarStyle.None);
+        this.progressBar.SetBarStyle(ProgressIndicator.ProgressBarStyle.None);
         this.progressBar.SetImage(null);
-        this.progressBar.SetImageMode(ProgressIndicator.ProgressAlignment.Marquee);
+        this.progressBar.SetAlignment(ProgressIndicator.ProgressAlignment.Marquee);
         this.progressBar.Location = new System.Drawing.Point(22, 16);
         this.progressBar.SetMaximum(1000);
         this.progressBar.Name = "progressBar";
-        this.progressBar.SetValueColor(System.Drawing.Color.White);
+        this.progressBar.SetBarColor(System.Drawing.Color.White);
         this.progressBar.Size = new System.Drawing.Size(556, 3);
-        this.progressBar.SetStoredTabIndex(0);
+        this.progressBar.SetStep(0);
         this.progressBar.Visible = false;
         base.AutoScaleDimensions = new System.Drawing.SizeF(96f, 96f);
         base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;

@@ -36,7 +36,7 @@ public sealed class ScanCookiePanel : UserControl, IProgressHost
 
 	private Label lTitle;
 
-	private BarChart chart;
+	private CHistogramControl chart;
 
 	private PictureBox pictureBox3;
 
@@ -216,7 +216,7 @@ public sealed class ScanCookiePanel : UserControl, IProgressHost
 		lIssueCount = new Label();
 		lTitle = new Label();
 		leDamage = new DamageGauge();
-		chart = new BarChart();
+		chart = new CHistogramControl();
 		progressBar = new ProgressIndicator();
 		pictureBox3 = new PictureBox();
 		pictureBox2 = new PictureBox();
@@ -296,7 +296,7 @@ public sealed class ScanCookiePanel : UserControl, IProgressHost
 		leDamage.SizeMode = PictureBoxSizeMode.StretchImage;
 		leDamage.TabIndex = 51;
 		leDamage.TabStop = false;
-		leDamage.SetInteractive(false);
+		leDamage.SetHoverEnabled(false);
 		leDamage.Visible = false;
 		chart.SetGridColor(System.Drawing.Color.FromArgb(80, 0, 0, 0));
 		chart.SetBarColors((global::System.Collections.Generic.List<System.Drawing.Color>)componentResourceManager.GetObject("chart.BarColors"));

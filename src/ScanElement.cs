@@ -305,7 +305,7 @@ public sealed class ScanElement : UserControl
     public void SetIssueCount(int value)
     {
         issueCount = value;
-        this.leDamage.SetLevel(issueCount);
+        this.leDamage.SetValue(issueCount);
         this.lIssueCount.Text = issueCount.ToString();
 
         if (GetDetailPanel() != null)
@@ -618,7 +618,7 @@ public sealed class ScanElement : UserControl
         // leDamage
         // 
         this.leDamage.SetImages((List<Image>)resources.GetObject("leDamage.Images"));
-        this.leDamage.SetLevel(0);
+        this.leDamage.SetValue(0);
         this.leDamage.Location = new Point(519, 5);
         this.leDamage.Name = "leDamage";
         this.leDamage.Size = new Size(70, 38);

@@ -55,9 +55,9 @@ public sealed class ScanLocalPanel : UserControl, IProgressHost
 		// Double buffering and painting everything in WM_PAINT reduce flicker when many rows
 		// repaint over the transparent backgrounds.
 		base.SetStyle(ControlStyles.UserPaint | ControlStyles.ResizeRedraw | ControlStyles.Selectable | ControlStyles.UserMouse | ControlStyles.SupportsTransparentBackColor | ControlStyles.AllPaintingInWmPaint | ControlStyles.DoubleBuffer, true);
-		this.progressBar.method_11(ThemeColors.ProgressColors.color_0);
+		this.progressBar.SetBorderColor(ThemeColors.ProgressColors.color_0);
 		this.progressBar.BackColor = ThemeColors.ProgressColors.color_1;
-		this.progressBar.method_1(ThemeColors.ProgressColors.color_2);
+		this.progressBar.SetBarColor(ThemeColors.ProgressColors.color_2);
 		this.chkRecycleBin.method_13(ThemeColors.CheckBoxColors.color_0);
 		this.chkFileHist.method_13(ThemeColors.CheckBoxColors.color_0);
 		this.chkBrokenShorts.method_13(ThemeColors.CheckBoxColors.color_0);
@@ -95,7 +95,7 @@ public sealed class ScanLocalPanel : UserControl, IProgressHost
 	public void SetIssueCount(int count)
 	{
 		this.issueCount = count;
-		this.leDamage.method_7(count);
+		this.leDamage.SetValue(count);
 		this.lIssueCount.Text = this.issueCount.ToString();
 	}
 
@@ -132,7 +132,7 @@ public sealed class ScanLocalPanel : UserControl, IProgressHost
 		this.progressGif.Visible = !active;
 		if (active)
 		{
-			this.progressBar.method_7(0);
+			this.progressBar.SetValue(0);
 		}
 		this.progressBar.Visible = active;
 	}
@@ -348,15 +348,15 @@ public sealed class ScanLocalPanel : UserControl, IProgressHost
 		this.lbViewRecords.Text = "View records";
 		this.lbViewRecords.Visible = false;
 		this.lbViewRecords.Click += this.lbViewRecords_Click;
-		this.leDamage.method_10((List<Image>)componentResourceManager.GetObject("leDamage.Images"));
-		this.leDamage.method_7(0);
+		this.leDamage.SetImages((List<Image>)componentResourceManager.GetObject("leDamage.Images"));
+		this.leDamage.SetValue(0);
 		this.leDamage.Location = new Point(519, 226);
 		this.leDamage.Name = "leDamage";
 		this.leDamage.Size = new Size(70, 38);
 		this.leDamage.SizeMode = PictureBoxSizeMode.StretchImage;
 		this.leDamage.TabIndex = 51;
 		this.leDamage.TabStop = false;
-		this.leDamage.method_1(false);
+		this.leDamage.SetHoverEnabled(false);
 		this.leDamage.Visible = false;
 		this.chkRecycleBin.AutoSize = true;
 		this.chkRecycleBin.AutoSizeMode = AutoSizeMode.GrowAndShrink;
@@ -599,16 +599,16 @@ public sealed class ScanLocalPanel : UserControl, IProgressHost
 		this.chkWindowsTmpFiles.Text = "Windows Temporary Files*";
 		this.chkWindowsTmpFiles.method_13(Color.White);
 		this.progressBar.BackColor = Color.FromArgb(0, 25, 65);
-		this.progressBar.method_11(Color.FromArgb(0, 25, 65));
-		this.progressBar.method_17(ProgressIndicator.ProgressBarStyle.Solid);
-		this.progressBar.method_19(null);
-		this.progressBar.method_21(ProgressIndicator.ProgressAlignment.Right);
+		this.progressBar.SetBorderColor(Color.FromArgb(0, 25, 65));
+		this.progressBar.SetBarStyle(ProgressIndicator.ProgressBarStyle.Solid);
+		this.progressBar.SetImage(null);
+		this.progressBar.SetAlignment(ProgressIndicator.ProgressAlignment.Right);
 		this.progressBar.Location = new Point(22, 16);
-		this.progressBar.method_5(1000);
+		this.progressBar.SetMaximum(1000);
 		this.progressBar.Name = "progressBar";
-		this.progressBar.method_1(Color.White);
+		this.progressBar.SetBarColor(Color.White);
 		this.progressBar.Size = new Size(556, 3);
-		this.progressBar.method_31(0);
+		this.progressBar.SetStep(0);
 		base.AutoScaleDimensions = new SizeF(96f, 96f);
 		base.AutoScaleMode = AutoScaleMode.Dpi;
 		this.BackColor = Color.FromArgb(64, 64, 64);

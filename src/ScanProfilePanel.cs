@@ -34,7 +34,7 @@ public sealed class ScanProfilePanel : UserControl, IProgressHost
 
         this.progressBar.SetBorderColor(ThemeColors.ProgressColors.BorderColor);
         this.progressBar.BackColor = ThemeColors.ProgressColors.BackgroundColor;
-        this.progressBar.SetValueColor(ThemeColors.ProgressColors.ValueColor);
+        this.progressBar.SetBarColor(ThemeColors.ProgressColors.ValueColor);
 
         this.scroll.SetMinimum(0);
         this.scroll.SetValue(0);
@@ -283,15 +283,15 @@ public sealed class ScanProfilePanel : UserControl, IProgressHost
         // 
         this.progressBar.BackColor = Color.FromArgb(0, 25, 65);
         this.progressBar.SetBorderColor(Color.FromArgb(0, 25, 65));
-        this.progressBar.SetGradientStyle(ProgressIndicator.ProgressBarStyle.XPStyle);
+        this.progressBar.SetBarStyle(ProgressIndicator.ProgressBarStyle.XPStyle);
         this.progressBar.SetImage(null);
-        this.progressBar.SetImageMode(ProgressIndicator.ProgressAlignment.SolidColor);
+        this.progressBar.SetAlignment(ProgressIndicator.ProgressAlignment.SolidColor);
         this.progressBar.Location = new Point(22, 16);
         this.progressBar.SetMaximum(1000);
         this.progressBar.Name = "progressBar";
-        this.progressBar.SetValueColor(Color.White);
+        this.progressBar.SetBarColor(Color.White);
         this.progressBar.Size = new Size(556, 3);
-        this.progressBar.SetStoredTabIndex(0);
+        this.progressBar.SetStep(0);
         // 
         // progressGif
         // 

@@ -54,18 +54,18 @@ public sealed class ScreenImHist : UserControl, IScanScreen, IScreenHost, IMainW
     btnClean.SetTextColor(ThemeColors.ButtonColors.color_3);
     lctpImHist.Font = new System.Drawing.Font("Trebuchet MS", 18F, System.Drawing.FontStyle.Bold);
     lctpImHist.bool_2 = false;
-    lctpImHist.method_28().Add(ImageResources.Bar11());
-    lctpImHist.method_28().Add(ImageResources.Bar12());
-    lctpImHist.method_28().Add(ImageResources.Bar22());
-    lctpImHist.method_28().Add(ImageResources.Bar32());
-    lctpImHist.method_28().Add(ImageResources.Bar42());
+    lctpImHist.GetImages().Add(ImageResources.Bar11());
+    lctpImHist.GetImages().Add(ImageResources.Bar12());
+    lctpImHist.GetImages().Add(ImageResources.Bar22());
+    lctpImHist.GetImages().Add(ImageResources.Bar32());
+    lctpImHist.GetImages().Add(ImageResources.Bar42());
     lctpImHist.method_24(4);
     lctpImHist.method_17(true);
     Color barColor = ThemeColors.IconColors.color_0;
-    lctpImHist.method_13(barColor);
-    lctpImHist.method_11(barColor);
-    lctpImHist.method_9(barColor);
-    lctpImHist.method_7(barColor);
+    lctpImHist.SetSevereColor(barColor);
+    lctpImHist.SetHighColor(barColor);
+    lctpImHist.SetMediumColor(barColor);
+    lctpImHist.SetLowColor(barColor);
     this.ApplyColors();
   }
 
@@ -212,7 +212,7 @@ public sealed class ScreenImHist : UserControl, IScanScreen, IScreenHost, IMainW
     btnClean.Enabled = false;
     chkSelectAll.method_33(false);
     lDetails.Text = Strings.ScanningPrivacyIssuesText();
-    lctpImHist.method_26(0);
+    lctpImHist.SetValue(0);
     if (GetMainWindow().GetPrivacyEngine().IsAnyScannerChecked(GetMainWindow().GetPrivacyEngine().ImHistScanners)) {
       UpdateCountLabels();
       // The handlers are detached while the boxes are set from the engine. Otherwise each
@@ -228,11 +228,11 @@ public sealed class ScreenImHist : UserControl, IScanScreen, IScreenHost, IMainW
       chkOoVoo.SetChecked(GetMainWindow().GetPrivacyEngine().OovooScanner.Checked);
       chkIcq.SetChecked(GetMainWindow().GetPrivacyEngine().IcqScanner.Checked);
       chkTrillian.SetChecked(GetMainWindow().GetPrivacyEngine().TrillianScanner.Checked);
-      icYahoo.method_41(GetMainWindow().GetPrivacyEngine().YahooScanner.Checked);
-      icSkype.method_41(GetMainWindow().GetPrivacyEngine().SkypeScanner.Checked);
-      icOoVoo.method_41(GetMainWindow().GetPrivacyEngine().OovooScanner.Checked);
-      icICQ.method_41(GetMainWindow().GetPrivacyEngine().IcqScanner.Checked);
-      icTrillian.method_41(GetMainWindow().GetPrivacyEngine().TrillianScanner.Checked);
+      icYahoo.SetChecked(GetMainWindow().GetPrivacyEngine().YahooScanner.Checked);
+      icSkype.SetChecked(GetMainWindow().GetPrivacyEngine().SkypeScanner.Checked);
+      icOoVoo.SetChecked(GetMainWindow().GetPrivacyEngine().OovooScanner.Checked);
+      icICQ.SetChecked(GetMainWindow().GetPrivacyEngine().IcqScanner.Checked);
+      icTrillian.SetChecked(GetMainWindow().GetPrivacyEngine().TrillianScanner.Checked);
       chkYahoo.AddCheckedChanged(ScannerCheckBox_CheckedChanged);
       chkSkype.AddCheckedChanged(ScannerCheckBox_CheckedChanged);
       chkOoVoo.AddCheckedChanged(ScannerCheckBox_CheckedChanged);
@@ -270,8 +270,8 @@ public sealed class ScreenImHist : UserControl, IScanScreen, IScreenHost, IMainW
     // When the screen is hidden the animation is skipped, so no waits are spent on a control
     // nobody can see. The counter and the label jump straight to the scanner's count.
     if (!this.Visible) {
-      lctpImHist.method_26(num);
-      label.Text = lctpImHist.method_25().ToString();
+      lctpImHist.SetValue(num);
+      label.Text = lctpImHist.GetValue().ToString();
       return true;
     }
     int num2 = Math.Max(num / 40, 1);
@@ -279,8 +279,8 @@ public sealed class ScreenImHist : UserControl, IScanScreen, IScreenHost, IMainW
     // For a count of 1000 the step is 25 and the loop shows 1, 26, 51 … 976. For a count under 40
     // the step is 1 and every value is shown. A count of zero skips the loop entirely.
     for (int i = 0; i < num; i += num2) {
-      lctpImHist.method_26(i + 1);
-      label.Text = lctpImHist.method_25().ToString();
+      lctpImHist.SetValue(i + 1);
+      label.Text = lctpImHist.GetValue().ToString();
       // A true result from the wait ends the animation early, and the false return stops
       // OnImHistScanCompleted from animating the remaining scanners.
       if (GetMainWindow().WaitMilliseconds(20)) {
@@ -290,22 +290,22 @@ public sealed class ScreenImHist : UserControl, IScanScreen, IScreenHost, IMainW
     // Adds the full scanner count on top of the value the loop left on the counter, so the counter
     // is not simply this scanner's count at this point. ResetLabels, called afterwards by
     // OnImHistScanCompleted, overwrites it with the sum from UpdateTotalCount.
-    lctpImHist.method_26(lctpImHist.method_25() + scanner.Count);
+    lctpImHist.SetValue(lctpImHist.GetValue() + scanner.Count);
     label.Text = Convert.ToString(scanner.Count);
     return true;
   }
 
   private void ScannerCheckBox_CheckedChanged(object sender, EventArgs e) {
     if (sender == chkYahoo) {
-      icYahoo.method_41(chkYahoo.IsChecked());
+      icYahoo.SetChecked(chkYahoo.IsChecked());
     } else if (sender == chkSkype) {
-      icSkype.method_41(chkSkype.IsChecked());
+      icSkype.SetChecked(chkSkype.IsChecked());
     } else if (sender == chkOoVoo) {
-      icOoVoo.method_41(chkOoVoo.IsChecked());
+      icOoVoo.SetChecked(chkOoVoo.IsChecked());
     } else if (sender == chkIcq) {
-      icICQ.method_41(chkIcq.IsChecked());
+      icICQ.SetChecked(chkIcq.IsChecked());
     } else if (sender == chkTrillian) {
-      icTrillian.method_41(chkTrillian.IsChecked());
+      icTrillian.SetChecked(chkTrillian.IsChecked());
     }
     // UpdateButtons runs before SyncScannersFromChecks, so Clean is evaluated against the engine's
     // previous Checked flags. ResetLabels and SetSelectAllSilently call UpdateButtons again later.
@@ -337,7 +337,7 @@ public sealed class ScreenImHist : UserControl, IScanScreen, IScreenHost, IMainW
     if (chkTrillian.IsChecked()) {
       total += GetMainWindow().GetPrivacyEngine().TrillianScanner.Count;
     }
-    lctpImHist.method_26(total);
+    lctpImHist.SetValue(total);
   }
 
   /// <summary>
@@ -346,19 +346,19 @@ public sealed class ScreenImHist : UserControl, IScanScreen, IScreenHost, IMainW
   /// </summary>
   private void Icon_Click(object sender, EventArgs e) {
     if (sender == icYahoo) {
-      chkYahoo.SetChecked(icYahoo.method_40());
+      chkYahoo.SetChecked(icYahoo.GetChecked());
     }
     if (sender == icSkype) {
-      chkSkype.SetChecked(icSkype.method_40());
+      chkSkype.SetChecked(icSkype.GetChecked());
     }
     if (sender == icOoVoo) {
-      chkOoVoo.SetChecked(icOoVoo.method_40());
+      chkOoVoo.SetChecked(icOoVoo.GetChecked());
     }
     if (sender == icICQ) {
-      chkIcq.SetChecked(icICQ.method_40());
+      chkIcq.SetChecked(icICQ.GetChecked());
     }
     if (sender == icTrillian) {
-      chkTrillian.SetChecked(icTrillian.method_40());
+      chkTrillian.SetChecked(icTrillian.GetChecked());
     }
   }
 
@@ -496,8 +496,8 @@ public sealed class ScreenImHist : UserControl, IScanScreen, IScreenHost, IMainW
     lctpImHist.method_24(4);
     lctpImHist.Font = new Font("Trebuchet MS", 14F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(238)));
     lctpImHist.Image = ImageResources.Bar12();
-    lctpImHist.method_29((List<Image>)resources.GetObject("lctpImHist.Images"));
-    lctpImHist.method_26(0);
+    lctpImHist.SetImages((List<Image>)resources.GetObject("lctpImHist.Images"));
+    lctpImHist.SetValue(0);
     lctpImHist.Location = new Point(71, 148);
     lctpImHist.Margin = new Padding(0);
     lctpImHist.Name = "lctpImHist";
@@ -505,11 +505,11 @@ public sealed class ScreenImHist : UserControl, IScanScreen, IScreenHost, IMainW
     lctpImHist.method_19(0);
     lctpImHist.Size = new Size(135, 135);
     lctpImHist.TabIndex = 112;
-    lctpImHist.method_5(Color.White);
-    lctpImHist.method_7(Color.FromArgb(34, 214, 37));
-    lctpImHist.method_9(Color.FromArgb(255, 175, 20));
-    lctpImHist.method_11(Color.FromArgb(255, 129, 51));
-    lctpImHist.method_13(Color.FromArgb(255, 64, 64));
+    lctpImHist.SetTextColor(Color.White);
+    lctpImHist.SetLowColor(Color.FromArgb(34, 214, 37));
+    lctpImHist.SetMediumColor(Color.FromArgb(255, 175, 20));
+    lctpImHist.SetHighColor(Color.FromArgb(255, 129, 51));
+    lctpImHist.SetSevereColor(Color.FromArgb(255, 64, 64));
     lctpImHist.method_3("99999999");
     // btnScan
     btnScan.SetHoverColorsEnabled(false);
@@ -846,145 +846,145 @@ public sealed class ScreenImHist : UserControl, IScanScreen, IScreenHost, IMainW
     chkIcq.SetTextColor(Color.White);
     chkIcq.AddCheckedChanged(new EventHandler(ScannerCheckBox_CheckedChanged));
     // icYahoo
-    icYahoo.method_7(AutoScaleMode.Dpi);
+    icYahoo.SetAutoScaleMode(AutoScaleMode.Dpi);
     icYahoo.method_5(false);
     icYahoo.Image = ImageResources.ImYahoo2();
-    icYahoo.method_25(null);
-    icYahoo.method_31(null);
-    icYahoo.method_21(null);
-    icYahoo.method_27(null);
-    icYahoo.method_23(ImageResources.ImYahoo1());
-    icYahoo.method_29(ImageResources.ImYahoo2());
-    icYahoo.method_37(null);
-    icYahoo.method_33(null);
-    icYahoo.method_35(null);
-    icYahoo.method_13(null);
-    icYahoo.method_19(null);
-    icYahoo.method_9(null);
-    icYahoo.method_15(null);
-    icYahoo.method_11(ImageResources.ImYahoo3());
-    icYahoo.method_17(ImageResources.ImYahoo3());
+    icYahoo.SetRedCheckedImage(null);
+    icYahoo.SetRedUncheckedImage(null);
+    icYahoo.SetGreenCheckedImage(null);
+    icYahoo.SetGreenUncheckedImage(null);
+    icYahoo.SetWhiteCheckedImage(ImageResources.ImYahoo1());
+    icYahoo.SetWhiteUncheckedImage(ImageResources.ImYahoo2());
+    icYahoo.SetRedPressedImage(null);
+    icYahoo.SetGreenPressedImage(null);
+    icYahoo.SetWhitePressedImage(null);
+    icYahoo.SetRedCheckedHoverImage(null);
+    icYahoo.SetRedUncheckedHoverImage(null);
+    icYahoo.SetGreenCheckedHoverImage(null);
+    icYahoo.SetGreenUncheckedHoverImage(null);
+    icYahoo.SetWhiteCheckedHoverImage(ImageResources.ImYahoo3());
+    icYahoo.SetWhiteUncheckedHoverImage(ImageResources.ImYahoo3());
     icYahoo.Location = new Point(37, 73);
     icYahoo.Name = "icYahoo";
-    icYahoo.method_39(null);
+    icYahoo.SetIcon(null);
     icYahoo.method_49(0);
     icYahoo.Size = new Size(70, 40);
     icYahoo.SizeMode = PictureBoxSizeMode.StretchImage;
     icYahoo.TabIndex = 41;
     icYahoo.TabStop = false;
-    icYahoo.method_0(new EventHandler(Icon_Click));
+    icYahoo.AddClickHandler(new EventHandler(Icon_Click));
     // icSkype
-    icSkype.method_7(AutoScaleMode.Dpi);
+    icSkype.SetAutoScaleMode(AutoScaleMode.Dpi);
     icSkype.method_5(false);
     icSkype.Image = ImageResources.ImSkype2();
-    icSkype.method_25(null);
-    icSkype.method_31(null);
-    icSkype.method_21(null);
-    icSkype.method_27(null);
-    icSkype.method_23(ImageResources.ImSkype1());
-    icSkype.method_29(ImageResources.ImSkype2());
-    icSkype.method_37(null);
-    icSkype.method_33(null);
-    icSkype.method_35(null);
-    icSkype.method_13(null);
-    icSkype.method_19(null);
-    icSkype.method_9(null);
-    icSkype.method_15(null);
-    icSkype.method_11(ImageResources.ImSkype3());
-    icSkype.method_17(ImageResources.ImSkype3());
+    icSkype.SetRedCheckedImage(null);
+    icSkype.SetRedUncheckedImage(null);
+    icSkype.SetGreenCheckedImage(null);
+    icSkype.SetGreenUncheckedImage(null);
+    icSkype.SetWhiteCheckedImage(ImageResources.ImSkype1());
+    icSkype.SetWhiteUncheckedImage(ImageResources.ImSkype2());
+    icSkype.SetRedPressedImage(null);
+    icSkype.SetGreenPressedImage(null);
+    icSkype.SetWhitePressedImage(null);
+    icSkype.SetRedCheckedHoverImage(null);
+    icSkype.SetRedUncheckedHoverImage(null);
+    icSkype.SetGreenCheckedHoverImage(null);
+    icSkype.SetGreenUncheckedHoverImage(null);
+    icSkype.SetWhiteCheckedHoverImage(ImageResources.ImSkype3());
+    icSkype.SetWhiteUncheckedHoverImage(ImageResources.ImSkype3());
     icSkype.Location = new Point(157, 73);
     icSkype.Name = "icSkype";
-    icSkype.method_39(null);
+    icSkype.SetIcon(null);
     icSkype.method_49(0);
     icSkype.Size = new Size(70, 40);
     icSkype.SizeMode = PictureBoxSizeMode.StretchImage;
     icSkype.TabIndex = 40;
     icSkype.TabStop = false;
-    icSkype.method_0(new EventHandler(Icon_Click));
+    icSkype.AddClickHandler(new EventHandler(Icon_Click));
     // icOoVoo
-    icOoVoo.method_7(AutoScaleMode.Dpi);
+    icOoVoo.SetAutoScaleMode(AutoScaleMode.Dpi);
     icOoVoo.method_5(false);
     icOoVoo.Image = ImageResources.ImOovoo2();
-    icOoVoo.method_25(null);
-    icOoVoo.method_31(null);
-    icOoVoo.method_21(null);
-    icOoVoo.method_27(null);
-    icOoVoo.method_23(ImageResources.ImOovoo1());
-    icOoVoo.method_29(ImageResources.ImOovoo2());
-    icOoVoo.method_37(null);
-    icOoVoo.method_33(null);
-    icOoVoo.method_35(null);
-    icOoVoo.method_13(null);
-    icOoVoo.method_19(null);
-    icOoVoo.method_9(null);
-    icOoVoo.method_15(null);
-    icOoVoo.method_11(ImageResources.ImOovoo3());
-    icOoVoo.method_17(ImageResources.ImOovoo3());
+    icOoVoo.SetRedCheckedImage(null);
+    icOoVoo.SetRedUncheckedImage(null);
+    icOoVoo.SetGreenCheckedImage(null);
+    icOoVoo.SetGreenUncheckedImage(null);
+    icOoVoo.SetWhiteCheckedImage(ImageResources.ImOovoo1());
+    icOoVoo.SetWhiteUncheckedImage(ImageResources.ImOovoo2());
+    icOoVoo.SetRedPressedImage(null);
+    icOoVoo.SetGreenPressedImage(null);
+    icOoVoo.SetWhitePressedImage(null);
+    icOoVoo.SetRedCheckedHoverImage(null);
+    icOoVoo.SetRedUncheckedHoverImage(null);
+    icOoVoo.SetGreenCheckedHoverImage(null);
+    icOoVoo.SetGreenUncheckedHoverImage(null);
+    icOoVoo.SetWhiteCheckedHoverImage(ImageResources.ImOovoo3());
+    icOoVoo.SetWhiteUncheckedHoverImage(ImageResources.ImOovoo3());
     icOoVoo.Location = new Point(277, 73);
     icOoVoo.Name = "icOoVoo";
-    icOoVoo.method_39(null);
+    icOoVoo.SetIcon(null);
     icOoVoo.method_49(0);
     icOoVoo.Size = new Size(70, 40);
     icOoVoo.SizeMode = PictureBoxSizeMode.StretchImage;
     icOoVoo.TabIndex = 38;
     icOoVoo.TabStop = false;
-    icOoVoo.method_0(new EventHandler(Icon_Click));
+    icOoVoo.AddClickHandler(new EventHandler(Icon_Click));
     // icICQ
-    icICQ.method_7(AutoScaleMode.Dpi);
+    icICQ.SetAutoScaleMode(AutoScaleMode.Dpi);
     icICQ.method_5(false);
     icICQ.Image = ImageResources.ImIcq2();
-    icICQ.method_25(null);
-    icICQ.method_31(null);
-    icICQ.method_21(null);
-    icICQ.method_27(null);
-    icICQ.method_23(ImageResources.ImIcq1());
-    icICQ.method_29(ImageResources.ImIcq2());
-    icICQ.method_37(null);
-    icICQ.method_33(null);
-    icICQ.method_35(null);
-    icICQ.method_13(null);
-    icICQ.method_19(null);
-    icICQ.method_9(null);
-    icICQ.method_15(null);
-    icICQ.method_11(ImageResources.ImIcq3());
-    icICQ.method_17(ImageResources.ImIcq3());
+    icICQ.SetRedCheckedImage(null);
+    icICQ.SetRedUncheckedImage(null);
+    icICQ.SetGreenCheckedImage(null);
+    icICQ.SetGreenUncheckedImage(null);
+    icICQ.SetWhiteCheckedImage(ImageResources.ImIcq1());
+    icICQ.SetWhiteUncheckedImage(ImageResources.ImIcq2());
+    icICQ.SetRedPressedImage(null);
+    icICQ.SetGreenPressedImage(null);
+    icICQ.SetWhitePressedImage(null);
+    icICQ.SetRedCheckedHoverImage(null);
+    icICQ.SetRedUncheckedHoverImage(null);
+    icICQ.SetGreenCheckedHoverImage(null);
+    icICQ.SetGreenUncheckedHoverImage(null);
+    icICQ.SetWhiteCheckedHoverImage(ImageResources.ImIcq3());
+    icICQ.SetWhiteUncheckedHoverImage(ImageResources.ImIcq3());
     icICQ.Location = new Point(397, 73);
     icICQ.Name = "icICQ";
-    icICQ.method_39(null);
+    icICQ.SetIcon(null);
     icICQ.method_49(0);
     icICQ.Size = new Size(70, 40);
     icICQ.SizeMode = PictureBoxSizeMode.StretchImage;
     icICQ.TabIndex = 37;
     icICQ.TabStop = false;
-    icICQ.method_0(new EventHandler(Icon_Click));
+    icICQ.AddClickHandler(new EventHandler(Icon_Click));
     // icTrillian
-    icTrillian.method_7(AutoScaleMode.Dpi);
+    icTrillian.SetAutoScaleMode(AutoScaleMode.Dpi);
     icTrillian.method_5(false);
     icTrillian.Image = ImageResources.ImTrillian2();
-    icTrillian.method_25(null);
-    icTrillian.method_31(null);
-    icTrillian.method_21(null);
-    icTrillian.method_27(null);
-    icTrillian.method_23(ImageResources.ImTrillian1());
-    icTrillian.method_29(ImageResources.ImTrillian2());
-    icTrillian.method_37(null);
-    icTrillian.method_33(null);
-    icTrillian.method_35(null);
-    icTrillian.method_13(null);
-    icTrillian.method_19(null);
-    icTrillian.method_9(null);
-    icTrillian.method_15(null);
-    icTrillian.method_11(ImageResources.ImTrillian3());
-    icTrillian.method_17(ImageResources.ImTrillian3());
+    icTrillian.SetRedCheckedImage(null);
+    icTrillian.SetRedUncheckedImage(null);
+    icTrillian.SetGreenCheckedImage(null);
+    icTrillian.SetGreenUncheckedImage(null);
+    icTrillian.SetWhiteCheckedImage(ImageResources.ImTrillian1());
+    icTrillian.SetWhiteUncheckedImage(ImageResources.ImTrillian2());
+    icTrillian.SetRedPressedImage(null);
+    icTrillian.SetGreenPressedImage(null);
+    icTrillian.SetWhitePressedImage(null);
+    icTrillian.SetRedCheckedHoverImage(null);
+    icTrillian.SetRedUncheckedHoverImage(null);
+    icTrillian.SetGreenCheckedHoverImage(null);
+    icTrillian.SetGreenUncheckedHoverImage(null);
+    icTrillian.SetWhiteCheckedHoverImage(ImageResources.ImTrillian3());
+    icTrillian.SetWhiteUncheckedHoverImage(ImageResources.ImTrillian3());
     icTrillian.Location = new Point(517, 73);
     icTrillian.Name = "icTrillian";
-    icTrillian.method_39(null);
+    icTrillian.SetIcon(null);
     icTrillian.method_49(0);
     icTrillian.Size = new Size(70, 40);
     icTrillian.SizeMode = PictureBoxSizeMode.StretchImage;
     icTrillian.TabIndex = 39;
     icTrillian.TabStop = false;
-    icTrillian.method_0(new EventHandler(Icon_Click));
+    icTrillian.AddClickHandler(new EventHandler(Icon_Click));
     // lMessage
     lMessage.BackColor = Color.Transparent;
     lMessage.Font = new Font("Trebuchet MS", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));

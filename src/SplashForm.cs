@@ -128,7 +128,7 @@ public sealed class SplashForm : System.Windows.Forms.Form
 		this.lImHistCount.Text = scanReport.SumImHist;
 		this.lCookiesCount.Text = scanReport.SumCookies;
 		lLocalFilesCount.Text = scanReport.SumLocalFiles;
-        lIssuesFound.method_1(scanReport.TotalSum);
+        lIssuesFound.SetCountText(scanReport.TotalSum);
 
 		// Both panels cover nearly the same area, so this makes the results panel the one visible.
 		pnlResults.BringToFront();
@@ -331,7 +331,7 @@ public sealed class SplashForm : System.Windows.Forms.Form
         this.lIssuesFound.Size = new System.Drawing.Size(252, 35);
         this.lIssuesFound.TabIndex = 80;
         this.lIssuesFound.Text = "ISSUES FOUND*";
-        this.lIssuesFound.method_1(null);
+        this.lIssuesFound.SetCountText(null);
         this.lIssuesFound.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
         // 
         // btnFixNow

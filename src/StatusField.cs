@@ -46,7 +46,7 @@ public class StatusField : UserControl
         this.lTitle.ForeColor = ThemeColors.ProfileButtonColors.color_0;
         // Wired here rather than in InitializeComponent, so clicks on the image reach
         // OnImageMouseClick once the child controls exist.
-        this._imageCheckBox.method_2(new MouseEventHandler(this.OnImageMouseClick));
+        this._imageCheckBox.AddMouseClickHandler(new MouseEventHandler(this.OnImageMouseClick));
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
     }
     
@@ -160,7 +160,7 @@ public class StatusField : UserControl
 
     public bool IsScanEnabled()
     {
-        return this.GetToggleButton().method_40();
+        return this.GetToggleButton().GetChecked();
     }
 
     /// <summary>
@@ -168,9 +168,9 @@ public class StatusField : UserControl
     /// </summary>
     public void SetScanEnabled(bool value)
     {
-        if (this.GetToggleButton().method_40() != value)
+        if (this.GetToggleButton().GetChecked() != value)
         {
-            this.GetToggleButton().method_41(value);
+            this.GetToggleButton().SetChecked(value);
             this.Invalidate();
         }
     }
@@ -224,7 +224,7 @@ public class StatusField : UserControl
         object tag = this.Tag;
         if (this.issueCount == -1)
         {
-            this.GetToggleButton().method_45(ButtonState.White);
+            this.GetToggleButton().SetButtonState(FlatButton.ButtonState.White);
             this.lIssuesFound.Visible = false;
             this.lIssuesFound2.Visible = false;
             this.SetStatusMessage(Strings.NeverScannedText());
@@ -241,19 +241,19 @@ public class StatusField : UserControl
             {
                 this.lIssuesFound.ForeColor = this.ForeColor;
                 this.lIssuesFound2.ForeColor = this.ForeColor;
-                this.GetToggleButton().method_45(ButtonState.Green);
+                this.GetToggleButton().SetButtonState(FlatButton.ButtonState.Green);
             }
             else if ((((string)tag == "BrowserHistory") || ((string)tag == "IMHistory") || ((string)tag == "Cookies") || ((string)tag == "LocalTraceFiles")) && this.issueCount < 100)
             {
                 this.lIssuesFound.ForeColor = this.ForeColor;
                 this.lIssuesFound2.ForeColor = this.ForeColor;
-                this.GetToggleButton().method_45(ButtonState.Green);
+                this.GetToggleButton().SetButtonState(FlatButton.ButtonState.Green);
             }
             else
             {
                 this.lIssuesFound.ForeColor = this.GetIssueColor();
                 this.lIssuesFound2.ForeColor = this.GetIssueColor();
-                this.GetToggleButton().method_45(ButtonState.Red);
+                this.GetToggleButton().SetButtonState(FlatButton.ButtonState.Red);
             }
             // If the message and count don't fit side by side in the table, the count moves to the
             // second row's label.
@@ -282,12 +282,12 @@ public class StatusField : UserControl
     /// </summary>
     public void DetachClickHandler()
     {
-        this._imageCheckBox.method_1(new EventHandler(this.OnToggleButtonClick));
+        this._imageCheckBox.RemoveClickHandler(new EventHandler(this.OnToggleButtonClick));
     }
 
     public void AttachClickHandler()
     {
-        this._imageCheckBox.method_0(new EventHandler(this.OnToggleButtonClick));
+        this._imageCheckBox.AddClickHandler(new EventHandler(this.OnToggleButtonClick));
     }
 
     /// <summary>
@@ -356,7 +356,7 @@ public class StatusField : UserControl
                 LocalSettings.SetLocal(this.IsScanEnabled());
             }
         }
-        this.SetIssueCount(!flag || !this._imageCheckBox.method_40() ? -1 : num);
+        this.SetIssueCount(!flag || !this._imageCheckBox.GetChecked() ? -1 : num);
         // Raised last, so Click listeners see the saved settings and the new count.
         this.OnClick(e);
     }
@@ -481,35 +481,35 @@ public class StatusField : UserControl
 		this.lIssuesFound.Text = "label1";
 		this.lIssuesFound.TextAlign = ContentAlignment.MiddleCenter;
 		this.lIssuesFound.Visible = false;
-		this._imageCheckBox.method_7(System.Windows.Forms.AutoScaleMode.Dpi);
+		this._imageCheckBox.SetAutoScaleMode(System.Windows.Forms.AutoScaleMode.Dpi);
 		this._imageCheckBox.BackColor = System.Drawing.Color.Transparent;
-		this._imageCheckBox.method_41(true);
+		this._imageCheckBox.SetChecked(true);
 		this._imageCheckBox.method_5(false);
 		this._imageCheckBox.Image = ImageResources.ChkWhiteChecked();
-		this._imageCheckBox.method_25(ImageResources.ChkRedChecked());
-		this._imageCheckBox.method_31(ImageResources.ChkRedUnchecked());
-		this._imageCheckBox.method_21(ImageResources.ChkGreenChecked());
-		this._imageCheckBox.method_27(ImageResources.ChkGreenUnchecked());
-		this._imageCheckBox.method_23(ImageResources.ChkWhiteChecked());
-		this._imageCheckBox.method_29(ImageResources.ChkWhiteUnchecked());
-		this._imageCheckBox.method_37(ImageResources.ChkRedPressed());
-		this._imageCheckBox.method_33(ImageResources.ChkGreenPressed());
-		this._imageCheckBox.method_35(ImageResources.ChkWhitePressed());
-		this._imageCheckBox.method_13(ImageResources.ChkRedCheckedHover());
-		this._imageCheckBox.method_19(ImageResources.ChkRedUncheckedHover());
-		this._imageCheckBox.method_9(ImageResources.ChkGreenCheckedHover());
-		this._imageCheckBox.method_15(ImageResources.ChkGreenUncheckedHover());
-		this._imageCheckBox.method_11(ImageResources.ChkWhiteCheckedHover());
-		this._imageCheckBox.method_17(ImageResources.ChkWhiteUncheckedHover());
+		this._imageCheckBox.SetRedCheckedImage(ImageResources.ChkRedChecked());
+		this._imageCheckBox.SetRedUncheckedImage(ImageResources.ChkRedUnchecked());
+		this._imageCheckBox.SetGreenCheckedImage(ImageResources.ChkGreenChecked());
+		this._imageCheckBox.SetGreenUncheckedImage(ImageResources.ChkGreenUnchecked());
+		this._imageCheckBox.SetWhiteCheckedImage(ImageResources.ChkWhiteChecked());
+		this._imageCheckBox.SetWhiteUncheckedImage(ImageResources.ChkWhiteUnchecked());
+		this._imageCheckBox.SetRedPressedImage(ImageResources.ChkRedPressed());
+		this._imageCheckBox.SetGreenPressedImage(ImageResources.ChkGreenPressed());
+		this._imageCheckBox.SetWhitePressedImage(ImageResources.ChkWhitePressed());
+		this._imageCheckBox.SetRedCheckedHoverImage(ImageResources.ChkRedCheckedHover());
+		this._imageCheckBox.SetRedUncheckedHoverImage(ImageResources.ChkRedUncheckedHover());
+		this._imageCheckBox.SetGreenCheckedHoverImage(ImageResources.ChkGreenCheckedHover());
+		this._imageCheckBox.SetGreenUncheckedHoverImage(ImageResources.ChkGreenUncheckedHover());
+		this._imageCheckBox.SetWhiteCheckedHoverImage(ImageResources.ChkWhiteCheckedHover());
+		this._imageCheckBox.SetWhiteUncheckedHoverImage(ImageResources.ChkWhiteUncheckedHover());
 		this._imageCheckBox.Location = new Point(10, 0x32);
 		this._imageCheckBox.Name = "_imageCheckBox";
-		this._imageCheckBox.method_39(ImageResources.SUser());
+		this._imageCheckBox.SetIcon(ImageResources.SUser());
 		this._imageCheckBox.method_49(0);
 		this._imageCheckBox.Size = new Size(100, 0x71);
 		this._imageCheckBox.SizeMode = PictureBoxSizeMode.StretchImage;
 		this._imageCheckBox.TabIndex = 7;
 		this._imageCheckBox.TabStop = false;
-		this._imageCheckBox.method_0(new EventHandler(this.OnToggleButtonClick));
+		this._imageCheckBox.AddClickHandler(new EventHandler(this.OnToggleButtonClick));
 		this.AutoScaleDimensions = new System.Drawing.SizeF(96f, 96f);
 		this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
 		this.BackColor = System.Drawing.Color.FromArgb(0x40, 0x40, 0x40);
