@@ -36,54 +36,54 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		}
 		foreach (CalendarControl calendarControl in new CalendarControl[] { this.calendar, this.calendarSchd })
 		{
-			calendarControl.method_202(ThemeColors.CalendarColors.color_0);
-			calendarControl.method_170(ThemeColors.CalendarColors.color_1);
+			calendarControl.SetBorderColor(ThemeColors.CalendarColors.color_0);
+			calendarControl.SetTextColor(ThemeColors.CalendarColors.color_1);
 			calendarControl.method_172(ThemeColors.CalendarColors.bool_0);
 			calendarControl.method_208(ThemeColors.CalendarColors.bool_1);
 			calendarControl.method_160(ThemeColors.CalendarColors.int_0);
 			calendarControl.BackColor = ThemeColors.CalendarColors.color_2;
 			calendarControl.method_188(DateTime.Today.Date);
-			calendarControl.method_197().method_59().method_7(ThemeColors.CalendarColors.color_2);
-			calendarControl.method_197().method_59().method_9(ThemeColors.CalendarColors.color_2);
-			calendarControl.method_197().method_59().method_1().method_7(ThemeColors.CalendarColors.color_3);
-			calendarControl.method_197().method_59().method_1().method_9(ThemeColors.CalendarColors.color_3);
-			calendarControl.method_197().method_59().method_1().method_5(ThemeColors.CalendarColors.color_4);
-			calendarControl.method_197().method_59().method_1().method_3(ThemeColors.CalendarColors.color_5);
-			calendarControl.method_197().method_59().method_1().method_1(ThemeColors.CalendarColors.color_6);
-			calendarControl.method_197().method_59().method_3().method_5(ThemeColors.CalendarColors.color_7);
-			calendarControl.method_197().method_59().method_3().method_7(ThemeColors.CalendarColors.color_7);
-			calendarControl.method_197().method_59().method_3().method_3(ThemeColors.CalendarColors.color_8);
-			calendarControl.method_197().method_59().method_3().method_1(ThemeColors.CalendarColors.color_9);
-			calendarControl.method_197().method_59().method_5().method_7(ThemeColors.CalendarColors.color_10);
-			calendarControl.method_197().method_59().method_5().method_5(ThemeColors.CalendarColors.color_11);
-			calendarControl.method_197().method_59().method_5().method_3(ThemeColors.CalendarColors.color_12);
-			calendarControl.method_197().method_59().method_5().method_1(ThemeColors.CalendarColors.color_13);
-			calendarControl.method_197().method_59().method_4().method_7(ThemeColors.CalendarColors.color_14);
-			calendarControl.method_197().method_59().method_4().method_5(ThemeColors.CalendarColors.color_15);
-			calendarControl.method_197().method_59().method_4().method_3(ThemeColors.CalendarColors.color_16);
-			calendarControl.method_197().method_59().method_4().method_1(ThemeColors.CalendarColors.color_17);
-			calendarControl.method_197().method_59().method_0().method_5(ThemeColors.CalendarColors.color_18);
-			calendarControl.method_197().method_59().method_0().method_7(ThemeColors.CalendarColors.color_18);
-			calendarControl.method_197().method_59().method_0().method_3(ThemeColors.CalendarColors.color_19);
-			calendarControl.method_197().method_59().method_0().method_1(ThemeColors.CalendarColors.color_20);
-			calendarControl.method_197().method_59().method_2().method_5(ThemeColors.CalendarColors.color_21);
-			calendarControl.method_197().method_59().method_2().method_7(ThemeColors.CalendarColors.color_21);
-			calendarControl.method_197().method_59().method_2().method_3(ThemeColors.CalendarColors.color_22);
-			calendarControl.method_197().method_59().method_2().method_1(ThemeColors.CalendarColors.color_23);
-			calendarControl.method_194().method_9(ThemeColors.CalendarColors.color_24);
-			calendarControl.method_194().method_11(ThemeColors.CalendarColors.color_24);
-			calendarControl.method_194().method_23(ThemeColors.CalendarColors.color_26);
-			calendarControl.method_194().method_7(ThemeColors.CalendarColors.color_25);
-			calendarControl.method_196().method_11(ThemeColors.CalendarColors.color_27);
-			calendarControl.method_196().method_13(ThemeColors.CalendarColors.color_27);
-			calendarControl.method_196().method_5(ThemeColors.CalendarColors.color_28);
-			calendarControl.method_196().method_19(ThemeColors.CalendarColors.color_29);
-			calendarControl.method_198().method_21(ThemeColors.CalendarColors.color_30);
-			calendarControl.method_198().method_23(ThemeColors.CalendarColors.color_30);
-			calendarControl.method_198().method_29(ThemeColors.CalendarColors.color_31);
-			calendarControl.method_193().method_37(ThemeColors.CalendarColors.color_32);
-			calendarControl.method_193().method_39(ThemeColors.CalendarColors.color_32);
-			calendarControl.method_193().method_45(ThemeColors.CalendarColors.color_33);
+			calendarControl.GetMonthStyle().GetColors().SetBackColor1(ThemeColors.CalendarColors.color_2);
+			calendarControl.GetMonthStyle().GetColors().SetBackColor2(ThemeColors.CalendarColors.color_2);
+			calendarControl.GetMonthStyle().GetColors().GetSelectedColors().SetBackColor(ThemeColors.CalendarColors.color_3);
+			calendarControl.GetMonthStyle().GetColors().GetSelectedColors().SetBackColor2(ThemeColors.CalendarColors.color_3);
+			calendarControl.GetMonthStyle().GetColors().GetSelectedColors().SetBorderColor(ThemeColors.CalendarColors.color_4);
+			calendarControl.GetMonthStyle().GetColors().GetSelectedColors().SetTextColor(ThemeColors.CalendarColors.color_5);
+			calendarControl.GetMonthStyle().GetColors().GetSelectedColors().SetDateTextColor(ThemeColors.CalendarColors.color_6);
+			calendarControl.GetMonthStyle().GetColors().GetTrailingColors().SetBorderColor(ThemeColors.CalendarColors.color_7);
+			calendarControl.GetMonthStyle().GetColors().GetTrailingColors().SetBackColor(ThemeColors.CalendarColors.color_7);
+			calendarControl.GetMonthStyle().GetColors().GetTrailingColors().SetTextColor(ThemeColors.CalendarColors.color_8);
+			calendarControl.GetMonthStyle().GetColors().GetTrailingColors().SetDateTextColor(ThemeColors.CalendarColors.color_9);
+			calendarControl.GetMonthStyle().GetColors().GetDisabledColors().SetBackColor(ThemeColors.CalendarColors.color_10);
+			calendarControl.GetMonthStyle().GetColors().GetDisabledColors().SetBorderColor(ThemeColors.CalendarColors.color_11);
+			calendarControl.GetMonthStyle().GetColors().GetDisabledColors().SetTextColor(ThemeColors.CalendarColors.color_12);
+			calendarControl.GetMonthStyle().GetColors().GetDisabledColors().SetDateTextColor(ThemeColors.CalendarColors.color_13);
+			calendarControl.GetMonthStyle().GetColors().GetFocusColors().SetBackColor(ThemeColors.CalendarColors.color_14);
+			calendarControl.GetMonthStyle().GetColors().GetFocusColors().SetBorderColor(ThemeColors.CalendarColors.color_15);
+			calendarControl.GetMonthStyle().GetColors().GetFocusColors().SetTextColor(ThemeColors.CalendarColors.color_16);
+			calendarControl.GetMonthStyle().GetColors().GetFocusColors().SetDateTextColor(ThemeColors.CalendarColors.color_17);
+			calendarControl.GetMonthStyle().GetColors().GetDayColors().SetBorderColor(ThemeColors.CalendarColors.color_18);
+			calendarControl.GetMonthStyle().GetColors().GetDayColors().SetBackColor(ThemeColors.CalendarColors.color_18);
+			calendarControl.GetMonthStyle().GetColors().GetDayColors().SetTextColor(ThemeColors.CalendarColors.color_19);
+			calendarControl.GetMonthStyle().GetColors().GetDayColors().SetDateTextColor(ThemeColors.CalendarColors.color_20);
+			calendarControl.GetMonthStyle().GetColors().GetPressedColors().SetBorderColor(ThemeColors.CalendarColors.color_21);
+			calendarControl.GetMonthStyle().GetColors().GetPressedColors().SetBackColor(ThemeColors.CalendarColors.color_21);
+			calendarControl.GetMonthStyle().GetColors().GetPressedColors().SetTextColor(ThemeColors.CalendarColors.color_22);
+			calendarControl.GetMonthStyle().GetColors().GetPressedColors().SetDateTextColor(ThemeColors.CalendarColors.color_23);
+			calendarControl.GetWeekdays().SetBackColor1(ThemeColors.CalendarColors.color_24);
+			calendarControl.GetWeekdays().SetBackColor2(ThemeColors.CalendarColors.color_24);
+			calendarControl.GetWeekdays().SetTextColor(ThemeColors.CalendarColors.color_26);
+			calendarControl.GetWeekdays().SetBorderColor(ThemeColors.CalendarColors.color_25);
+			calendarControl.GetWeeknumbers().SetBackColor1(ThemeColors.CalendarColors.color_27);
+			calendarControl.GetWeeknumbers().SetBackColor2(ThemeColors.CalendarColors.color_27);
+			calendarControl.GetWeeknumbers().SetBorderColor(ThemeColors.CalendarColors.color_28);
+			calendarControl.GetWeeknumbers().SetTextColor(ThemeColors.CalendarColors.color_29);
+			calendarControl.GetFooter().SetBackColor1(ThemeColors.CalendarColors.color_30);
+			calendarControl.GetFooter().SetBackColor2(ThemeColors.CalendarColors.color_30);
+			calendarControl.GetFooter().SetTextColor(ThemeColors.CalendarColors.color_31);
+			calendarControl.GetHeader().SetBackColor1(ThemeColors.CalendarColors.color_32);
+			calendarControl.GetHeader().SetBackColor2(ThemeColors.CalendarColors.color_32);
+			calendarControl.GetHeader().SetTextColor(ThemeColors.CalendarColors.color_33);
 		}
 		foreach (RadioButton radioButton in new RadioButton[] { this.rbGeneral, this.rbScanAreas, this.rbLog, this.rbScheduler })
 		{
@@ -250,7 +250,7 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		// Each calendar's Tag holds the date field it edits. The event string is parsed with the
 		// current culture, and a format that culture cannot read throws here.
 		TransparentDateTime time = (TransparentDateTime) control.Tag;
-		time.method_1(DateTime.Parse(e.method_0()));
+		time.SetDate(DateTime.Parse(e.GetDate()));
 	}
 
 	private void OnSettingsChanged(object sender, EventArgs e)
@@ -265,14 +265,14 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 	{
 		// Leaving the list closes every open pop-up, then pulls the schedule date forward to today
 		// if it lies in the past.
-		this.dtFrom.method_6();
-		this.dtTo.method_6();
-		this.dtSchdOn.method_6();
+		this.dtFrom.CloseDropdown();
+		this.dtTo.CloseDropdown();
+		this.dtSchdOn.CloseDropdown();
 		this.cbUser.HideList();
 		this.cbLanguage.HideList();
-		if (this.dtSchdOn.method_0() < DateTime.Now.Date)
+		if (this.dtSchdOn.GetDate() < DateTime.Now.Date)
 		{
-			this.dtSchdOn.method_1(DateTime.Now.Date);
+			this.dtSchdOn.SetDate(DateTime.Now.Date);
 		}
 	}
 
@@ -333,8 +333,8 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		}
 		this.cbLanguage.Text = str;
 		this.chkCleanByDate.method_19(LocalSettings.CleanByDate);
-		this.dtFrom.method_1(LocalSettings.CleanDateFrom);
-		this.dtTo.method_1(LocalSettings.CleanDateTo);
+		this.dtFrom.SetDate(LocalSettings.CleanDateFrom);
+		this.dtTo.SetDate(LocalSettings.CleanDateTo);
 		this.chkRunAtStartup.method_19(LocalSettings.LaunchAtStartup);
 		this.chkMinimizeAfterCleaning.method_19(LocalSettings.CloseAfterClean);
 		this.chkAutoCheckForUpdates.method_19(LocalSettings.CheckForUpdate);
@@ -386,7 +386,7 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 	{
 		// The date settings are grouped here; flag2 below holds every other general option. Either
 		// group differing, or a pending language change, enables Apply.
-		bool flag = ((LocalSettings.CleanByDate != this.chkCleanByDate.method_18()) || (LocalSettings.CleanDateFrom != this.dtFrom.method_0())) || (LocalSettings.CleanDateTo != this.dtTo.method_0());
+		bool flag = ((LocalSettings.CleanByDate != this.chkCleanByDate.method_18()) || (LocalSettings.CleanDateFrom != this.dtFrom.GetDate())) || (LocalSettings.CleanDateTo != this.dtTo.GetDate());
 		bool flag2 = (((((((((((((LocalSettings.LaunchAtStartup != this.chkRunAtStartup.method_18()) || (LocalSettings.CloseAfterClean != this.chkMinimizeAfterCleaning.method_18())) || (LocalSettings.CheckForUpdate != this.chkAutoCheckForUpdates.method_18())) || (LocalSettings.ScanOnStart != this.chkStartScanAfterStartup.method_18())) || (LocalSettings.ShowPasswordPopup != this.chkShowPasswordPopup.method_18())) || (LocalSettings.ShowCookiePopup != this.chkShowCookieWarning.method_18())) || (LocalSettings.CleanAllNewCookies != this.chkAutoCleanNewCookies.method_18())) || (LocalSettings.ShowPasswordPopup != this.chkShowPasswordPopup.method_18())) || (LocalSettings.PlaySounds != this.chkPlaySounds.method_18())) || (LocalSettings.DisableScanNotificationPopup != this.chkShowSplash.method_18())) || (LocalSettings.CookieInterval != Convert.ToInt32(this.numHours.Value))) || (LocalSettings.RecentLoginsPopupEnabled != this.chkRecetWebsiteLoginRecords.method_18())) || (LocalSettings.HidePasswords != this.chkHidePasswords.method_18())) || (LocalSettings.NotifierTask != this.chkDisableProductMessages.method_18());
 		// IsDirty is set only here and read by btnApplyGeneral_Click after NotifierTask has
 		// already been overwritten, so this comparison must run before saving to decide whether
@@ -440,8 +440,8 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 			// saved range is kept unchanged.
 			if (this.chkCleanByDate.method_18())
 			{
-				LocalSettings.CleanDateFrom = this.dtFrom.method_0();
-				LocalSettings.CleanDateTo = this.dtTo.method_0();
+				LocalSettings.CleanDateFrom = this.dtFrom.GetDate();
+				LocalSettings.CleanDateTo = this.dtTo.GetDate();
 			}
 			// Captured before HidePasswords is overwritten; it decides whether the user/password
 			// screen reloads at the end.

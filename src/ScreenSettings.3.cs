@@ -550,8 +550,8 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 
             // The date comes from dtSchdOn and the time of day from dtSchdAt. Only hour, minute
             // and second are taken from the second picker.
-            var runon = new DateTime(dtSchdOn.GetValue().Year, dtSchdOn.GetValue().Month, dtSchdOn.GetValue().Day,
-                dtSchdAt.GetValue().Hour, dtSchdAt.GetValue().Minute, dtSchdAt.GetValue().Second);
+            var runon = new DateTime(dtSchdOn.GetDate().Year, dtSchdOn.GetDate().Month, dtSchdOn.GetDate().Day,
+                dtSchdAt.GetCurrentTime().Hour, dtSchdAt.GetCurrentTime().Minute, dtSchdAt.GetCurrentTime().Second);
 
             if (chkOnce.GetChecked())
             {

@@ -820,8 +820,8 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		// dtSchdOn
 		// 
 		this.dtSchdOn.BackColor = System.Drawing.Color.Transparent;
-		this.dtSchdOn.SetCalendar(this.calendarSchd);
-		this.dtSchdOn.SetValue(new System.DateTime(2015, 7, 29, 14, 36, 22, 501));
+		this.dtSchdOn.SetDropdown(this.calendarSchd);
+		this.dtSchdOn.SetDate(new System.DateTime(2015, 7, 29, 14, 36, 22, 501));
 		this.dtSchdOn.Location = new System.Drawing.Point(631, 130);
 		this.dtSchdOn.Name = "dtSchdOn";
 		this.dtSchdOn.Size = new System.Drawing.Size(207, 27);
@@ -3140,8 +3140,8 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		// dtFrom
 		// 
 		this.dtFrom.BackColor = System.Drawing.Color.Transparent;
-		this.dtFrom.SetCalendar(this.calendar);
-		this.dtFrom.SetValue(new System.DateTime(2015, 7, 29, 14, 36, 22, 501));
+		this.dtFrom.SetDropdown(this.calendar);
+		this.dtFrom.SetDate(new System.DateTime(2015, 7, 29, 14, 36, 22, 501));
 		this.dtFrom.Location = new System.Drawing.Point(508, 228);
 		this.dtFrom.Name = "dtFrom";
 		this.dtFrom.SetDateOnly(true);
@@ -3177,8 +3177,8 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		// dtTo
 		// 
 		this.dtTo.BackColor = System.Drawing.Color.Transparent;
-		this.dtTo.SetCalendar(this.calendar);
-		this.dtTo.SetValue(new System.DateTime(2015, 7, 29, 14, 36, 22, 501));
+		this.dtTo.SetDropdown(this.calendar);
+		this.dtTo.SetDate(new System.DateTime(2015, 7, 29, 14, 36, 22, 501));
 		this.dtTo.Location = new System.Drawing.Point(508, 265);
 		this.dtTo.Name = "dtTo";
 		this.dtTo.SetDateOnly(true);

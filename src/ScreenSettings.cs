@@ -461,7 +461,7 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
         this.chkOnlyLogin.Text = Strings.RunOnlyCheckBox();
         this.chkRunWhether.Text = Strings.RunWhetherCheckBox();
         // The one-off schedule date defaults to today, with the time part cleared.
-        this.dtSchdOn.method_1(DateTime.Now.Date);
+        this.dtSchdOn.SetDate(DateTime.Now.Date);
     }
 
     /// <summary>

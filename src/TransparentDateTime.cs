@@ -15,6 +15,7 @@ public sealed class TransparentDateTime : UserControl  // This is a transparent 
     private Button btnDropdown;
     private Label lDate;
     private bool dropdownAbove;
+    private bool dateOnly;
     private CalendarControl dropdown;
     private Pen borderPen = new Pen(ThemeColors.BorderColors.color_0); // color of the border
 
@@ -36,9 +37,21 @@ public sealed class TransparentDateTime : UserControl  // This is a transparent 
     /// </summary>
     public void SetDate(DateTime value)
     {
-        date = value;
+        date = dateOnly ? value.Date : value;
         CloseDropdown();
         lDate.Text = date.ToShortDateString();
+    }
+
+    /// <summary>
+    /// With date only, the time of day is dropped from the value.
+    /// </summary>
+    public void SetDateOnly(bool value)
+    {
+        dateOnly = value;
+        if (dateOnly)
+        {
+            date = date.Date;
+        }
     }
 
     public bool IsDropdownAbove()
@@ -81,12 +94,12 @@ public sealed class TransparentDateTime : UserControl  // This is a transparent 
         {
             return;
         }
-        GetDropdown().method_184(CalendarSizeMode.Compact);
+        GetDropdown().SetSizeMode(CalendarSizeMode.Compact);
         if (!this.dropdownOpen)
         {
             // Tag points the popup back at this picker.
             GetDropdown().Tag = this;
-            GetDropdown().method_131(GetDate());
+            GetDropdown().SetSelectedDate(GetDate());
             if (IsDropdownAbove())
             {
                 // Placement uses this control's Location, which is in parent coordinates, so the

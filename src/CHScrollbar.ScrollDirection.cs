@@ -1,0 +1,8 @@
+public partial class CHScrollbar
+{
+	public enum ScrollDirection
+	{
+		Left,
+		Right
+	}
+}

@@ -1,0 +1,5 @@
+public enum CalendarCellStyle
+{
+    Solid,
+    Gradient
+}

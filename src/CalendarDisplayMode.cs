@@ -1,0 +1,5 @@
+public enum CalendarDisplayMode
+{
+    Solid,
+    Gradient
+}

@@ -1,0 +1,1 @@
+public delegate void CalendarSelectionHandler(object sender, DateChangedEventArgs e);

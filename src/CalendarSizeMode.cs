@@ -1,0 +1,5 @@
+public enum CalendarSizeMode
+{
+    Normal,
+    Compact
+}

@@ -1,0 +1,1 @@
+public delegate void EditHandler(object sender, EditEventArgs e);
