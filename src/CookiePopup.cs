@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using DalleTec;
+using SecretumDominum;
 using DalleTec.UI.ListView;
 using System.Drawing;
 using System.Security.Principal;

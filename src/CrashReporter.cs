@@ -43,7 +43,7 @@ public sealed class CrashReporter : Form
     {
         StringBuilder builder = new StringBuilder();
         builder.AppendLine(string.Format("Ver: {0}", Setup.Helper.VersionString));
-        builder.AppendLine(string.Format("Registered: {0}", DalleTec.LocalSettings.Regged));
+        builder.AppendLine(string.Format("Registered: {0}", SecretumDominum.LocalSettings.Regged));
         System.Globalization.CultureInfo currentCulture = System.Windows.Forms.Application.CurrentCulture;
         builder.AppendLine(string.Format("System Language: {0}", currentCulture.ToString()));
         builder.AppendLine(string.Format("Is Admin: {0}", Util.Permissions.IsUserAdministrator));
@@ -79,7 +79,7 @@ public sealed class CrashReporter : Form
         builder.AppendLine(e.StackTrace);
         _message = builder.ToString();
         txtExcMsg.Text = _message;
-        SendBugReportForm(DalleTec.LocalSettings.Regged, false);
+        SendBugReportForm(SecretumDominum.LocalSettings.Regged, false);
     }
 
     private void buttonSend_Click(object sender, EventArgs e)

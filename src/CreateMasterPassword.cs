@@ -1,7 +1,7 @@
 using Perpetuum;
 using Perpetuum.Manager;
 using Setup;
-using DalleTec.Properties;
+using SecretumDominum.Properties;
 using DalleTec.UI.ListView;
 using System;
 using System.ComponentModel;

@@ -746,7 +746,7 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
                 if (category.Name == this.GetSelectedCategory().Name && category.Name.ToLower().Contains(term.ToLower()))
                 {
                     this.GetWindow().database.BeginReadFromCategory(category.Id);
-                    while (this.GetWindow().database.GetNextFromCategory())
+                    while (this.GetWindow().database.GetNextRecord())
                     {
                         list.Add(this.GetWindow().database.CurrentRecord);
                     }

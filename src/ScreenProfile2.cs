@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using Setup;
 using Util;
 using Util.Browser;
-using DalleTec;
+using SecretumDominum;
 using DalleTec.UI.ListView;
 
 /// <summary>

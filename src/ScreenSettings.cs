@@ -1,4 +1,4 @@
-using DalleTec;
+using SecretumDominum;
 using DalleTec.UI.ListView;
 using Setup;
 using System;

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using DalleTec;
+using SecretumDominum;
 using System.Threading;
 
 using Perpetuum;
