@@ -1,0 +1,6 @@
+/// <summary>
+/// Carried by event data; no caller in the program names a value.
+/// </summary>
+public enum KeyState
+{
+}
