@@ -217,7 +217,7 @@ public sealed class PasswordPopup : Form
         DesktopLocation = new Point(DesktopLocation.X, value);
     }
 
-    public void ShowLogin(Browser.Login login)
+    public void ShowLogin(Util.Browser.Login login)
     {
         lMessage.Text = string.Format(Strings.EntryAddedMessage(), 
             Environment.NewLine,
