@@ -985,7 +985,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 		if (!overlay.Visible)
 		{
 			overlay.Location = base.Location;
-			overlay.method_2(screen);
+			overlay.SetScreen(screen);
 			DialogResult dialogResult = overlay.ShowDialog();
 			if (dialogResult == System.Windows.Forms.DialogResult.Retry)
 			{

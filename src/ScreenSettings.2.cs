@@ -576,7 +576,7 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 			}
 			else
 			{
-				this.GetMainWindow().enterPasswordForm.method_4();
+				this.GetMainWindow().enterPasswordForm.ResetMasterPassword();
 			}
 		}
 	}
