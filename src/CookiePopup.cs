@@ -277,7 +277,7 @@ public sealed partial class CookiePopup : Form
 		{
 			this.Close();
 			GetMainWindow().SetWindowVisibility(false, true);
-			GetMainWindow().NavigateTo(AppScreen.Registration);
+			GetMainWindow().NavigateTo(AppScreen.Register);
 
 			Util.Window.BringToFront(GetMainWindow());
 		}

@@ -3017,7 +3017,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 
 	private void OpenSupport(object sender, System.EventArgs e)
 	{
-		Reviver.OpenReviverUrl(ReviverType.const_3, GetLabelSettings().Support, false);
+		Reviver.OpenReviverUrl(ReviverType.Support, GetLabelSettings().Support, false);
 	}
 
 	public void DoNothing(object sender, System.EventArgs e)
@@ -3551,7 +3551,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 
 	private void toolStripMenuItemHelp_Click(object sender, System.EventArgs e)
 	{
-		Reviver.OpenReviverUrl(ReviverType.const_3, GetLabelSettings().Support, false);
+		Reviver.OpenReviverUrl(ReviverType.Support, GetLabelSettings().Support, false);
 	}
 
 	private void toolStripMenuItemLiceseInformation_Click(object sender, System.EventArgs e)
@@ -3574,7 +3574,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 
 	private void toolStripMenuItemUninstallInstructions_Click(object sender, System.EventArgs e)
 	{
-		Reviver.OpenReviverUrl(ReviverType.const_10, LabelSetup.UninstallInstructions, false);
+		Reviver.OpenReviverUrl(ReviverType.Uninstall, LabelSetup.UninstallInstructions, false);
 	}
 
 	internal void NavigateToMessage()

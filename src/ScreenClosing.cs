@@ -132,7 +132,7 @@ public sealed class ScreenClosing : UserControl, IScreenHost {
 
     private void btnReview_Click(object sender, EventArgs e) {
         // Switch the main window to the results screen before the dialog closes.
-        GetMainWindow().NavigateTo(AppScreen.ScanResults);
+        GetMainWindow().NavigateTo(AppScreen.ScanClean);
         GetParentForm().DialogResult = DialogResult.Cancel;
     }
 

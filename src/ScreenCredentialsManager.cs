@@ -892,7 +892,7 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
         {
             if (!LocalSettings.Regged && this.GetWindow().IsTrialExpired())
             {
-                this.GetWindow().NavigateTo(AppScreen.Registration);
+                this.GetWindow().NavigateTo(AppScreen.Register);
             }
             else
             {
@@ -926,7 +926,7 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
         {
             if (!LocalSettings.Regged && this.GetWindow().IsTrialExpired())
             {
-                this.GetWindow().NavigateTo(AppScreen.Registration);
+                this.GetWindow().NavigateTo(AppScreen.Register);
             }
             else
             {
@@ -951,7 +951,7 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
         {
             if (!LocalSettings.Regged && this.GetWindow().IsTrialExpired())
             {
-                this.GetWindow().NavigateTo(AppScreen.Registration);
+                this.GetWindow().NavigateTo(AppScreen.Register);
                 return;
             }
             this.GetWindow().database.GetTotalRecordCount();
@@ -1013,7 +1013,7 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
         {
             if (!LocalSettings.Regged && this.GetWindow().IsTrialExpired())
             {
-                this.GetWindow().NavigateTo(AppScreen.Registration);
+                this.GetWindow().NavigateTo(AppScreen.Register);
             }
             else
             {
@@ -1036,7 +1036,7 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
         {
             if (!LocalSettings.Regged && this.GetWindow().IsTrialExpired())
             {
-                this.GetWindow().NavigateTo(AppScreen.Registration);
+                this.GetWindow().NavigateTo(AppScreen.Register);
             }
             else if (this.GetSelectedRecord() != null)
             {
@@ -1053,7 +1053,7 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
         {
             if (!LocalSettings.Regged && this.GetWindow().IsTrialExpired())
             {
-                this.GetWindow().NavigateTo(AppScreen.Registration);
+                this.GetWindow().NavigateTo(AppScreen.Register);
             }
             else
             {
@@ -1175,7 +1175,7 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
         {
             if (!LocalSettings.Regged && this.GetWindow().IsTrialExpired())
             {
-                this.GetWindow().NavigateTo(AppScreen.Registration);
+                this.GetWindow().NavigateTo(AppScreen.Register);
             }
             else
             {
@@ -1254,7 +1254,7 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
         {
             if (!LocalSettings.Regged && this.GetWindow().IsTrialExpired())
             {
-                this.GetWindow().NavigateTo(AppScreen.Registration);
+                this.GetWindow().NavigateTo(AppScreen.Register);
             }
             else
             {
@@ -1274,7 +1274,7 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
         {
             if (!LocalSettings.Regged && this.GetWindow().IsTrialExpired())
             {
-                this.GetWindow().NavigateTo(AppScreen.Registration);
+                this.GetWindow().NavigateTo(AppScreen.Register);
             }
             else
             {

@@ -181,10 +181,10 @@ public sealed class ScreenImHist : UserControl, IScanScreen, IScreenHost, IMainW
     // cancel. While a scan is neither Completed nor Idle, the same button acts as Cancel.
     if (!SecretumDominum.LocalSettings.Regged && GetMainWindow().IsTrialExpired()) {
       GetMainWindow().NavigateTo(AppScreen.TrialExpired);
-    } else if (GetMainWindow().GetScanState() != ScanState.Completed && GetMainWindow().GetScanState() != ScanState.Idle) {
+    } else if (GetMainWindow().GetScanState() != ScanState.ScanComplete && GetMainWindow().GetScanState() != ScanState.Idle) {
       GetMainWindow().CancelScan();
     } else {
-      GetMainWindow().SetScanState(ScanState.Scanning);
+      GetMainWindow().SetScanState(ScanState.Preparing);
       // All scanners are cleared first, so only the IM-history programs ticked here are scanned.
       // The ImHist scanners are then reset before StartScan.
       GetMainWindow().GetPrivacyEngine().SetScannersChecked(GetMainWindow().GetPrivacyEngine().AllScanners, false);

@@ -258,7 +258,7 @@ public sealed class ScreenProfile2 : UserControl, IScreenHost
 
 	public void btnGoBack_Click(object sender, EventArgs e)
 	{
-		this.GetMainWindow().NavigateTo(AppScreen.Profiles);
+		this.GetMainWindow().NavigateTo(AppScreen.Profile);
 	}
 
 	private void btnDelete_Click(object sender, EventArgs e)

@@ -264,7 +264,7 @@ public sealed class ScreenRecords : UserControl, IScreenHost
 		if (GetWindow() != null)
 		{
 			// The screen is switched to the overview before the new local scan starts.
-			GetWindow().NavigateTo(AppScreen.TraitAnalyzerWindow);
+			GetWindow().NavigateTo(AppScreen.ScanClean);
 			GetWindow().TriggerLocalScan();
 		}
 	}

@@ -277,7 +277,7 @@ public sealed class ScreenRegister : UserControl, IScreenHost
             Thread updateBinding = new Thread(new ThreadStart(RescheduleTasks));
             updateBinding.Start();
 
-            this.GetHostWindow().NavigateTo(AppScreen.Home);
+            this.GetHostWindow().NavigateTo(AppScreen.Status);
         }
         else
         {

@@ -573,7 +573,7 @@ public sealed class ScreenSandbox : UserControl, IScreenHost, ILocalizable
 		// saved.
 		if (!LocalSettings.Regged && GetMainWindow().IsTrialExpired())
 		{
-			GetMainWindow().NavigateTo(AppScreen.Upgrade);
+			GetMainWindow().NavigateTo(AppScreen.TrialExpired);
 			return;
 		}
 

@@ -669,12 +669,12 @@ public sealed class ScreenScanClean : UserControl, IScanScreen, IScreenHost, IMa
         {
             if ((sender == this.seUserPass) && (e == null))
             {
-                this.GetMainWindow().NavigateTo(AppScreen.UserPassDetails);
+                this.GetMainWindow().NavigateTo(AppScreen.UserPass);
                 return;
             }
             else if ((sender == this.seBrowserHist) && (e == null))
             {
-                this.GetMainWindow().NavigateTo(AppScreen.BrowserHistoryDetails);
+                this.GetMainWindow().NavigateTo(AppScreen.BrowserHistory);
                 return;
             }
             else if ((sender == this.seProfile) && (e == null))
@@ -684,7 +684,7 @@ public sealed class ScreenScanClean : UserControl, IScanScreen, IScreenHost, IMa
             }
             else if ((sender == this.seImHist) && (e == null))
             {
-                this.GetMainWindow().NavigateTo(AppScreen.ImHistoryDetails);
+                this.GetMainWindow().NavigateTo(AppScreen.ImHistory);
                 return;
             }
             else if ((sender == this.seCookies) && this.seCookies.GetIsExpanded())
@@ -896,7 +896,7 @@ public sealed class ScreenScanClean : UserControl, IScanScreen, IScreenHost, IMa
         {
             // Uncheck and reset every scanner first. The branches below re-check only the scanners
             // for the chosen scope.
-            this.GetMainWindow().SetScanState(ScanState.Scanning);
+            this.GetMainWindow().SetScanState(ScanState.Preparing);
             this.GetMainWindow().GetPrivacyEngine().SetScannersChecked(this.GetMainWindow().GetPrivacyEngine().AllScanners, false);
             this.GetMainWindow().GetPrivacyEngine().ResetScanners(this.GetMainWindow().GetPrivacyEngine().AllScanners);
             this.ResetCounts();

@@ -556,7 +556,7 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 			// the password dialog; registered users skip the expiry check.
 			if (!LocalSettings.Regged && this.GetMainWindow().IsTrialExpired())
 			{
-				this.GetMainWindow().NavigateTo(AppScreen.TrialChangeMp);
+				this.GetMainWindow().NavigateTo(AppScreen.TrialExpired);
 			}
 			else
 			{
@@ -572,7 +572,7 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 			// The same rule as for changing the master password applies to resetting it.
 			if (!LocalSettings.Regged && this.GetMainWindow().IsTrialExpired())
 			{
-				this.GetMainWindow().NavigateTo(AppScreen.TrialChangeMp);
+				this.GetMainWindow().NavigateTo(AppScreen.TrialExpired);
 			}
 			else
 			{

@@ -1,0 +1,11 @@
+namespace Util
+{
+	public enum TaskbarPosition
+	{
+		Unknown,
+		Left,
+		Top,
+		Right,
+		Bottom
+	}
+}
