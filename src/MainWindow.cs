@@ -1030,7 +1030,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 	{
 		if (scrScanClean != null)
 		{
-			scrScanClean.seLocal.method_36(true);
+			scrScanClean.seLocal.SetExpanded(true);
 			scrScanClean.spLocal_MouseUp(scrScanClean.seLocal, null);
 		}
 	}
@@ -1076,7 +1076,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 
 	public bool PromptMasterPassword(bool createNew)
 	{
-		passwordDialog.method_2(createNew);
+		passwordDialog.SetPasswordCreated(createNew);
 		DialogResult dialogResult = passwordDialog.ShowDialog();
 		return dialogResult == System.Windows.Forms.DialogResult.OK;
 	}
@@ -2362,7 +2362,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 						Close();
 						return;
 					}
-					splashRenew.method_1(GetLastScanResult(), GetLabelSettings());
+					splashRenew.ShowExpiryMessage(GetLastScanResult(), GetLabelSettings());
 					switch (splashRenew.ShowDialog())
 					{
 					case System.Windows.Forms.DialogResult.Yes:
@@ -2650,7 +2650,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 		case "renew":
 			if (GetScanState() != ScanState.Preparing && GetScanState() != ScanState.Working && GetLabelSettings() != null && LocalSettings.Regged && GetLabelSettings().WillExpireInDays >= 0 && GetLabelSettings().WillExpireInDays <= 14 && !LocalSettings.DisableRenewSplashPopup && IsInTray())
 			{
-				splashRenew.method_1(GetLastScanResult(), GetLabelSettings());
+				splashRenew.ShowExpiryMessage(GetLastScanResult(), GetLabelSettings());
 				switch (splashRenew.ShowDialog())
 				{
 				case System.Windows.Forms.DialogResult.Yes:
@@ -3382,7 +3382,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 			if (ShowEnterMasterPassword())
 			{
 				NavigateTo(AppScreen.CredentialsManager);
-				scrCredentialsManager.method_34();
+				scrCredentialsManager.RequestUninstallExport();
 			}
 		}
 		startupTimer.Stop();

@@ -21,7 +21,7 @@ public sealed class OverlayWindow : Form
         mainWindow = owner;
         scrClosing.SetMainWindow(owner);
         scrClosing.SetParentForm(this);
-        scrRegister.SetHostWindow(owner);
+        scrRegister.SetMainWindow(owner);
         scrRegister.SetOwnerForm(this);
         BackColor = ThemeColors.color_6;
     }
@@ -36,11 +36,11 @@ public sealed class OverlayWindow : Form
         scrRegister.Visible = !exitOffer;
         if (exitOffer)
         {
-            scrClosing.ApplyLocalizedText();
+            scrClosing.LoadScreen();
         }
         else
         {
-            scrRegister.ApplyLocalizedText();
+            scrRegister.LoadScreen();
         }
     }
 

@@ -41,7 +41,7 @@ public sealed class ScreenClosing : UserControl, IScreenHost {
     public ScreenClosing() {
         InitializeComponent();
         // The designer turns AutoScroll on. Switching it off and AutoSize on lets the label size
-        // itself to its text, which the centering in ApplyLocalizedText relies on.
+        // itself to its text, which the centering in LoadScreen relies on.
         htmlPleaseNote.AutoScroll = false;
         htmlPleaseNote.AutoSize = true;
 
@@ -81,7 +81,7 @@ public sealed class ScreenClosing : UserControl, IScreenHost {
     /// Call this after SetMainWindow. The threat count is read through GetMainWindow(), so a null
     /// main window throws here.
     /// </summary>
-    public void ApplyLocalizedText() {
+    public void LoadScreen() {
         htmlTitle.Text = Strings.HtmlWaitText();
         // The localized strings carry a {0} placeholder that receives the product label name.
         htmlPleaseNote.Text = string.Format(Strings.HtmlPleaseNoteText(), LabelSetup.LabelName);

@@ -57,7 +57,7 @@ public sealed class ScreenRegister : UserControl, IScreenHost
         return this._mainWindow;
     }
 
-    public void SetHostWindow(MainWindow value)
+    public void SetMainWindow(MainWindow value)
     {
         this._mainWindow = value;
     }
@@ -74,7 +74,7 @@ public sealed class ScreenRegister : UserControl, IScreenHost
         this._parentY = value;
     }
 
-    public void ApplyLocalizedText()
+    public void LoadScreen()
     {
         // Labels
         this.htmlThankYou.Text = string.Format(Strings.ThankYouForTryingText(), LabelSetup.LabelName);

@@ -1,0 +1,7 @@
+/// <summary>
+/// A screen that shows offers once the label configuration has arrived.
+/// </summary>
+public interface ILocalizable
+{
+    void ShowOffers(MainWindow window);
+}
