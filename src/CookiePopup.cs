@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using DalleTec;
+using SecretumDominum;
 using DalleTec.UI.ListView;
 using System.Drawing;
 using System.Security.Principal;
@@ -277,7 +277,7 @@ public sealed partial class CookiePopup : Form
 		{
 			this.Close();
 			GetMainWindow().SetWindowVisibility(false, true);
-			GetMainWindow().NavigateTo(AppScreen.Registration);
+			GetMainWindow().NavigateTo(AppScreen.Register);
 
 			Util.Window.BringToFront(GetMainWindow());
 		}

@@ -747,7 +747,7 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
                 if (category.Name == this.GetSelectedCategory().Name && category.Name.ToLower().Contains(term.ToLower()))
                 {
                     this.GetWindow().database.BeginReadFromCategory(category.Id);
-                    while (this.GetWindow().database.GetNextFromCategory())
+                    while (this.GetWindow().database.GetNextRecord())
                     {
                         list.Add(this.GetWindow().database.CurrentRecord);
                     }
@@ -893,7 +893,7 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
         {
             if (!LocalSettings.Regged && this.GetWindow().IsTrialExpired())
             {
-                this.GetWindow().NavigateTo(AppScreen.Registration);
+                this.GetWindow().NavigateTo(AppScreen.Register);
             }
             else
             {
@@ -927,7 +927,7 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
         {
             if (!LocalSettings.Regged && this.GetWindow().IsTrialExpired())
             {
-                this.GetWindow().NavigateTo(AppScreen.Registration);
+                this.GetWindow().NavigateTo(AppScreen.Register);
             }
             else
             {
@@ -952,7 +952,7 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
         {
             if (!LocalSettings.Regged && this.GetWindow().IsTrialExpired())
             {
-                this.GetWindow().NavigateTo(AppScreen.Registration);
+                this.GetWindow().NavigateTo(AppScreen.Register);
                 return;
             }
             this.GetWindow().database.GetTotalRecordCount();
@@ -1014,7 +1014,7 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
         {
             if (!LocalSettings.Regged && this.GetWindow().IsTrialExpired())
             {
-                this.GetWindow().NavigateTo(AppScreen.Registration);
+                this.GetWindow().NavigateTo(AppScreen.Register);
             }
             else
             {
@@ -1037,7 +1037,7 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
         {
             if (!LocalSettings.Regged && this.GetWindow().IsTrialExpired())
             {
-                this.GetWindow().NavigateTo(AppScreen.Registration);
+                this.GetWindow().NavigateTo(AppScreen.Register);
             }
             else if (this.GetSelectedRecord() != null)
             {
@@ -1054,7 +1054,7 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
         {
             if (!LocalSettings.Regged && this.GetWindow().IsTrialExpired())
             {
-                this.GetWindow().NavigateTo(AppScreen.Registration);
+                this.GetWindow().NavigateTo(AppScreen.Register);
             }
             else
             {
@@ -1176,7 +1176,7 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
         {
             if (!LocalSettings.Regged && this.GetWindow().IsTrialExpired())
             {
-                this.GetWindow().NavigateTo(AppScreen.Registration);
+                this.GetWindow().NavigateTo(AppScreen.Register);
             }
             else
             {
@@ -1255,7 +1255,7 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
         {
             if (!LocalSettings.Regged && this.GetWindow().IsTrialExpired())
             {
-                this.GetWindow().NavigateTo(AppScreen.Registration);
+                this.GetWindow().NavigateTo(AppScreen.Register);
             }
             else
             {
@@ -1275,7 +1275,7 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
         {
             if (!LocalSettings.Regged && this.GetWindow().IsTrialExpired())
             {
-                this.GetWindow().NavigateTo(AppScreen.Registration);
+                this.GetWindow().NavigateTo(AppScreen.Register);
             }
             else
             {

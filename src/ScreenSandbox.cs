@@ -574,7 +574,7 @@ public sealed class ScreenSandbox : UserControl, IScreenHost, ILocalizable
 		// saved.
 		if (!LocalSettings.Regged && GetMainWindow().IsTrialExpired())
 		{
-			GetMainWindow().NavigateTo(AppScreen.Upgrade);
+			GetMainWindow().NavigateTo(AppScreen.TrialExpired);
 			return;
 		}
 
