@@ -22,9 +22,9 @@ public sealed class CheckBoxGroup
 
     public void Add(CustomCheckBox checkBox)
     {
-        checkBox.method_0(OnCheckBoxClicked);
+        checkBox.AddCheckedChanged(OnCheckBoxClicked);
         CheckBoxes.Add(checkBox);
-        if (checkBox.method_18())
+        if (checkBox.GetChecked())
         {
             selectedCheckBox = checkBox;
         }
@@ -36,11 +36,11 @@ public sealed class CheckBoxGroup
         foreach (var cb in items)
         {
             // When several boxes arrive checked, the last one in the array becomes the selection.
-            if (cb.method_18())
+            if (cb.GetChecked())
             {
                 selectedCheckBox = cb;
             }
-            cb.method_0(OnCheckBoxClicked);
+            cb.AddCheckedChanged(OnCheckBoxClicked);
         }
     }
 
@@ -50,23 +50,23 @@ public sealed class CheckBoxGroup
         // this method.
         foreach (var cb in CheckBoxes)
         {
-            cb.method_1(OnCheckBoxClicked);
+            cb.RemoveCheckedChanged(OnCheckBoxClicked);
         }
 
         // Re-asserts the check on the already selected box so a click cannot clear it.
         if (sender == selectedCheckBox)
         {
-            selectedCheckBox.method_19(true);
+            selectedCheckBox.SetChecked(true);
         }
         else
         {
             var sel = (CustomCheckBox)sender;
-            sel.method_19(true);
+            sel.SetChecked(true);
             foreach (var cb in CheckBoxes)
             {
                 if (cb != sel)
                 {
-                    cb.method_19(false);
+                    cb.SetChecked(false);
                 }
             }
             selectedCheckBox = sel;
@@ -74,7 +74,7 @@ public sealed class CheckBoxGroup
 
         foreach (var cb in CheckBoxes)
         {
-            cb.method_0(OnCheckBoxClicked);
+            cb.AddCheckedChanged(OnCheckBoxClicked);
         }
     }
 

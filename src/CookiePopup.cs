@@ -213,8 +213,8 @@ public sealed partial class CookiePopup : Form
 		this.lTitle.Visible            = !showMessage;
 		this.chkCleanAllNewCookies.Visible = !showMessage;
 		this.chkDoNotShowAgain.Visible = !showMessage;
-		this.chkDoNotShowAgain.SetEnabled(true);
-		this.chkCleanAllNewCookies.SetEnabled(true);
+		this.chkDoNotShowAgain.SetEnabledState(true);
+		this.chkCleanAllNewCookies.SetEnabledState(true);
 		this.listCookieData.Visible    = !showMessage; 
 
 		if (showMessage)
@@ -413,7 +413,7 @@ public sealed partial class CookiePopup : Form
 			return;
 		}
 
-		LocalSettings.CleanAllNewCookies = this.chkCleanAllNewCookies.IsChecked();
+		LocalSettings.CleanAllNewCookies = this.chkCleanAllNewCookies.GetChecked();
 		GetMainWindow().scrSettings.ReloadSettings();
 	}
 
@@ -428,7 +428,7 @@ public sealed partial class CookiePopup : Form
 	{
 		// The saved setting is the inverse of the box. The settings screen is reloaded so it shows
 		// the same value.
-		LocalSettings.ShowCookiePopup = !this.chkDoNotShowAgain.IsChecked();
+		LocalSettings.ShowCookiePopup = !this.chkDoNotShowAgain.GetChecked();
 		this.GetMainWindow().scrSettings.ReloadSettings();
 	}
 
@@ -436,7 +436,7 @@ public sealed partial class CookiePopup : Form
 	private void RefreshCleanAllCheckBox(object sender, System.EventArgs e)
 	{
 	
-		this.chkCleanAllNewCookies.SetChecked(this.chkCleanAllNewCookies.IsChecked());
+		this.chkCleanAllNewCookies.SetChecked(this.chkCleanAllNewCookies.GetChecked());
 		this.chkCleanAllNewCookies.Refresh();
 	}
 	#endregion
@@ -721,16 +721,16 @@ public sealed partial class CookiePopup : Form
 		this.chkCleanAllNewCookies.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom;
 		this.chkCleanAllNewCookies.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkCleanAllNewCookies.BackColor = System.Drawing.Color.Transparent;
-		this.chkCleanAllNewCookies.SetCheckBoxStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkCleanAllNewCookies.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkCleanAllNewCookies.ForeColor = System.Drawing.Color.White;
 		this.chkCleanAllNewCookies.SetUncheckedPressedImage(null);
-		this.chkCleanAllNewCookies.SetCheckedDisabledImage(ImageResources.CheckboxCheck2Disabled());
-		this.chkCleanAllNewCookies.SetUncheckedDisabledImage(ImageResources.CheckboxUncheck2disabled());
+		this.chkCleanAllNewCookies.SetDisabledCheckedImage(ImageResources.CheckboxCheck2Disabled());
+		this.chkCleanAllNewCookies.SetDisabledUncheckedImage(ImageResources.CheckboxUncheck2disabled());
 		this.chkCleanAllNewCookies.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkCleanAllNewCookies.SetUncheckedImage(ImageResources.CheckboxUncheck2());
-		this.chkCleanAllNewCookies.SetCheckedPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkCleanAllNewCookies.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkCleanAllNewCookies.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkCleanAllNewCookies.SetPressedImage(ImageResources.CheckboxCheck2pressed());
+		this.chkCleanAllNewCookies.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkCleanAllNewCookies.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkCleanAllNewCookies.SetImageIndex(-1);
 		this.chkCleanAllNewCookies.Location = new System.Drawing.Point(8, 301);
 		this.chkCleanAllNewCookies.Margin = new System.Windows.Forms.Padding(0);
@@ -742,7 +742,7 @@ public sealed partial class CookiePopup : Form
 		this.chkCleanAllNewCookies.SetTextOffset(0);
 		this.chkCleanAllNewCookies.Text = "Clean all new cookies*";
 		this.chkCleanAllNewCookies.SetTextColor(System.Drawing.Color.White);
-		this.chkCleanAllNewCookies.AddCheckedChangedHandler(new System.EventHandler(this.chkCleanAllNewCookies_CheckedChanged));
+		this.chkCleanAllNewCookies.AddCheckedChanged(new System.EventHandler(this.chkCleanAllNewCookies_CheckedChanged));
 		// 
 		// btnDeleteEntry
 		// 
@@ -775,16 +775,16 @@ public sealed partial class CookiePopup : Form
 		this.chkDoNotShowAgain.AutoSize = true;
 		this.chkDoNotShowAgain.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkDoNotShowAgain.BackColor = System.Drawing.Color.Transparent;
-		this.chkDoNotShowAgain.SetCheckBoxStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkDoNotShowAgain.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkDoNotShowAgain.ForeColor = System.Drawing.Color.White;
 		this.chkDoNotShowAgain.SetUncheckedPressedImage(null);
-		this.chkDoNotShowAgain.SetCheckedDisabledImage(ImageResources.CheckboxCheck2Disabled());
-		this.chkDoNotShowAgain.SetUncheckedDisabledImage(ImageResources.CheckboxUncheck2disabled());
+		this.chkDoNotShowAgain.SetDisabledCheckedImage(ImageResources.CheckboxCheck2Disabled());
+		this.chkDoNotShowAgain.SetDisabledUncheckedImage(ImageResources.CheckboxUncheck2disabled());
 		this.chkDoNotShowAgain.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkDoNotShowAgain.SetUncheckedImage(ImageResources.CheckboxUncheck2());
-		this.chkDoNotShowAgain.SetCheckedPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkDoNotShowAgain.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkDoNotShowAgain.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkDoNotShowAgain.SetPressedImage(ImageResources.CheckboxCheck2pressed());
+		this.chkDoNotShowAgain.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkDoNotShowAgain.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkDoNotShowAgain.SetImageIndex(-1);
 		this.chkDoNotShowAgain.Location = new System.Drawing.Point(8, 270);
 		this.chkDoNotShowAgain.Margin = new System.Windows.Forms.Padding(0);
@@ -796,7 +796,7 @@ public sealed partial class CookiePopup : Form
 		this.chkDoNotShowAgain.SetTextOffset(0);
 		this.chkDoNotShowAgain.Text = "Do not show this dialog again*";
 		this.chkDoNotShowAgain.SetTextColor(System.Drawing.Color.White);
-		this.chkDoNotShowAgain.AddCheckedChangedHandler(new System.EventHandler(this.chkDoNotShowAgain_CheckedChanged));
+		this.chkDoNotShowAgain.AddCheckedChanged(new System.EventHandler(this.chkDoNotShowAgain_CheckedChanged));
 		// 
 		// CookiePopup
 		// 

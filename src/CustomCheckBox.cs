@@ -12,7 +12,10 @@ public sealed class CustomCheckBox : UserControl
     public enum CheckBoxStyle
     {
         SLIM,
-        STANDARD
+        STANDARD,
+        Default,
+        Custom,
+        Image
     }
 
     private bool _checked;
@@ -33,6 +36,16 @@ public sealed class CustomCheckBox : UserControl
     private Image _checkedImage;
     private Image _uncheckedImage;
     private Image _pressedImage;
+    private Image _uncheckedPressedImage;
+    private Image _indeterminateImage;
+    private bool _indeterminate;
+    private bool _threeState;
+    private bool _readOnly;
+    private bool _switchMode;
+    private int _textOffset;
+    private int _groupId = -1;
+    private ImageList _imageList;
+    private int _imageIndex = -1;
 
     private IContainer components;
     private PictureBox imgGlyph;
@@ -290,15 +303,129 @@ public sealed class CustomCheckBox : UserControl
 
     private void image_MouseDown(object sender, MouseEventArgs e)
     {
+        if (_readOnly)
+            return;
         // With no pressed image, this previews the state the click will produce.
-        imgGlyph.Image = GetPressedImage() ?? (_checked ? GetUncheckedImage() : GetCheckedImage());
+        imgGlyph.Image = (_checked ? null : _uncheckedPressedImage) ?? GetPressedImage() ?? (_checked ? GetUncheckedImage() : GetCheckedImage());
     }
 
     private void image_MouseUp(object sender, MouseEventArgs e)
     {
+        if (_readOnly || (_groupId >= 0 && _checked))
+            return;
+        if (_threeState && (_checked || _indeterminate))
+        {
+            // Three states go checked, indeterminate, unchecked.
+            bool toIndeterminate = _checked;
+            _indeterminate = false;
+            SetChecked(false);
+            if (toIndeterminate)
+            {
+                _indeterminate = true;
+                imgGlyph.Image = _indeterminateImage ?? GetUncheckedImage();
+            }
+            return;
+        }
         // This toggles on release wherever the pointer is. Capture sends MouseUp to the control
         // that got MouseDown.
         SetChecked(!_checked);
+        if (_groupId >= 0 && _checked && Parent != null)
+        {
+            foreach (Control control in Parent.Controls)
+            {
+                CustomCheckBox other = control as CustomCheckBox;
+                if (other != null && other != this && other._groupId == _groupId)
+                    other.SetChecked(false);
+            }
+        }
+    }
+
+    /// <summary>
+    /// A read-only box ignores clicks; SetChecked still works.
+    /// </summary>
+    public void SetReadOnly(bool value)
+    {
+        _readOnly = value;
+    }
+
+    /// <summary>
+    /// Boxes of one parent with the same group id (0 or more) act as radio buttons; -1 is none.
+    /// </summary>
+    public void SetGroupId(int value)
+    {
+        _groupId = value;
+    }
+
+    public void SetThreeState(bool value)
+    {
+        _threeState = value;
+        if (!value && _indeterminate)
+        {
+            _indeterminate = false;
+            imgGlyph.Image = GetChecked() ? GetCheckedImage() : GetUncheckedImage();
+        }
+    }
+
+    public void SetIndeterminateImage(Image value)
+    {
+        _indeterminateImage = value;
+    }
+
+    public void SetUncheckedPressedImage(Image value)
+    {
+        _uncheckedPressedImage = value;
+    }
+
+    /// <summary>
+    /// Extra space between the glyph (or side picture) and the caption.
+    /// </summary>
+    public void SetTextOffset(int value)
+    {
+        _textOffset = value;
+        lText.Margin = new Padding(_switchMode ? _textOffset : 5 + _textOffset, 0, 0, 0);
+    }
+
+    /// <summary>
+    /// In switch mode the glyph (a switch image) sits after the caption instead of before it.
+    /// </summary>
+    public void SetSwitchMode(bool value)
+    {
+        _switchMode = value;
+        transparentTablePanel1.SuspendLayout();
+        transparentTablePanel1.SetColumn(imgGlyph, value ? 2 : 0);
+        transparentTablePanel1.SetColumn(lText, value ? 0 : 2);
+        imgGlyph.Margin = new Padding(value ? 5 : 0, 0, 0, 0);
+        transparentTablePanel1.ResumeLayout(true);
+        SetTextOffset(_textOffset);
+    }
+
+    /// <summary>
+    /// With word wrap the caption breaks into lines within the control's width.
+    /// </summary>
+    public void SetWordWrap(bool value)
+    {
+        lText.MaximumSize = value ? new Size(Math.Max(1, Width - lText.Left), 0) : Size.Empty;
+    }
+
+    public void SetCheckBoxVisible(bool value)
+    {
+        imgGlyph.Visible = value;
+    }
+
+    /// <summary>
+    /// The side picture can come from an image list by index; -1 shows none.
+    /// </summary>
+    public void SetImageList(ImageList value)
+    {
+        _imageList = value;
+        SetImageIndex(_imageIndex);
+    }
+
+    public void SetImageIndex(int value)
+    {
+        _imageIndex = value;
+        if (_imageList != null)
+            SetSideImage(value >= 0 && value < _imageList.Images.Count ? _imageList.Images[value] : null);
     }
 
     /// <summary>

@@ -75,7 +75,7 @@ public sealed class PasswordPopup : Form
             lPassword.ForeColor =
             lUserName.ForeColor =
                 lUserNameMsg.ForeColor = ThemeColors.SecondaryColor;
-        chkDisableAlert.SetForeColor(ThemeColors.HighlightColor);
+        chkDisableAlert.SetTextColor(ThemeColors.HighlightColor);
         btnClose.BackColor = ThemeColors.ButtonColor;
         btnClose.FlatAppearance.MouseOverBackColor = ThemeColors.CloseButtonColor;
         btnDeleteEntry.SetTextColor(ThemeColors.ButtonColors.WhiteButtonColor);
@@ -167,9 +167,9 @@ public sealed class PasswordPopup : Form
         
         // Detach the handler while resetting the checkbox. Otherwise unchecking it here would run
         // the remove branch and rewrite or delete the disabled-sites file.
-        chkDisableAlert.CheckChanged -= chkDisableAlert_CheckChanged;
+        chkDisableAlert.RemoveCheckedChanged(chkDisableAlert_CheckChanged);
         chkDisableAlert.SetChecked(false);
-        chkDisableAlert.CheckChanged += chkDisableAlert_CheckChanged;
+        chkDisableAlert.AddCheckedChanged(chkDisableAlert_CheckChanged);
 
         Visible = true;
         SlideUp();
@@ -261,7 +261,7 @@ public sealed class PasswordPopup : Form
 
     private void chkDisableAlert_CheckChanged(object sender, EventArgs e)
     {
-        if (chkDisableAlert.IsChecked())
+        if (chkDisableAlert.GetChecked())
         {
             if (!File.Exists(BLOCK_URL_FILE))
             {
@@ -639,16 +639,16 @@ public sealed class PasswordPopup : Form
         chkDisableAlert.AutoSize = true;
         chkDisableAlert.AutoSizeMode = AutoSizeMode.GrowAndShrink;
         chkDisableAlert.BackColor = Color.Transparent;
-        chkDisableAlert.SetStyle(CustomCheckBox.CheckBoxStyle.Image);
+        chkDisableAlert.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Image);
         chkDisableAlert.ForeColor = Color.White;
         chkDisableAlert.SetDisabledImage(null);
         chkDisableAlert.SetImage(null);
         chkDisableAlert.SetImageList(null);
         chkDisableAlert.SetCheckedImage(ImageResources.CheckboxCheck2());
         chkDisableAlert.SetUncheckedImage(ImageResources.CheckboxUncheck2());
-        chkDisableAlert.SetCheckedPressedImage(ImageResources.CheckboxCheck2pressed());
-        chkDisableAlert.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-        chkDisableAlert.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+        chkDisableAlert.SetPressedImage(ImageResources.CheckboxCheck2pressed());
+        chkDisableAlert.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+        chkDisableAlert.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
         chkDisableAlert.SetImageIndex(-1);
         chkDisableAlert.Location = new Point(146, 0);
         chkDisableAlert.Margin = new Padding(0);
@@ -658,8 +658,8 @@ public sealed class PasswordPopup : Form
         chkDisableAlert.TabIndex = 52;
         chkDisableAlert.SetTextOffset(0);
         chkDisableAlert.Text = "Disable alerts for this website*";
-        chkDisableAlert.SetForeColor(Color.White);
-        chkDisableAlert.CheckChanged += chkDisableAlert_CheckChanged;
+        chkDisableAlert.SetTextColor(Color.White);
+        chkDisableAlert.AddCheckedChanged(chkDisableAlert_CheckChanged);
         // 
         // tpCheck
         // 

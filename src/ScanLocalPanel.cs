@@ -58,16 +58,16 @@ public sealed class ScanLocalPanel : UserControl, IProgressHost
 		this.progressBar.SetBorderColor(ThemeColors.ProgressColors.color_0);
 		this.progressBar.BackColor = ThemeColors.ProgressColors.color_1;
 		this.progressBar.SetBarColor(ThemeColors.ProgressColors.color_2);
-		this.chkRecycleBin.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkFileHist.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkBrokenShorts.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkWordPadRecent.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkMediaPlayerRecent.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkPaintRecent.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkDocsHist.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkClipboard.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkStartRunHist.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkWindowsTmpFiles.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkRecycleBin.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkFileHist.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkBrokenShorts.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkWordPadRecent.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkMediaPlayerRecent.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkPaintRecent.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkDocsHist.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkClipboard.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkStartRunHist.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkWindowsTmpFiles.SetTextColor(ThemeColors.CheckBoxColors.color_0);
 		this.lIssueCount.ForeColor = ThemeColors.color_0;
 		// The designer creates every row ticked with English text. Resetting here unticks them,
 		// applies localized text and sets the count to zero.
@@ -144,42 +144,42 @@ public sealed class ScanLocalPanel : UserControl, IProgressHost
 		// matches.
 		if (scanner is Perpetuum.WindowsTempScanner)
 		{
-			this.chkWindowsTmpFiles.method_19(true);
+			this.chkWindowsTmpFiles.SetChecked(true);
 			this.chkWindowsTmpFiles.Text = string.Format("{0} ({1})", Strings.WindowsTempFilesItem(), count);
 		}
 		if (scanner is Perpetuum.RunHistScanner)
 		{
-			this.chkStartRunHist.method_19(true);
+			this.chkStartRunHist.SetChecked(true);
 			this.chkStartRunHist.Text = string.Format("{0} ({1})", Strings.StartRunHistoryItem(), count);
 		}
 		if (scanner is Perpetuum.ClipboardScanner)
 		{
-			this.chkClipboard.method_19(true);
+			this.chkClipboard.SetChecked(true);
 			this.chkClipboard.Text = string.Format("{0} ({1})", Strings.ClipboardItem(), count);
 		}
 		if (scanner is Perpetuum.RecentDocsScanner)
 		{
-			this.chkDocsHist.method_19(true);
+			this.chkDocsHist.SetChecked(true);
 			this.chkDocsHist.Text = string.Format("{0} ({1})", Strings.DocumentHistoryItem(), count);
 		}
 		if (scanner is Perpetuum.PaintRecentScanner)
 		{
-			this.chkPaintRecent.method_19(true);
+			this.chkPaintRecent.SetChecked(true);
 			this.chkPaintRecent.Text = string.Format("{0} ({1})", Strings.PaintRecentItem(), count);
 		}
 		if (scanner is Perpetuum.WindowsMediaScanner)
 		{
-			this.chkMediaPlayerRecent.method_19(true);
+			this.chkMediaPlayerRecent.SetChecked(true);
 			this.chkMediaPlayerRecent.Text = string.Format("{0} ({1})", Strings.MediaPlayerRecentItem(), count);
 		}
 		if (scanner is Perpetuum.WordpadRecentScanner)
 		{
-			this.chkWordPadRecent.method_19(true);
+			this.chkWordPadRecent.SetChecked(true);
 			this.chkWordPadRecent.Text = string.Format("{0} ({1})", Strings.WordPadRecentItem(), count);
 		}
 		if (scanner is Perpetuum.BrokenShortsScanner)
 		{
-			this.chkBrokenShorts.method_19(true);
+			this.chkBrokenShorts.SetChecked(true);
 			string label = string.Format("{0} ({1})", Strings.BrokenShortcutsCleanerItem(), count);
 			if (culture == "de" || culture == "nl" || culture == "ru")
 			{
@@ -195,12 +195,12 @@ public sealed class ScanLocalPanel : UserControl, IProgressHost
 		}
 		if (scanner is Perpetuum.FileHistoryScanner)
 		{
-			this.chkFileHist.method_19(true);
+			this.chkFileHist.SetChecked(true);
 			this.chkFileHist.Text = string.Format("{0} ({1})", Strings.FileHistoryItem(), count);
 		}
 		if (scanner is Perpetuum.RecycleScanner)
 		{
-			this.chkRecycleBin.method_19(true);
+			this.chkRecycleBin.SetChecked(true);
 			this.chkRecycleBin.Text = string.Format("{0} ({1})", Strings.RecycleBinItem(), count);
 		}
 		// A null owner keeps any window set earlier, so the link stays usable.
@@ -220,7 +220,7 @@ public sealed class ScanLocalPanel : UserControl, IProgressHost
 	/// </summary>
 	public void ShowRecycleBinResult(Perpetuum.RecycleScanner recycleScanner, int count, int previousTotal)
 	{
-		this.chkRecycleBin.method_19(true);
+		this.chkRecycleBin.SetChecked(true);
 		this.chkRecycleBin.Text = string.Format("{0} ({1})", Strings.RecycleBinItem(), count);
 	}
 
@@ -251,16 +251,16 @@ public sealed class ScanLocalPanel : UserControl, IProgressHost
 		this.chkWindowsTmpFiles.Text = Strings.WindowsTempFilesItem();
 		// Rows stay unticked until their scanner reports, so a tick marks an area that has
 		// finished scanning.
-		this.chkRecycleBin.method_19(false);
-		this.chkFileHist.method_19(false);
-		this.chkBrokenShorts.method_19(false);
-		this.chkWordPadRecent.method_19(false);
-		this.chkMediaPlayerRecent.method_19(false);
-		this.chkPaintRecent.method_19(false);
-		this.chkDocsHist.method_19(false);
-		this.chkClipboard.method_19(false);
-		this.chkStartRunHist.method_19(false);
-		this.chkWindowsTmpFiles.method_19(false);
+		this.chkRecycleBin.SetChecked(false);
+		this.chkFileHist.SetChecked(false);
+		this.chkBrokenShorts.SetChecked(false);
+		this.chkWordPadRecent.SetChecked(false);
+		this.chkMediaPlayerRecent.SetChecked(false);
+		this.chkPaintRecent.SetChecked(false);
+		this.chkDocsHist.SetChecked(false);
+		this.chkClipboard.SetChecked(false);
+		this.chkStartRunHist.SetChecked(false);
+		this.chkWindowsTmpFiles.SetChecked(false);
 		this.lbViewRecords.ForeColor = ThemeColors.color_0;
 	}
 
@@ -361,243 +361,243 @@ public sealed class ScanLocalPanel : UserControl, IProgressHost
 		this.chkRecycleBin.AutoSize = true;
 		this.chkRecycleBin.AutoSizeMode = AutoSizeMode.GrowAndShrink;
 		this.chkRecycleBin.BackColor = Color.Transparent;
-		this.chkRecycleBin.method_3(CustomCheckBox.CheckBoxStyle.Default);
-		this.chkRecycleBin.method_19(true);
+		this.chkRecycleBin.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Default);
+		this.chkRecycleBin.SetChecked(true);
 		this.chkRecycleBin.ForeColor = Color.White;
-		this.chkRecycleBin.method_15(null);
-		this.chkRecycleBin.method_7(null);
-		this.chkRecycleBin.method_9(null);
-		this.chkRecycleBin.method_27(ImageResources.CheckboxCheck2());
-		this.chkRecycleBin.method_29(ImageResources.CheckboxUncheck2());
-		this.chkRecycleBin.method_31(ImageResources.CheckboxCheck2pressed());
-		this.chkRecycleBin.method_23(ImageResources.CheckboxCheck2hover());
-		this.chkRecycleBin.method_25(ImageResources.CheckboxUncheck2hover());
-		this.chkRecycleBin.method_5(-1);
+		this.chkRecycleBin.SetSideImage(null);
+		this.chkRecycleBin.SetDisabledCheckedImage(null);
+		this.chkRecycleBin.SetDisabledUncheckedImage(null);
+		this.chkRecycleBin.SetCheckedImage(ImageResources.CheckboxCheck2());
+		this.chkRecycleBin.SetUncheckedImage(ImageResources.CheckboxUncheck2());
+		this.chkRecycleBin.SetPressedImage(ImageResources.CheckboxCheck2pressed());
+		this.chkRecycleBin.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkRecycleBin.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
+		this.chkRecycleBin.SetCount(-1);
 		this.chkRecycleBin.Location = new Point(295, 178);
 		this.chkRecycleBin.Margin = new Padding(0);
 		this.chkRecycleBin.Name = "chkRecycleBin";
-		this.chkRecycleBin.method_21(false);
+		this.chkRecycleBin.SetHighlighted(false);
 		this.chkRecycleBin.Size = new Size(150, 23);
 		this.chkRecycleBin.TabIndex = 24;
-		this.chkRecycleBin.method_11(0);
+		this.chkRecycleBin.SetOrderIndex(0);
 		this.chkRecycleBin.Text = "Recycle Bin*";
-		this.chkRecycleBin.method_13(Color.White);
+		this.chkRecycleBin.SetTextColor(Color.White);
 		this.chkFileHist.AutoSize = true;
 		this.chkFileHist.AutoSizeMode = AutoSizeMode.GrowAndShrink;
 		this.chkFileHist.BackColor = Color.Transparent;
-		this.chkFileHist.method_3(CustomCheckBox.CheckBoxStyle.Default);
-		this.chkFileHist.method_19(true);
+		this.chkFileHist.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Default);
+		this.chkFileHist.SetChecked(true);
 		this.chkFileHist.ForeColor = Color.White;
-		this.chkFileHist.method_15(null);
-		this.chkFileHist.method_7(null);
-		this.chkFileHist.method_9(null);
-		this.chkFileHist.method_27(ImageResources.CheckboxCheck2());
-		this.chkFileHist.method_29(ImageResources.CheckboxUncheck2());
-		this.chkFileHist.method_31(ImageResources.CheckboxCheck2pressed());
-		this.chkFileHist.method_23(ImageResources.CheckboxCheck2hover());
-		this.chkFileHist.method_25(ImageResources.CheckboxUncheck2hover());
-		this.chkFileHist.method_5(-1);
+		this.chkFileHist.SetSideImage(null);
+		this.chkFileHist.SetDisabledCheckedImage(null);
+		this.chkFileHist.SetDisabledUncheckedImage(null);
+		this.chkFileHist.SetCheckedImage(ImageResources.CheckboxCheck2());
+		this.chkFileHist.SetUncheckedImage(ImageResources.CheckboxUncheck2());
+		this.chkFileHist.SetPressedImage(ImageResources.CheckboxCheck2pressed());
+		this.chkFileHist.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkFileHist.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
+		this.chkFileHist.SetCount(-1);
 		this.chkFileHist.Location = new Point(295, 142);
 		this.chkFileHist.Margin = new Padding(0);
 		this.chkFileHist.Name = "chkFileHist";
-		this.chkFileHist.method_21(false);
+		this.chkFileHist.SetHighlighted(false);
 		this.chkFileHist.Size = new Size(150, 23);
 		this.chkFileHist.TabIndex = 25;
-		this.chkFileHist.method_11(0);
+		this.chkFileHist.SetOrderIndex(0);
 		this.chkFileHist.Text = "File History*";
-		this.chkFileHist.method_13(Color.White);
+		this.chkFileHist.SetTextColor(Color.White);
 		this.chkPaintRecent.AutoSize = true;
 		this.chkPaintRecent.AutoSizeMode = AutoSizeMode.GrowAndShrink;
 		this.chkPaintRecent.BackColor = Color.Transparent;
-		this.chkPaintRecent.method_3(CustomCheckBox.CheckBoxStyle.Default);
-		this.chkPaintRecent.method_19(true);
+		this.chkPaintRecent.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Default);
+		this.chkPaintRecent.SetChecked(true);
 		this.chkPaintRecent.ForeColor = Color.White;
-		this.chkPaintRecent.method_15(null);
-		this.chkPaintRecent.method_7(null);
-		this.chkPaintRecent.method_9(null);
-		this.chkPaintRecent.method_27(ImageResources.CheckboxCheck2());
-		this.chkPaintRecent.method_29(ImageResources.CheckboxUncheck2());
-		this.chkPaintRecent.method_31(ImageResources.CheckboxCheck2pressed());
-		this.chkPaintRecent.method_23(ImageResources.CheckboxCheck2hover());
-		this.chkPaintRecent.method_25(ImageResources.CheckboxUncheck2hover());
-		this.chkPaintRecent.method_5(-1);
+		this.chkPaintRecent.SetSideImage(null);
+		this.chkPaintRecent.SetDisabledCheckedImage(null);
+		this.chkPaintRecent.SetDisabledUncheckedImage(null);
+		this.chkPaintRecent.SetCheckedImage(ImageResources.CheckboxCheck2());
+		this.chkPaintRecent.SetUncheckedImage(ImageResources.CheckboxUncheck2());
+		this.chkPaintRecent.SetPressedImage(ImageResources.CheckboxCheck2pressed());
+		this.chkPaintRecent.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkPaintRecent.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
+		this.chkPaintRecent.SetCount(-1);
 		this.chkPaintRecent.Location = new Point(22, 178);
 		this.chkPaintRecent.Margin = new Padding(0);
 		this.chkPaintRecent.Name = "chkPaintRecent";
-		this.chkPaintRecent.method_21(false);
+		this.chkPaintRecent.SetHighlighted(false);
 		this.chkPaintRecent.Size = new Size(150, 23);
 		this.chkPaintRecent.TabIndex = 26;
-		this.chkPaintRecent.method_11(0);
+		this.chkPaintRecent.SetOrderIndex(0);
 		this.chkPaintRecent.Text = "Paint recent*";
-		this.chkPaintRecent.method_13(Color.White);
+		this.chkPaintRecent.SetTextColor(Color.White);
 		this.chkBrokenShorts.AutoSize = true;
 		this.chkBrokenShorts.AutoSizeMode = AutoSizeMode.GrowAndShrink;
 		this.chkBrokenShorts.BackColor = Color.Transparent;
-		this.chkBrokenShorts.method_3(CustomCheckBox.CheckBoxStyle.Default);
-		this.chkBrokenShorts.method_19(true);
+		this.chkBrokenShorts.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Default);
+		this.chkBrokenShorts.SetChecked(true);
 		this.chkBrokenShorts.ForeColor = Color.White;
-		this.chkBrokenShorts.method_15(null);
-		this.chkBrokenShorts.method_7(null);
-		this.chkBrokenShorts.method_9(null);
-		this.chkBrokenShorts.method_27(ImageResources.CheckboxCheck2());
-		this.chkBrokenShorts.method_29(ImageResources.CheckboxUncheck2());
-		this.chkBrokenShorts.method_31(ImageResources.CheckboxCheck2pressed());
-		this.chkBrokenShorts.method_23(ImageResources.CheckboxCheck2hover());
-		this.chkBrokenShorts.method_25(ImageResources.CheckboxUncheck2hover());
-		this.chkBrokenShorts.method_5(-1);
+		this.chkBrokenShorts.SetSideImage(null);
+		this.chkBrokenShorts.SetDisabledCheckedImage(null);
+		this.chkBrokenShorts.SetDisabledUncheckedImage(null);
+		this.chkBrokenShorts.SetCheckedImage(ImageResources.CheckboxCheck2());
+		this.chkBrokenShorts.SetUncheckedImage(ImageResources.CheckboxUncheck2());
+		this.chkBrokenShorts.SetPressedImage(ImageResources.CheckboxCheck2pressed());
+		this.chkBrokenShorts.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkBrokenShorts.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
+		this.chkBrokenShorts.SetCount(-1);
 		this.chkBrokenShorts.Location = new Point(295, 106);
 		this.chkBrokenShorts.Margin = new Padding(0);
 		this.chkBrokenShorts.Name = "chkBrokenShorts";
-		this.chkBrokenShorts.method_21(false);
+		this.chkBrokenShorts.SetHighlighted(false);
 		this.chkBrokenShorts.Size = new Size(178, 23);
 		this.chkBrokenShorts.TabIndex = 27;
-		this.chkBrokenShorts.method_11(0);
+		this.chkBrokenShorts.SetOrderIndex(0);
 		this.chkBrokenShorts.Text = "Broken Shortcuts cleaner*";
-		this.chkBrokenShorts.method_13(Color.White);
+		this.chkBrokenShorts.SetTextColor(Color.White);
 		this.chkDocsHist.AutoSize = true;
 		this.chkDocsHist.AutoSizeMode = AutoSizeMode.GrowAndShrink;
 		this.chkDocsHist.BackColor = Color.Transparent;
-		this.chkDocsHist.method_3(CustomCheckBox.CheckBoxStyle.Default);
-		this.chkDocsHist.method_19(true);
+		this.chkDocsHist.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Default);
+		this.chkDocsHist.SetChecked(true);
 		this.chkDocsHist.ForeColor = Color.White;
-		this.chkDocsHist.method_15(null);
-		this.chkDocsHist.method_7(null);
-		this.chkDocsHist.method_9(null);
-		this.chkDocsHist.method_27(ImageResources.CheckboxCheck2());
-		this.chkDocsHist.method_29(ImageResources.CheckboxUncheck2());
-		this.chkDocsHist.method_31(ImageResources.CheckboxCheck2pressed());
-		this.chkDocsHist.method_23(ImageResources.CheckboxCheck2hover());
-		this.chkDocsHist.method_25(ImageResources.CheckboxUncheck2hover());
-		this.chkDocsHist.method_5(-1);
+		this.chkDocsHist.SetSideImage(null);
+		this.chkDocsHist.SetDisabledCheckedImage(null);
+		this.chkDocsHist.SetDisabledUncheckedImage(null);
+		this.chkDocsHist.SetCheckedImage(ImageResources.CheckboxCheck2());
+		this.chkDocsHist.SetUncheckedImage(ImageResources.CheckboxUncheck2());
+		this.chkDocsHist.SetPressedImage(ImageResources.CheckboxCheck2pressed());
+		this.chkDocsHist.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkDocsHist.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
+		this.chkDocsHist.SetCount(-1);
 		this.chkDocsHist.Location = new Point(22, 142);
 		this.chkDocsHist.Margin = new Padding(0);
 		this.chkDocsHist.Name = "chkDocsHist";
-		this.chkDocsHist.method_21(false);
+		this.chkDocsHist.SetHighlighted(false);
 		this.chkDocsHist.Size = new Size(150, 23);
 		this.chkDocsHist.TabIndex = 28;
-		this.chkDocsHist.method_11(0);
+		this.chkDocsHist.SetOrderIndex(0);
 		this.chkDocsHist.Text = "Documents history*";
-		this.chkDocsHist.method_13(Color.White);
+		this.chkDocsHist.SetTextColor(Color.White);
 		this.chkWordPadRecent.AutoSize = true;
 		this.chkWordPadRecent.AutoSizeMode = AutoSizeMode.GrowAndShrink;
 		this.chkWordPadRecent.BackColor = Color.Transparent;
-		this.chkWordPadRecent.method_3(CustomCheckBox.CheckBoxStyle.Default);
-		this.chkWordPadRecent.method_19(true);
+		this.chkWordPadRecent.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Default);
+		this.chkWordPadRecent.SetChecked(true);
 		this.chkWordPadRecent.ForeColor = Color.White;
-		this.chkWordPadRecent.method_15(null);
-		this.chkWordPadRecent.method_7(null);
-		this.chkWordPadRecent.method_9(null);
-		this.chkWordPadRecent.method_27(ImageResources.CheckboxCheck2());
-		this.chkWordPadRecent.method_29(ImageResources.CheckboxUncheck2());
-		this.chkWordPadRecent.method_31(ImageResources.CheckboxCheck2pressed());
-		this.chkWordPadRecent.method_23(ImageResources.CheckboxCheck2hover());
-		this.chkWordPadRecent.method_25(ImageResources.CheckboxUncheck2hover());
-		this.chkWordPadRecent.method_5(-1);
+		this.chkWordPadRecent.SetSideImage(null);
+		this.chkWordPadRecent.SetDisabledCheckedImage(null);
+		this.chkWordPadRecent.SetDisabledUncheckedImage(null);
+		this.chkWordPadRecent.SetCheckedImage(ImageResources.CheckboxCheck2());
+		this.chkWordPadRecent.SetUncheckedImage(ImageResources.CheckboxUncheck2());
+		this.chkWordPadRecent.SetPressedImage(ImageResources.CheckboxCheck2pressed());
+		this.chkWordPadRecent.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkWordPadRecent.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
+		this.chkWordPadRecent.SetCount(-1);
 		this.chkWordPadRecent.Location = new Point(295, 70);
 		this.chkWordPadRecent.Margin = new Padding(0);
 		this.chkWordPadRecent.Name = "chkWordPadRecent";
-		this.chkWordPadRecent.method_21(false);
+		this.chkWordPadRecent.SetHighlighted(false);
 		this.chkWordPadRecent.Size = new Size(166, 23);
 		this.chkWordPadRecent.TabIndex = 29;
-		this.chkWordPadRecent.method_11(0);
+		this.chkWordPadRecent.SetOrderIndex(0);
 		this.chkWordPadRecent.Text = "WordPad recent file list";
-		this.chkWordPadRecent.method_13(Color.White);
+		this.chkWordPadRecent.SetTextColor(Color.White);
 		this.chkClipboard.AutoSize = true;
 		this.chkClipboard.AutoSizeMode = AutoSizeMode.GrowAndShrink;
 		this.chkClipboard.BackColor = Color.Transparent;
-		this.chkClipboard.method_3(CustomCheckBox.CheckBoxStyle.Default);
-		this.chkClipboard.method_19(true);
+		this.chkClipboard.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Default);
+		this.chkClipboard.SetChecked(true);
 		this.chkClipboard.ForeColor = Color.White;
-		this.chkClipboard.method_15(null);
-		this.chkClipboard.method_7(null);
-		this.chkClipboard.method_9(null);
-		this.chkClipboard.method_27(ImageResources.CheckboxCheck2());
-		this.chkClipboard.method_29(ImageResources.CheckboxUncheck2());
-		this.chkClipboard.method_31(ImageResources.CheckboxCheck2pressed());
-		this.chkClipboard.method_23(ImageResources.CheckboxCheck2hover());
-		this.chkClipboard.method_25(ImageResources.CheckboxUncheck2hover());
-		this.chkClipboard.method_5(-1);
+		this.chkClipboard.SetSideImage(null);
+		this.chkClipboard.SetDisabledCheckedImage(null);
+		this.chkClipboard.SetDisabledUncheckedImage(null);
+		this.chkClipboard.SetCheckedImage(ImageResources.CheckboxCheck2());
+		this.chkClipboard.SetUncheckedImage(ImageResources.CheckboxUncheck2());
+		this.chkClipboard.SetPressedImage(ImageResources.CheckboxCheck2pressed());
+		this.chkClipboard.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkClipboard.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
+		this.chkClipboard.SetCount(-1);
 		this.chkClipboard.Location = new Point(22, 106);
 		this.chkClipboard.Margin = new Padding(0);
 		this.chkClipboard.Name = "chkClipboard";
-		this.chkClipboard.method_21(false);
+		this.chkClipboard.SetHighlighted(false);
 		this.chkClipboard.Size = new Size(150, 23);
 		this.chkClipboard.TabIndex = 30;
-		this.chkClipboard.method_11(0);
+		this.chkClipboard.SetOrderIndex(0);
 		this.chkClipboard.Text = "Clipboard*";
-		this.chkClipboard.method_13(Color.White);
+		this.chkClipboard.SetTextColor(Color.White);
 		this.chkMediaPlayerRecent.AutoSize = true;
 		this.chkMediaPlayerRecent.AutoSizeMode = AutoSizeMode.GrowAndShrink;
 		this.chkMediaPlayerRecent.BackColor = Color.Transparent;
-		this.chkMediaPlayerRecent.method_3(CustomCheckBox.CheckBoxStyle.Default);
-		this.chkMediaPlayerRecent.method_19(true);
+		this.chkMediaPlayerRecent.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Default);
+		this.chkMediaPlayerRecent.SetChecked(true);
 		this.chkMediaPlayerRecent.ForeColor = Color.White;
-		this.chkMediaPlayerRecent.method_15(null);
-		this.chkMediaPlayerRecent.method_7(null);
-		this.chkMediaPlayerRecent.method_9(null);
-		this.chkMediaPlayerRecent.method_27(ImageResources.CheckboxCheck2());
-		this.chkMediaPlayerRecent.method_29(ImageResources.CheckboxUncheck2());
-		this.chkMediaPlayerRecent.method_31(ImageResources.CheckboxCheck2pressed());
-		this.chkMediaPlayerRecent.method_23(ImageResources.CheckboxCheck2hover());
-		this.chkMediaPlayerRecent.method_25(ImageResources.CheckboxUncheck2hover());
-		this.chkMediaPlayerRecent.method_5(-1);
+		this.chkMediaPlayerRecent.SetSideImage(null);
+		this.chkMediaPlayerRecent.SetDisabledCheckedImage(null);
+		this.chkMediaPlayerRecent.SetDisabledUncheckedImage(null);
+		this.chkMediaPlayerRecent.SetCheckedImage(ImageResources.CheckboxCheck2());
+		this.chkMediaPlayerRecent.SetUncheckedImage(ImageResources.CheckboxUncheck2());
+		this.chkMediaPlayerRecent.SetPressedImage(ImageResources.CheckboxCheck2pressed());
+		this.chkMediaPlayerRecent.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkMediaPlayerRecent.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
+		this.chkMediaPlayerRecent.SetCount(-1);
 		this.chkMediaPlayerRecent.Location = new Point(295, 34);
 		this.chkMediaPlayerRecent.Margin = new Padding(0);
 		this.chkMediaPlayerRecent.Name = "chkMediaPlayerRecent";
-		this.chkMediaPlayerRecent.method_21(false);
+		this.chkMediaPlayerRecent.SetHighlighted(false);
 		this.chkMediaPlayerRecent.Size = new Size(193, 23);
 		this.chkMediaPlayerRecent.TabIndex = 31;
-		this.chkMediaPlayerRecent.method_11(0);
+		this.chkMediaPlayerRecent.SetOrderIndex(0);
 		this.chkMediaPlayerRecent.Text = "Media Player recent file list*";
-		this.chkMediaPlayerRecent.method_13(Color.White);
+		this.chkMediaPlayerRecent.SetTextColor(Color.White);
 		this.chkStartRunHist.AutoSize = true;
 		this.chkStartRunHist.AutoSizeMode = AutoSizeMode.GrowAndShrink;
 		this.chkStartRunHist.BackColor = Color.Transparent;
-		this.chkStartRunHist.method_3(CustomCheckBox.CheckBoxStyle.Default);
-		this.chkStartRunHist.method_19(true);
+		this.chkStartRunHist.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Default);
+		this.chkStartRunHist.SetChecked(true);
 		this.chkStartRunHist.ForeColor = Color.White;
-		this.chkStartRunHist.method_15(null);
-		this.chkStartRunHist.method_7(null);
-		this.chkStartRunHist.method_9(null);
-		this.chkStartRunHist.method_27(ImageResources.CheckboxCheck2());
-		this.chkStartRunHist.method_29(ImageResources.CheckboxUncheck2());
-		this.chkStartRunHist.method_31(ImageResources.CheckboxCheck2pressed());
-		this.chkStartRunHist.method_23(ImageResources.CheckboxCheck2hover());
-		this.chkStartRunHist.method_25(ImageResources.CheckboxUncheck2hover());
-		this.chkStartRunHist.method_5(-1);
+		this.chkStartRunHist.SetSideImage(null);
+		this.chkStartRunHist.SetDisabledCheckedImage(null);
+		this.chkStartRunHist.SetDisabledUncheckedImage(null);
+		this.chkStartRunHist.SetCheckedImage(ImageResources.CheckboxCheck2());
+		this.chkStartRunHist.SetUncheckedImage(ImageResources.CheckboxUncheck2());
+		this.chkStartRunHist.SetPressedImage(ImageResources.CheckboxCheck2pressed());
+		this.chkStartRunHist.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkStartRunHist.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
+		this.chkStartRunHist.SetCount(-1);
 		this.chkStartRunHist.Location = new Point(22, 70);
 		this.chkStartRunHist.Margin = new Padding(0);
 		this.chkStartRunHist.Name = "chkStartRunHist";
-		this.chkStartRunHist.method_21(false);
+		this.chkStartRunHist.SetHighlighted(false);
 		this.chkStartRunHist.Size = new Size(150, 23);
 		this.chkStartRunHist.TabIndex = 32;
-		this.chkStartRunHist.method_11(0);
+		this.chkStartRunHist.SetOrderIndex(0);
 		this.chkStartRunHist.Text = "Start-Run history*";
-		this.chkStartRunHist.method_13(Color.White);
+		this.chkStartRunHist.SetTextColor(Color.White);
 		this.chkWindowsTmpFiles.AutoSize = true;
 		this.chkWindowsTmpFiles.AutoSizeMode = AutoSizeMode.GrowAndShrink;
 		this.chkWindowsTmpFiles.BackColor = Color.Transparent;
-		this.chkWindowsTmpFiles.method_3(CustomCheckBox.CheckBoxStyle.Default);
-		this.chkWindowsTmpFiles.method_19(true);
+		this.chkWindowsTmpFiles.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Default);
+		this.chkWindowsTmpFiles.SetChecked(true);
 		this.chkWindowsTmpFiles.ForeColor = Color.White;
-		this.chkWindowsTmpFiles.method_15(null);
-		this.chkWindowsTmpFiles.method_7(null);
-		this.chkWindowsTmpFiles.method_9(null);
-		this.chkWindowsTmpFiles.method_27(ImageResources.CheckboxCheck2());
-		this.chkWindowsTmpFiles.method_29(ImageResources.CheckboxUncheck2());
-		this.chkWindowsTmpFiles.method_31(ImageResources.CheckboxCheck2pressed());
-		this.chkWindowsTmpFiles.method_23(ImageResources.CheckboxCheck2hover());
-		this.chkWindowsTmpFiles.method_25(ImageResources.CheckboxUncheck2hover());
-		this.chkWindowsTmpFiles.method_5(-1);
+		this.chkWindowsTmpFiles.SetSideImage(null);
+		this.chkWindowsTmpFiles.SetDisabledCheckedImage(null);
+		this.chkWindowsTmpFiles.SetDisabledUncheckedImage(null);
+		this.chkWindowsTmpFiles.SetCheckedImage(ImageResources.CheckboxCheck2());
+		this.chkWindowsTmpFiles.SetUncheckedImage(ImageResources.CheckboxUncheck2());
+		this.chkWindowsTmpFiles.SetPressedImage(ImageResources.CheckboxCheck2pressed());
+		this.chkWindowsTmpFiles.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkWindowsTmpFiles.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
+		this.chkWindowsTmpFiles.SetCount(-1);
 		this.chkWindowsTmpFiles.Location = new Point(22, 34);
 		this.chkWindowsTmpFiles.Margin = new Padding(0);
 		this.chkWindowsTmpFiles.Name = "chkWindowsTmpFiles";
-		this.chkWindowsTmpFiles.method_21(false);
+		this.chkWindowsTmpFiles.SetHighlighted(false);
 		this.chkWindowsTmpFiles.Size = new Size(183, 23);
 		this.chkWindowsTmpFiles.TabIndex = 33;
-		this.chkWindowsTmpFiles.method_11(0);
+		this.chkWindowsTmpFiles.SetOrderIndex(0);
 		this.chkWindowsTmpFiles.Text = "Windows Temporary Files*";
-		this.chkWindowsTmpFiles.method_13(Color.White);
+		this.chkWindowsTmpFiles.SetTextColor(Color.White);
 		this.progressBar.BackColor = Color.FromArgb(0, 25, 65);
 		this.progressBar.SetBorderColor(Color.FromArgb(0, 25, 65));
 		this.progressBar.SetBarStyle(ProgressIndicator.ProgressBarStyle.Solid);

@@ -88,7 +88,7 @@ public sealed class ScreenImHist : UserControl, IScanScreen, IScreenHost, IMainW
     chkSkype.SetTextColor(ThemeColors.color_0);
     chkTrillian.SetTextColor(ThemeColors.color_0);
     chkYahoo.SetTextColor(ThemeColors.color_0);
-    chkSelectAll.method_13(ThemeColors.color_0);
+    chkSelectAll.SetTextColor(ThemeColors.color_0);
     btnClean.SetTextColor(ThemeColors.ButtonColors.color_3);
     btnScan.SetTextColor(ThemeColors.ButtonColors.color_2);
     lMessage.ForeColor = ThemeColors.color_0;
@@ -210,7 +210,7 @@ public sealed class ScreenImHist : UserControl, IScanScreen, IScreenHost, IMainW
     btnScan.Enabled = true;
     btnScan.Text = Strings.CancelButton();
     btnClean.Enabled = false;
-    chkSelectAll.method_33(false);
+    chkSelectAll.SetEnabledState(false);
     lDetails.Text = Strings.ScanningPrivacyIssuesText();
     lctpImHist.SetValue(0);
     if (GetMainWindow().GetPrivacyEngine().IsAnyScannerChecked(GetMainWindow().GetPrivacyEngine().ImHistScanners)) {
@@ -243,7 +243,7 @@ public sealed class ScreenImHist : UserControl, IScanScreen, IScreenHost, IMainW
 
   private void OnAllScansCompleted(int count) {
     btnScan.Text = Strings.ScanButton();
-    chkSelectAll.method_33(true);
+    chkSelectAll.SetEnabledState(true);
     lDetails.Text = Strings.ClickScanToStartText();
     UpdateButtons();
   }
@@ -397,7 +397,7 @@ public sealed class ScreenImHist : UserControl, IScanScreen, IScreenHost, IMainW
   }
 
   private void SelectAll_CheckedChanged(object sender, EventArgs e) {
-    bool selectAll = chkSelectAll.method_18();
+    bool selectAll = chkSelectAll.GetChecked();
     chkIcq.SetChecked(selectAll);
     chkTrillian.SetChecked(selectAll);
     chkOoVoo.SetChecked(selectAll);
@@ -411,9 +411,9 @@ public sealed class ScreenImHist : UserControl, IScanScreen, IScreenHost, IMainW
   /// program.
   /// </summary>
   private void SetSelectAllSilently(bool value) {
-    chkSelectAll.method_1(SelectAll_CheckedChanged);
-    chkSelectAll.method_19(value);
-    chkSelectAll.method_0(SelectAll_CheckedChanged);
+    chkSelectAll.RemoveCheckedChanged(SelectAll_CheckedChanged);
+    chkSelectAll.SetChecked(value);
+    chkSelectAll.AddCheckedChanged(SelectAll_CheckedChanged);
     UpdateButtons();
   }
 
@@ -724,27 +724,27 @@ public sealed class ScreenImHist : UserControl, IScanScreen, IScreenHost, IMainW
     chkSelectAll.AutoSize = true;
     chkSelectAll.AutoSizeMode = AutoSizeMode.GrowAndShrink;
     chkSelectAll.BackColor = Color.Transparent;
-    chkSelectAll.method_3(CustomCheckBox.CheckBoxStyle.Image);
+    chkSelectAll.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Image);
     chkSelectAll.ForeColor = Color.White;
-    chkSelectAll.method_15(null);
-    chkSelectAll.method_7(ImageResources.CheckboxCheck2Disabled());
-    chkSelectAll.method_9(ImageResources.CheckboxUncheck2disabled());
-    chkSelectAll.method_27(ImageResources.CheckboxCheck2());
-    chkSelectAll.method_29(ImageResources.CheckboxUncheck2());
-    chkSelectAll.method_31(ImageResources.CheckboxCheck2pressed());
-    chkSelectAll.method_23(ImageResources.CheckboxCheck2hover());
-    chkSelectAll.method_25(ImageResources.CheckboxUncheck2hover());
-    chkSelectAll.method_5(-1);
+    chkSelectAll.SetSideImage(null);
+    chkSelectAll.SetDisabledCheckedImage(ImageResources.CheckboxCheck2Disabled());
+    chkSelectAll.SetDisabledUncheckedImage(ImageResources.CheckboxUncheck2disabled());
+    chkSelectAll.SetCheckedImage(ImageResources.CheckboxCheck2());
+    chkSelectAll.SetUncheckedImage(ImageResources.CheckboxUncheck2());
+    chkSelectAll.SetPressedImage(ImageResources.CheckboxCheck2pressed());
+    chkSelectAll.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+    chkSelectAll.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
+    chkSelectAll.SetCount(-1);
     chkSelectAll.Location = new Point(5, 0);
     chkSelectAll.Margin = new Padding(0);
     chkSelectAll.Name = "chkSelectAll";
-    chkSelectAll.method_21(false);
+    chkSelectAll.SetHighlighted(false);
     chkSelectAll.Size = new Size(150, 23);
     chkSelectAll.TabIndex = 7;
-    chkSelectAll.method_11(0);
+    chkSelectAll.SetOrderIndex(0);
     chkSelectAll.Text = "Select All*";
-    chkSelectAll.method_13(Color.White);
-    chkSelectAll.method_0(new EventHandler(SelectAll_CheckedChanged));
+    chkSelectAll.SetTextColor(Color.White);
+    chkSelectAll.AddCheckedChanged(new EventHandler(SelectAll_CheckedChanged));
     // chkTrillian
     chkTrillian.AutoSize = true;
     chkTrillian.AutoSizeMode = AutoSizeMode.GrowAndShrink;

@@ -127,7 +127,7 @@ public sealed class ScreenSandbox : UserControl, IScreenHost, ILocalizable
 	{
 		chkSelectAll.SetChecked(CountChecked() > 0);
 
-		if (chkSelectAll.IsChecked())
+		if (chkSelectAll.GetChecked())
 		{
 			SelectAll(true);
 		}
@@ -359,7 +359,7 @@ public sealed class ScreenSandbox : UserControl, IScreenHost, ILocalizable
 	#region chkSelectAll_Clicked
 	private void chkSelectAll_Clicked(object sender, EventArgs e)
 	{
-		SelectAll(chkSelectAll.IsChecked());
+		SelectAll(chkSelectAll.GetChecked());
 	}
 	#endregion chkSelectAll_Clicked
 
@@ -854,16 +854,16 @@ public sealed class ScreenSandbox : UserControl, IScreenHost, ILocalizable
 		chkSelectAll.AutoSize = true;
 		chkSelectAll.AutoSizeMode = AutoSizeMode.GrowAndShrink;
 		chkSelectAll.BackColor = Color.Transparent;
-		chkSelectAll.SetCheckBoxStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		chkSelectAll.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		chkSelectAll.ForeColor = Color.White;
 		chkSelectAll.SetIndeterminateImage(null);
-		chkSelectAll.SetCheckedDisabledImage(ImageResources.CheckboxCheck2Disabled());
-		chkSelectAll.SetUncheckedDisabledImage(ImageResources.CheckboxUncheck2disabled());
+		chkSelectAll.SetDisabledCheckedImage(ImageResources.CheckboxCheck2Disabled());
+		chkSelectAll.SetDisabledUncheckedImage(ImageResources.CheckboxUncheck2disabled());
 		chkSelectAll.SetCheckedImage(ImageResources.CheckboxCheck2());
 		chkSelectAll.SetUncheckedImage(ImageResources.CheckboxUncheck2());
-		chkSelectAll.SetCheckedPressedImage(ImageResources.CheckboxCheck2pressed());
-		chkSelectAll.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		chkSelectAll.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		chkSelectAll.SetPressedImage(ImageResources.CheckboxCheck2pressed());
+		chkSelectAll.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		chkSelectAll.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		chkSelectAll.SetImageIndex(-1);
 		chkSelectAll.Location = new Point(133, 316);
 		chkSelectAll.Margin = new Padding(0);
@@ -871,7 +871,7 @@ public sealed class ScreenSandbox : UserControl, IScreenHost, ILocalizable
 		chkSelectAll.SetThreeState(false);
 		chkSelectAll.Size = new Size(150, 23);
 		chkSelectAll.TabIndex = 20;
-		chkSelectAll.SetTextPadding(0);
+		chkSelectAll.SetTextOffset(0);
 		chkSelectAll.Text = "Choose All*";
 		chkSelectAll.SetTextColor(Color.White);
 		chkSelectAll.AddCheckedChanged(chkSelectAll_Clicked);

@@ -94,19 +94,19 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 			radioButton.FlatAppearance.MouseDownBackColor = ThemeColors.RadioButtonColors.color_3;
 			radioButton.FlatAppearance.MouseOverBackColor = ThemeColors.RadioButtonColors.color_4;
 		}
-		this.chkMonday.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkTuesday.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkWednesday.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkThursday.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkFriday.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkSunday.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkSaturday.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkUserAndPassword.method_13(ThemeColors.CheckBoxColors.color_1);
-		this.chkIMHistory.method_13(ThemeColors.CheckBoxColors.color_1);
-		this.chkProfile.method_13(ThemeColors.CheckBoxColors.color_1);
-		this.chkCookies.method_13(ThemeColors.CheckBoxColors.color_1);
-		this.chkLocalTraceFiles.method_13(ThemeColors.CheckBoxColors.color_1);
-		this.chkBrowserHistory.method_13(ThemeColors.CheckBoxColors.color_1);
+		this.chkMonday.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkTuesday.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkWednesday.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkThursday.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkFriday.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkSunday.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkSaturday.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkUserAndPassword.SetTextColor(ThemeColors.CheckBoxColors.color_1);
+		this.chkIMHistory.SetTextColor(ThemeColors.CheckBoxColors.color_1);
+		this.chkProfile.SetTextColor(ThemeColors.CheckBoxColors.color_1);
+		this.chkCookies.SetTextColor(ThemeColors.CheckBoxColors.color_1);
+		this.chkLocalTraceFiles.SetTextColor(ThemeColors.CheckBoxColors.color_1);
+		this.chkBrowserHistory.SetTextColor(ThemeColors.CheckBoxColors.color_1);
 		// With the "no" culture, the cookies check box uses a 10-point default font.
 		if (Setup.Helper.MyCultureInfo() == "no")
 		{
@@ -135,58 +135,58 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.lOn.ForeColor = ThemeColors.color_0;
 		this.txtName.ForeColor = ThemeColors.TextBoxColors.color_0;
 		this.txtPassword.ForeColor = ThemeColors.TextBoxColors.color_0;
-		this.chkAutoCheckForUpdates.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkAutoCleanNewCookies.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkBrokenShorts.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkChromeCookies.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkChromeHist.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkChromeProfile.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkChromeUnP.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkCleanAllData.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkCleanByDate.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkClipboard.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkDaily.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkDocumentsHist.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkFileHist.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkFirefoxCookies.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkFirefoxHist.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkFirefoxProfile.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkFirefoxUnP.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkICQ.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkIeCookies.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkIeHist.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkIeUnP.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkMediaPlayerRecent.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkMinimizeAfterCleaning.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkMonthly.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkOnce.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkOnlyLogin.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkOoVoo.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkPaintRecent.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkPlaySounds.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkShowSplash.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkRecycleBin.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkRunAtStartup.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkRunWhether.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkSchdBrowserHist.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkSchdCookies.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkSchdImHist.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkSchdLocalTraceFiles.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkSchdPasswords.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkSchdProfiles.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkShowCookieWarning.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkShowPasswordPopup.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkRecetWebsiteLoginRecords.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkSkype.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkStartRunHist.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkStartScanAfterStartup.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkTrillian.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkWeekly.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkWindowsTmp.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkWordPadRecent.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkYahoo.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkHidePasswords.method_13(ThemeColors.CheckBoxColors.color_0);
-		this.chkDisableProductMessages.method_13(ThemeColors.CheckBoxColors.color_0);
+		this.chkAutoCheckForUpdates.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkAutoCleanNewCookies.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkBrokenShorts.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkChromeCookies.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkChromeHist.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkChromeProfile.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkChromeUnP.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkCleanAllData.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkCleanByDate.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkClipboard.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkDaily.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkDocumentsHist.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkFileHist.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkFirefoxCookies.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkFirefoxHist.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkFirefoxProfile.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkFirefoxUnP.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkICQ.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkIeCookies.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkIeHist.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkIeUnP.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkMediaPlayerRecent.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkMinimizeAfterCleaning.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkMonthly.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkOnce.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkOnlyLogin.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkOoVoo.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkPaintRecent.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkPlaySounds.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkShowSplash.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkRecycleBin.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkRunAtStartup.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkRunWhether.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkSchdBrowserHist.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkSchdCookies.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkSchdImHist.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkSchdLocalTraceFiles.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkSchdPasswords.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkSchdProfiles.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkShowCookieWarning.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkShowPasswordPopup.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkRecetWebsiteLoginRecords.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkSkype.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkStartRunHist.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkStartScanAfterStartup.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkTrillian.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkWeekly.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkWindowsTmp.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkWordPadRecent.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkYahoo.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkHidePasswords.SetTextColor(ThemeColors.CheckBoxColors.color_0);
+		this.chkDisableProductMessages.SetTextColor(ThemeColors.CheckBoxColors.color_0);
 		this.btnAddSchd.SetTextColor(ThemeColors.ButtonColors.color_0);
 		this.btnRemoveSchd.SetTextColor(ThemeColors.ButtonColors.color_0);
 		this.btnApplySchd.SetTextColor(ThemeColors.ButtonColors.color_0);
@@ -332,24 +332,24 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 			str = this.LanguageNames[0];
 		}
 		this.cbLanguage.Text = str;
-		this.chkCleanByDate.method_19(LocalSettings.CleanByDate);
+		this.chkCleanByDate.SetChecked(LocalSettings.CleanByDate);
 		this.dtFrom.SetDate(LocalSettings.CleanDateFrom);
 		this.dtTo.SetDate(LocalSettings.CleanDateTo);
-		this.chkRunAtStartup.method_19(LocalSettings.LaunchAtStartup);
-		this.chkMinimizeAfterCleaning.method_19(LocalSettings.CloseAfterClean);
-		this.chkAutoCheckForUpdates.method_19(LocalSettings.CheckForUpdate);
+		this.chkRunAtStartup.SetChecked(LocalSettings.LaunchAtStartup);
+		this.chkMinimizeAfterCleaning.SetChecked(LocalSettings.CloseAfterClean);
+		this.chkAutoCheckForUpdates.SetChecked(LocalSettings.CheckForUpdate);
 		// Scan-on-start shows as checked only when launch-at-startup is also stored as on.
-		this.chkStartScanAfterStartup.method_19(LocalSettings.ScanOnStart && LocalSettings.LaunchAtStartup);
-		this.chkShowPasswordPopup.method_19(LocalSettings.ShowPasswordPopup);
-		this.chkShowCookieWarning.method_19(LocalSettings.ShowCookiePopup);
-		this.chkAutoCleanNewCookies.method_19(LocalSettings.CleanAllNewCookies);
-		this.chkPlaySounds.method_19(LocalSettings.PlaySounds);
-		this.chkShowSplash.method_19(LocalSettings.DisableScanNotificationPopup);
+		this.chkStartScanAfterStartup.SetChecked(LocalSettings.ScanOnStart && LocalSettings.LaunchAtStartup);
+		this.chkShowPasswordPopup.SetChecked(LocalSettings.ShowPasswordPopup);
+		this.chkShowCookieWarning.SetChecked(LocalSettings.ShowCookiePopup);
+		this.chkAutoCleanNewCookies.SetChecked(LocalSettings.CleanAllNewCookies);
+		this.chkPlaySounds.SetChecked(LocalSettings.PlaySounds);
+		this.chkShowSplash.SetChecked(LocalSettings.DisableScanNotificationPopup);
 		// numHours.Value throws if CookieInterval lies outside the control's Minimum and Maximum.
 		this.numHours.Value = LocalSettings.CookieInterval;
-		this.chkHidePasswords.method_19(LocalSettings.HidePasswords);
-		this.chkRecetWebsiteLoginRecords.method_19(LocalSettings.RecentLoginsPopupEnabled);
-		this.chkDisableProductMessages.method_19(LocalSettings.NotifierTask);
+		this.chkHidePasswords.SetChecked(LocalSettings.HidePasswords);
+		this.chkRecetWebsiteLoginRecords.SetChecked(LocalSettings.RecentLoginsPopupEnabled);
+		this.chkDisableProductMessages.SetChecked(LocalSettings.NotifierTask);
 		// The master-password buttons are usable only when a master password exists.
 		this.btnChangeMaster.Enabled = this.btnResetMaster.Enabled = this.GetMainWindow().HasMasterPassword();
 	}
@@ -386,12 +386,12 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 	{
 		// The date settings are grouped here; flag2 below holds every other general option. Either
 		// group differing, or a pending language change, enables Apply.
-		bool flag = ((LocalSettings.CleanByDate != this.chkCleanByDate.method_18()) || (LocalSettings.CleanDateFrom != this.dtFrom.GetDate())) || (LocalSettings.CleanDateTo != this.dtTo.GetDate());
-		bool flag2 = (((((((((((((LocalSettings.LaunchAtStartup != this.chkRunAtStartup.method_18()) || (LocalSettings.CloseAfterClean != this.chkMinimizeAfterCleaning.method_18())) || (LocalSettings.CheckForUpdate != this.chkAutoCheckForUpdates.method_18())) || (LocalSettings.ScanOnStart != this.chkStartScanAfterStartup.method_18())) || (LocalSettings.ShowPasswordPopup != this.chkShowPasswordPopup.method_18())) || (LocalSettings.ShowCookiePopup != this.chkShowCookieWarning.method_18())) || (LocalSettings.CleanAllNewCookies != this.chkAutoCleanNewCookies.method_18())) || (LocalSettings.ShowPasswordPopup != this.chkShowPasswordPopup.method_18())) || (LocalSettings.PlaySounds != this.chkPlaySounds.method_18())) || (LocalSettings.DisableScanNotificationPopup != this.chkShowSplash.method_18())) || (LocalSettings.CookieInterval != Convert.ToInt32(this.numHours.Value))) || (LocalSettings.RecentLoginsPopupEnabled != this.chkRecetWebsiteLoginRecords.method_18())) || (LocalSettings.HidePasswords != this.chkHidePasswords.method_18())) || (LocalSettings.NotifierTask != this.chkDisableProductMessages.method_18());
+		bool flag = ((LocalSettings.CleanByDate != this.chkCleanByDate.GetChecked()) || (LocalSettings.CleanDateFrom != this.dtFrom.GetDate())) || (LocalSettings.CleanDateTo != this.dtTo.GetDate());
+		bool flag2 = (((((((((((((LocalSettings.LaunchAtStartup != this.chkRunAtStartup.GetChecked()) || (LocalSettings.CloseAfterClean != this.chkMinimizeAfterCleaning.GetChecked())) || (LocalSettings.CheckForUpdate != this.chkAutoCheckForUpdates.GetChecked())) || (LocalSettings.ScanOnStart != this.chkStartScanAfterStartup.GetChecked())) || (LocalSettings.ShowPasswordPopup != this.chkShowPasswordPopup.GetChecked())) || (LocalSettings.ShowCookiePopup != this.chkShowCookieWarning.GetChecked())) || (LocalSettings.CleanAllNewCookies != this.chkAutoCleanNewCookies.GetChecked())) || (LocalSettings.ShowPasswordPopup != this.chkShowPasswordPopup.GetChecked())) || (LocalSettings.PlaySounds != this.chkPlaySounds.GetChecked())) || (LocalSettings.DisableScanNotificationPopup != this.chkShowSplash.GetChecked())) || (LocalSettings.CookieInterval != Convert.ToInt32(this.numHours.Value))) || (LocalSettings.RecentLoginsPopupEnabled != this.chkRecetWebsiteLoginRecords.GetChecked())) || (LocalSettings.HidePasswords != this.chkHidePasswords.GetChecked())) || (LocalSettings.NotifierTask != this.chkDisableProductMessages.GetChecked());
 		// IsDirty is set only here and read by btnApplyGeneral_Click after NotifierTask has
 		// already been overwritten, so this comparison must run before saving to decide whether
 		// the notifier restarts.
-		this.IsDirty = LocalSettings.NotifierTask != this.chkDisableProductMessages.method_18();
+		this.IsDirty = LocalSettings.NotifierTask != this.chkDisableProductMessages.GetChecked();
 		bool flag3 = this.IsLoaded;
 		if (!(flag2 || flag))
 		{
@@ -406,8 +406,8 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 	/// </summary>
 	private void UpdateDateControlsVisibility(object sender, EventArgs e)
 	{
-		this.lFrom.Visible = this.lTo.Visible = this.dtFrom.Visible = this.dtTo.Visible = this.chkCleanByDate.method_18();
-		if (this.chkCleanAllData.method_18())
+		this.lFrom.Visible = this.lTo.Visible = this.dtFrom.Visible = this.dtTo.Visible = this.chkCleanByDate.GetChecked();
+		if (this.chkCleanAllData.GetChecked())
 		{
 			this.calendar.Visible = false;
 		}
@@ -433,38 +433,38 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 			Setup.Helper.SaveLang(str2);
 			// Captured before the assignment below, since after it the stored value always equals
 			// the check box.
-			bool flag = LocalSettings.DisableScanNotificationPopup != this.chkShowSplash.method_18();
-			LocalSettings.DisableScanNotificationPopup = this.chkShowSplash.method_18();
-			LocalSettings.CleanByDate = this.chkCleanByDate.method_18();
+			bool flag = LocalSettings.DisableScanNotificationPopup != this.chkShowSplash.GetChecked();
+			LocalSettings.DisableScanNotificationPopup = this.chkShowSplash.GetChecked();
+			LocalSettings.CleanByDate = this.chkCleanByDate.GetChecked();
 			// The date range is stored only while clean-by-date is on; otherwise the previously
 			// saved range is kept unchanged.
-			if (this.chkCleanByDate.method_18())
+			if (this.chkCleanByDate.GetChecked())
 			{
 				LocalSettings.CleanDateFrom = this.dtFrom.GetDate();
 				LocalSettings.CleanDateTo = this.dtTo.GetDate();
 			}
 			// Captured before HidePasswords is overwritten; it decides whether the user/password
 			// screen reloads at the end.
-			bool flag3 = LocalSettings.HidePasswords != this.chkHidePasswords.method_18();
-			LocalSettings.LaunchAtStartup = this.chkRunAtStartup.method_18();
-			LocalSettings.CloseAfterClean = this.chkMinimizeAfterCleaning.method_18();
-			LocalSettings.CleanAllNewCookies = this.chkAutoCleanNewCookies.method_18();
-			LocalSettings.CheckForUpdate = this.chkAutoCheckForUpdates.method_18();
+			bool flag3 = LocalSettings.HidePasswords != this.chkHidePasswords.GetChecked();
+			LocalSettings.LaunchAtStartup = this.chkRunAtStartup.GetChecked();
+			LocalSettings.CloseAfterClean = this.chkMinimizeAfterCleaning.GetChecked();
+			LocalSettings.CleanAllNewCookies = this.chkAutoCleanNewCookies.GetChecked();
+			LocalSettings.CheckForUpdate = this.chkAutoCheckForUpdates.GetChecked();
 			// Scan-on-start is stored only together with launch-at-startup, matching how
 			// LoadGeneralSettings displays it.
-			LocalSettings.ScanOnStart = this.chkStartScanAfterStartup.method_18() && LocalSettings.LaunchAtStartup;
-			LocalSettings.ShowPasswordPopup = this.chkShowPasswordPopup.method_18();
-			LocalSettings.ShowCookiePopup = this.chkShowCookieWarning.method_18();
-			LocalSettings.ShowPasswordPopup = this.chkShowPasswordPopup.method_18();
-			LocalSettings.ShowCookiePopup = this.chkShowCookieWarning.method_18();
-			LocalSettings.PlaySounds = this.chkPlaySounds.method_18();
+			LocalSettings.ScanOnStart = this.chkStartScanAfterStartup.GetChecked() && LocalSettings.LaunchAtStartup;
+			LocalSettings.ShowPasswordPopup = this.chkShowPasswordPopup.GetChecked();
+			LocalSettings.ShowCookiePopup = this.chkShowCookieWarning.GetChecked();
+			LocalSettings.ShowPasswordPopup = this.chkShowPasswordPopup.GetChecked();
+			LocalSettings.ShowCookiePopup = this.chkShowCookieWarning.GetChecked();
+			LocalSettings.PlaySounds = this.chkPlaySounds.GetChecked();
 			LocalSettings.CookieInterval = Convert.ToInt32(this.numHours.Value);
-			LocalSettings.HidePasswords = this.chkHidePasswords.method_18();
+			LocalSettings.HidePasswords = this.chkHidePasswords.GetChecked();
 			// Captured before overwriting; together with the splash flag, it decides whether tasks
 			// are rescheduled.
-			bool flag4 = LocalSettings.RecentLoginsPopupEnabled != this.chkRecetWebsiteLoginRecords.method_18();
-			LocalSettings.RecentLoginsPopupEnabled = this.chkRecetWebsiteLoginRecords.method_18();
-			LocalSettings.NotifierTask = this.chkDisableProductMessages.method_18();
+			bool flag4 = LocalSettings.RecentLoginsPopupEnabled != this.chkRecetWebsiteLoginRecords.GetChecked();
+			LocalSettings.RecentLoginsPopupEnabled = this.chkRecetWebsiteLoginRecords.GetChecked();
+			LocalSettings.NotifierTask = this.chkDisableProductMessages.GetChecked();
 			// Set by HasGeneralChanges, so it reflects the notifier option as it was before this
 			// save.
 			if (this.IsDirty)
@@ -513,14 +513,14 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 
 	public void SetOptionsEnabled(bool enabled)
 	{
-		this.chkRunAtStartup.method_33(enabled);
-		this.chkMinimizeAfterCleaning.method_33(enabled);
-		this.chkStartScanAfterStartup.method_33(enabled);
-		this.chkShowPasswordPopup.method_33(enabled);
-		this.chkShowCookieWarning.method_33(enabled);
+		this.chkRunAtStartup.SetEnabledState(enabled);
+		this.chkMinimizeAfterCleaning.SetEnabledState(enabled);
+		this.chkStartScanAfterStartup.SetEnabledState(enabled);
+		this.chkShowPasswordPopup.SetEnabledState(enabled);
+		this.chkShowCookieWarning.SetEnabledState(enabled);
 		this.numHours.Enabled = enabled;
-		this.chkAutoCleanNewCookies.method_33(enabled);
-		this.chkHidePasswords.method_33(enabled);
+		this.chkAutoCleanNewCookies.SetEnabledState(enabled);
+		this.chkHidePasswords.SetEnabledState(enabled);
 		// For unregistered users, two stored settings are forced off every time the enabled state
 		// changes, whatever the check boxes show.
 		this.ResetUnregisteredOptions();
@@ -617,6 +617,6 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 	private bool HasScanChanges()
 	{
 		// Any single scan option that differs from its stored value counts as a change.
-		return (((((((((((((((((((((((((LocalSettings.ScanFirefox != this.chkFirefoxHist.method_18()) || (LocalSettings.ScanChrome != this.chkChromeHist.method_18())) || (LocalSettings.ScanIe != this.chkIeHist.method_18())) || (LocalSettings.ScanFirefoxCookies != this.chkFirefoxCookies.method_18())) || (LocalSettings.ScanChromeCookies != this.chkChromeCookies.method_18())) || (LocalSettings.ScanIeCookies != this.chkIeCookies.method_18())) || (LocalSettings.ScanFirefoxUserPass != this.chkFirefoxUnP.method_18())) || (LocalSettings.ScanChromeUserPass != this.chkChromeUnP.method_18())) || (LocalSettings.ScanIeUserPass != this.chkIeUnP.method_18())) || (LocalSettings.ScanYahoo != this.chkYahoo.method_18())) || (LocalSettings.ScanSkype != this.chkSkype.method_18())) || (LocalSettings.ScanIcq != this.chkICQ.method_18())) || (LocalSettings.ScanTrillian != this.chkTrillian.method_18())) || (LocalSettings.ScanOoVoo != this.chkOoVoo.method_18())) || (LocalSettings.ScanChromeProfiles != this.chkChromeProfile.method_18())) || (LocalSettings.ScanFirefoxProfiles != this.chkFirefoxProfile.method_18())) || (LocalSettings.ScanWinTemp != this.chkWindowsTmp.method_18())) || (LocalSettings.ScanStartRun != this.chkStartRunHist.method_18())) || (LocalSettings.ScanClipboard != this.chkClipboard.method_18())) || (LocalSettings.ScanDocHistory != this.chkDocumentsHist.method_18())) || (LocalSettings.ScanPaintRecent != this.chkPaintRecent.method_18())) || (LocalSettings.ScanMediaRecent != this.chkMediaPlayerRecent.method_18())) || (LocalSettings.ScanWordpadRecent != this.chkWordPadRecent.method_18())) || (LocalSettings.ScanBrokenShorts != this.chkBrokenShorts.method_18())) || (LocalSettings.ScanFileHist != this.chkFileHist.method_18())) || (LocalSettings.ScanRecycle != this.chkRecycleBin.method_18());
+		return (((((((((((((((((((((((((LocalSettings.ScanFirefox != this.chkFirefoxHist.GetChecked()) || (LocalSettings.ScanChrome != this.chkChromeHist.GetChecked())) || (LocalSettings.ScanIe != this.chkIeHist.GetChecked())) || (LocalSettings.ScanFirefoxCookies != this.chkFirefoxCookies.GetChecked())) || (LocalSettings.ScanChromeCookies != this.chkChromeCookies.GetChecked())) || (LocalSettings.ScanIeCookies != this.chkIeCookies.GetChecked())) || (LocalSettings.ScanFirefoxUserPass != this.chkFirefoxUnP.GetChecked())) || (LocalSettings.ScanChromeUserPass != this.chkChromeUnP.GetChecked())) || (LocalSettings.ScanIeUserPass != this.chkIeUnP.GetChecked())) || (LocalSettings.ScanYahoo != this.chkYahoo.GetChecked())) || (LocalSettings.ScanSkype != this.chkSkype.GetChecked())) || (LocalSettings.ScanIcq != this.chkICQ.GetChecked())) || (LocalSettings.ScanTrillian != this.chkTrillian.GetChecked())) || (LocalSettings.ScanOoVoo != this.chkOoVoo.GetChecked())) || (LocalSettings.ScanChromeProfiles != this.chkChromeProfile.GetChecked())) || (LocalSettings.ScanFirefoxProfiles != this.chkFirefoxProfile.GetChecked())) || (LocalSettings.ScanWinTemp != this.chkWindowsTmp.GetChecked())) || (LocalSettings.ScanStartRun != this.chkStartRunHist.GetChecked())) || (LocalSettings.ScanClipboard != this.chkClipboard.GetChecked())) || (LocalSettings.ScanDocHistory != this.chkDocumentsHist.GetChecked())) || (LocalSettings.ScanPaintRecent != this.chkPaintRecent.GetChecked())) || (LocalSettings.ScanMediaRecent != this.chkMediaPlayerRecent.GetChecked())) || (LocalSettings.ScanWordpadRecent != this.chkWordPadRecent.GetChecked())) || (LocalSettings.ScanBrokenShorts != this.chkBrokenShorts.GetChecked())) || (LocalSettings.ScanFileHist != this.chkFileHist.GetChecked())) || (LocalSettings.ScanRecycle != this.chkRecycleBin.GetChecked());
 	}
 }

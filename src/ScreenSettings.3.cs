@@ -81,9 +81,9 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
     /// </summary>
     private void SetCheckedSilently(CustomCheckBox chk, bool check)
     {
-        chk.RemoveCheckedChangedHandler(OnParentOptionChanged);
+        chk.RemoveCheckedChanged(OnParentOptionChanged);
         chk.SetChecked(check);
-        chk.AddCheckedChangedHandler(OnParentOptionChanged);
+        chk.AddCheckedChanged(OnParentOptionChanged);
     }
 
     /// <summary>
@@ -92,9 +92,9 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
     /// </summary>
     private void SetChildChecked(CustomCheckBox chk, bool check)
     {
-        chk.RemoveCheckedChangedHandler(UpdateParentOptions);
+        chk.RemoveCheckedChanged(UpdateParentOptions);
         chk.SetChecked(check);
-        chk.AddCheckedChangedHandler(UpdateParentOptions);
+        chk.AddCheckedChanged(UpdateParentOptions);
     }
 
     /// <summary>
@@ -462,13 +462,13 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
     /// </summary>
     private void SyncWeekdayChecks(object sender, EventArgs e)
     {
-        chkMonday.SetEnabled(chkWeekly.GetChecked());
-        chkTuesday.SetEnabled(chkWeekly.GetChecked());
-        chkWednesday.SetEnabled(chkWeekly.GetChecked());
-        chkThursday.SetEnabled(chkWeekly.GetChecked());
-        chkFriday.SetEnabled(chkWeekly.GetChecked());
-        chkSaturday.SetEnabled(chkWeekly.GetChecked());
-        chkSunday.SetEnabled(chkWeekly.GetChecked());
+        chkMonday.SetEnabledState(chkWeekly.GetChecked());
+        chkTuesday.SetEnabledState(chkWeekly.GetChecked());
+        chkWednesday.SetEnabledState(chkWeekly.GetChecked());
+        chkThursday.SetEnabledState(chkWeekly.GetChecked());
+        chkFriday.SetEnabledState(chkWeekly.GetChecked());
+        chkSaturday.SetEnabledState(chkWeekly.GetChecked());
+        chkSunday.SetEnabledState(chkWeekly.GetChecked());
 
         btnApplySchd.Enabled = CanApplySchedule();
     }

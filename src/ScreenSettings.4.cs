@@ -191,21 +191,21 @@ public sealed partial class ScreenSettings : System.Windows.Forms.UserControl, I
         if (attach)
         {
             this.txtName.AddTextChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
-            this.chkSchdBrowserHist.AddCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
-            this.chkSchdProfiles.AddCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
-            this.chkSchdCookies.AddCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
-            this.chkSchdPasswords.AddCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
-            this.chkOnce.AddCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
-            this.chkDaily.AddCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
-            this.chkWeekly.AddCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
-            this.chkMonthly.AddCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
-            this.chkMonday.AddCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
-            this.chkTuesday.AddCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
-            this.chkWednesday.AddCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
-            this.chkThursday.AddCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
-            this.chkFriday.AddCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
-            this.chkSaturday.AddCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
-            this.chkSunday.AddCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
+            this.chkSchdBrowserHist.AddCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
+            this.chkSchdProfiles.AddCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
+            this.chkSchdCookies.AddCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
+            this.chkSchdPasswords.AddCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
+            this.chkOnce.AddCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
+            this.chkDaily.AddCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
+            this.chkWeekly.AddCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
+            this.chkMonthly.AddCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
+            this.chkMonday.AddCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
+            this.chkTuesday.AddCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
+            this.chkWednesday.AddCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
+            this.chkThursday.AddCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
+            this.chkFriday.AddCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
+            this.chkSaturday.AddCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
+            this.chkSunday.AddCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
             this.cbUser.AddTextChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
             this.txtPassword.AddTextChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
             return;
@@ -213,21 +213,21 @@ public sealed partial class ScreenSettings : System.Windows.Forms.UserControl, I
         // This list has to stay in step with the attach list above, so that no field keeps a
         // handler after detaching.
         this.txtName.RemoveTextChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
-        this.chkSchdBrowserHist.RemoveCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
-        this.chkSchdProfiles.RemoveCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
-        this.chkSchdCookies.RemoveCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
-        this.chkSchdPasswords.RemoveCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
-        this.chkOnce.RemoveCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
-        this.chkDaily.RemoveCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
-        this.chkWeekly.RemoveCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
-        this.chkMonthly.RemoveCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
-        this.chkMonday.RemoveCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
-        this.chkTuesday.RemoveCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
-        this.chkWednesday.RemoveCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
-        this.chkThursday.RemoveCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
-        this.chkFriday.RemoveCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
-        this.chkSaturday.RemoveCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
-        this.chkSunday.RemoveCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
+        this.chkSchdBrowserHist.RemoveCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
+        this.chkSchdProfiles.RemoveCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
+        this.chkSchdCookies.RemoveCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
+        this.chkSchdPasswords.RemoveCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
+        this.chkOnce.RemoveCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
+        this.chkDaily.RemoveCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
+        this.chkWeekly.RemoveCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
+        this.chkMonthly.RemoveCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
+        this.chkMonday.RemoveCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
+        this.chkTuesday.RemoveCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
+        this.chkWednesday.RemoveCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
+        this.chkThursday.RemoveCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
+        this.chkFriday.RemoveCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
+        this.chkSaturday.RemoveCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
+        this.chkSunday.RemoveCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
         this.cbUser.RemoveTextChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
         this.txtPassword.RemoveTextChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
     }

@@ -403,16 +403,16 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkSunday.AutoSize = true;
 		this.chkSunday.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkSunday.BackColor = System.Drawing.Color.Transparent;
-		this.chkSunday.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkSunday.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkSunday.ForeColor = System.Drawing.Color.White;
 		this.chkSunday.SetIndeterminateImage(null);
-		this.chkSunday.SetCheckedDisabledImage(ImageResources.CheckboxCheck2disabled());
-		this.chkSunday.SetUncheckedDisabledImage(ImageResources.CheckboxUncheck2disabled());
+		this.chkSunday.SetDisabledCheckedImage(ImageResources.CheckboxCheck2disabled());
+		this.chkSunday.SetDisabledUncheckedImage(ImageResources.CheckboxUncheck2disabled());
 		this.chkSunday.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkSunday.SetUncheckedImage(ImageResources.CheckboxUncheck2());
 		this.chkSunday.SetPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkSunday.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkSunday.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkSunday.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkSunday.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkSunday.SetGroupId(-1);
 		this.chkSunday.Location = new System.Drawing.Point(455, 209);
 		this.chkSunday.Margin = new System.Windows.Forms.Padding(0);
@@ -423,23 +423,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkSunday.SetTextOffset(0);
 		this.chkSunday.Text = "Sunday*";
 		this.chkSunday.SetTextColor(System.Drawing.Color.White);
-		this.chkSunday.AddCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
+		this.chkSunday.AddCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
 		// 
 		// chkSaturday
 		// 
 		this.chkSaturday.AutoSize = true;
 		this.chkSaturday.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkSaturday.BackColor = System.Drawing.Color.Transparent;
-		this.chkSaturday.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkSaturday.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkSaturday.ForeColor = System.Drawing.Color.White;
 		this.chkSaturday.SetIndeterminateImage(null);
-		this.chkSaturday.SetCheckedDisabledImage(ImageResources.CheckboxCheck2disabled());
-		this.chkSaturday.SetUncheckedDisabledImage(ImageResources.CheckboxUncheck2disabled());
+		this.chkSaturday.SetDisabledCheckedImage(ImageResources.CheckboxCheck2disabled());
+		this.chkSaturday.SetDisabledUncheckedImage(ImageResources.CheckboxUncheck2disabled());
 		this.chkSaturday.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkSaturday.SetUncheckedImage(ImageResources.CheckboxUncheck2());
 		this.chkSaturday.SetPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkSaturday.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkSaturday.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkSaturday.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkSaturday.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkSaturday.SetGroupId(-1);
 		this.chkSaturday.Location = new System.Drawing.Point(455, 188);
 		this.chkSaturday.Margin = new System.Windows.Forms.Padding(0);
@@ -450,23 +450,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkSaturday.SetTextOffset(0);
 		this.chkSaturday.Text = "Saturday*";
 		this.chkSaturday.SetTextColor(System.Drawing.Color.White);
-		this.chkSaturday.AddCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
+		this.chkSaturday.AddCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
 		// 
 		// chkFriday
 		// 
 		this.chkFriday.AutoSize = true;
 		this.chkFriday.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkFriday.BackColor = System.Drawing.Color.Transparent;
-		this.chkFriday.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkFriday.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkFriday.ForeColor = System.Drawing.Color.White;
 		this.chkFriday.SetIndeterminateImage(null);
-		this.chkFriday.SetCheckedDisabledImage(ImageResources.CheckboxCheck2disabled());
-		this.chkFriday.SetUncheckedDisabledImage(ImageResources.CheckboxUncheck2disabled());
+		this.chkFriday.SetDisabledCheckedImage(ImageResources.CheckboxCheck2disabled());
+		this.chkFriday.SetDisabledUncheckedImage(ImageResources.CheckboxUncheck2disabled());
 		this.chkFriday.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkFriday.SetUncheckedImage(ImageResources.CheckboxUncheck2());
 		this.chkFriday.SetPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkFriday.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkFriday.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkFriday.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkFriday.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkFriday.SetGroupId(-1);
 		this.chkFriday.Location = new System.Drawing.Point(455, 166);
 		this.chkFriday.Margin = new System.Windows.Forms.Padding(0);
@@ -477,23 +477,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkFriday.SetTextOffset(0);
 		this.chkFriday.Text = "Friday*";
 		this.chkFriday.SetTextColor(System.Drawing.Color.White);
-		this.chkFriday.AddCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
+		this.chkFriday.AddCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
 		// 
 		// chkThursday
 		// 
 		this.chkThursday.AutoSize = true;
 		this.chkThursday.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkThursday.BackColor = System.Drawing.Color.Transparent;
-		this.chkThursday.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkThursday.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkThursday.ForeColor = System.Drawing.Color.White;
 		this.chkThursday.SetIndeterminateImage(null);
-		this.chkThursday.SetCheckedDisabledImage(ImageResources.CheckboxCheck2disabled());
-		this.chkThursday.SetUncheckedDisabledImage(ImageResources.CheckboxUncheck2disabled());
+		this.chkThursday.SetDisabledCheckedImage(ImageResources.CheckboxCheck2disabled());
+		this.chkThursday.SetDisabledUncheckedImage(ImageResources.CheckboxUncheck2disabled());
 		this.chkThursday.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkThursday.SetUncheckedImage(ImageResources.CheckboxUncheck2());
 		this.chkThursday.SetPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkThursday.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkThursday.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkThursday.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkThursday.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkThursday.SetGroupId(-1);
 		this.chkThursday.Location = new System.Drawing.Point(455, 144);
 		this.chkThursday.Margin = new System.Windows.Forms.Padding(0);
@@ -504,23 +504,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkThursday.SetTextOffset(0);
 		this.chkThursday.Text = "Thursday*";
 		this.chkThursday.SetTextColor(System.Drawing.Color.White);
-		this.chkThursday.AddCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
+		this.chkThursday.AddCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
 		// 
 		// chkWednesday
 		// 
 		this.chkWednesday.AutoSize = true;
 		this.chkWednesday.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkWednesday.BackColor = System.Drawing.Color.Transparent;
-		this.chkWednesday.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkWednesday.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkWednesday.ForeColor = System.Drawing.Color.White;
 		this.chkWednesday.SetIndeterminateImage(null);
-		this.chkWednesday.SetCheckedDisabledImage(ImageResources.CheckboxCheck2disabled());
-		this.chkWednesday.SetUncheckedDisabledImage(ImageResources.CheckboxUncheck2disabled());
+		this.chkWednesday.SetDisabledCheckedImage(ImageResources.CheckboxCheck2disabled());
+		this.chkWednesday.SetDisabledUncheckedImage(ImageResources.CheckboxUncheck2disabled());
 		this.chkWednesday.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkWednesday.SetUncheckedImage(ImageResources.CheckboxUncheck2());
 		this.chkWednesday.SetPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkWednesday.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkWednesday.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkWednesday.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkWednesday.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkWednesday.SetGroupId(-1);
 		this.chkWednesday.Location = new System.Drawing.Point(455, 123);
 		this.chkWednesday.Margin = new System.Windows.Forms.Padding(0);
@@ -531,23 +531,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkWednesday.SetTextOffset(0);
 		this.chkWednesday.Text = "Wednesday*";
 		this.chkWednesday.SetTextColor(System.Drawing.Color.White);
-		this.chkWednesday.AddCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
+		this.chkWednesday.AddCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
 		// 
 		// chkTuesday
 		// 
 		this.chkTuesday.AutoSize = true;
 		this.chkTuesday.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkTuesday.BackColor = System.Drawing.Color.Transparent;
-		this.chkTuesday.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkTuesday.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkTuesday.ForeColor = System.Drawing.Color.White;
 		this.chkTuesday.SetIndeterminateImage(null);
-		this.chkTuesday.SetCheckedDisabledImage(ImageResources.CheckboxCheck2disabled());
-		this.chkTuesday.SetUncheckedDisabledImage(ImageResources.CheckboxUncheck2disabled());
+		this.chkTuesday.SetDisabledCheckedImage(ImageResources.CheckboxCheck2disabled());
+		this.chkTuesday.SetDisabledUncheckedImage(ImageResources.CheckboxUncheck2disabled());
 		this.chkTuesday.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkTuesday.SetUncheckedImage(ImageResources.CheckboxUncheck2());
 		this.chkTuesday.SetPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkTuesday.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkTuesday.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkTuesday.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkTuesday.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkTuesday.SetGroupId(-1);
 		this.chkTuesday.Location = new System.Drawing.Point(455, 101);
 		this.chkTuesday.Margin = new System.Windows.Forms.Padding(0);
@@ -558,23 +558,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkTuesday.SetTextOffset(0);
 		this.chkTuesday.Text = "Tuesday*";
 		this.chkTuesday.SetTextColor(System.Drawing.Color.White);
-		this.chkTuesday.AddCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
+		this.chkTuesday.AddCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
 		// 
 		// chkMonday
 		// 
 		this.chkMonday.AutoSize = true;
 		this.chkMonday.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkMonday.BackColor = System.Drawing.Color.Transparent;
-		this.chkMonday.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkMonday.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkMonday.ForeColor = System.Drawing.Color.White;
 		this.chkMonday.SetIndeterminateImage(null);
-		this.chkMonday.SetCheckedDisabledImage(ImageResources.CheckboxCheck2disabled());
-		this.chkMonday.SetUncheckedDisabledImage(ImageResources.CheckboxUncheck2disabled());
+		this.chkMonday.SetDisabledCheckedImage(ImageResources.CheckboxCheck2disabled());
+		this.chkMonday.SetDisabledUncheckedImage(ImageResources.CheckboxUncheck2disabled());
 		this.chkMonday.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkMonday.SetUncheckedImage(ImageResources.CheckboxUncheck2());
 		this.chkMonday.SetPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkMonday.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkMonday.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkMonday.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkMonday.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkMonday.SetGroupId(-1);
 		this.chkMonday.Location = new System.Drawing.Point(455, 79);
 		this.chkMonday.Margin = new System.Windows.Forms.Padding(0);
@@ -585,7 +585,7 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkMonday.SetTextOffset(0);
 		this.chkMonday.Text = "Monday*";
 		this.chkMonday.SetTextColor(System.Drawing.Color.White);
-		this.chkMonday.AddCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
+		this.chkMonday.AddCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
 		// 
 		// lSelectDays
 		// 
@@ -841,17 +841,17 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkRunWhether.AutoSize = true;
 		this.chkRunWhether.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkRunWhether.BackColor = System.Drawing.Color.Transparent;
-		this.chkRunWhether.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkRunWhether.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkRunWhether.ForeColor = System.Drawing.Color.White;
-		this.chkRunWhether.SetDisabledTextColor(System.Drawing.Color.WhiteSmoke);
+		this.chkRunWhether.SetDisabledColor(System.Drawing.Color.WhiteSmoke);
 		this.chkRunWhether.SetIndeterminateImage(null);
-		this.chkRunWhether.SetCheckedDisabledImage(null);
-		this.chkRunWhether.SetUncheckedDisabledImage(null);
+		this.chkRunWhether.SetDisabledCheckedImage(null);
+		this.chkRunWhether.SetDisabledUncheckedImage(null);
 		this.chkRunWhether.SetCheckedImage(ImageResources.RadioCheck());
 		this.chkRunWhether.SetUncheckedImage(ImageResources.RadioUncheck());
 		this.chkRunWhether.SetPressedImage(ImageResources.RadioCheckPressed());
-		this.chkRunWhether.SetCheckedHoverImage(ImageResources.RadioCheckHover());
-		this.chkRunWhether.SetUncheckedHoverImage(ImageResources.RadioUncheckHover());
+		this.chkRunWhether.SetHoverCheckedImage(ImageResources.RadioCheckHover());
+		this.chkRunWhether.SetHoverUncheckedImage(ImageResources.RadioUncheckHover());
 		this.chkRunWhether.SetGroupId(-1);
 		this.chkRunWhether.Location = new System.Drawing.Point(53, 265);
 		this.chkRunWhether.Margin = new System.Windows.Forms.Padding(0);
@@ -862,24 +862,24 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkRunWhether.SetTextOffset(0);
 		this.chkRunWhether.Text = "Run whether user is logged in or not*";
 		this.chkRunWhether.SetTextColor(System.Drawing.Color.White);
-		this.chkRunWhether.AddCheckedChangedHandler(new System.EventHandler(this.UpdateRunAsVisibility));
+		this.chkRunWhether.AddCheckedChanged(new System.EventHandler(this.UpdateRunAsVisibility));
 		// 
 		// chkMonthly
 		// 
 		this.chkMonthly.AutoSize = true;
 		this.chkMonthly.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkMonthly.BackColor = System.Drawing.Color.Transparent;
-		this.chkMonthly.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkMonthly.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkMonthly.ForeColor = System.Drawing.Color.White;
-		this.chkMonthly.SetDisabledTextColor(System.Drawing.Color.WhiteSmoke);
+		this.chkMonthly.SetDisabledColor(System.Drawing.Color.WhiteSmoke);
 		this.chkMonthly.SetIndeterminateImage(null);
-		this.chkMonthly.SetCheckedDisabledImage(null);
-		this.chkMonthly.SetUncheckedDisabledImage(null);
+		this.chkMonthly.SetDisabledCheckedImage(null);
+		this.chkMonthly.SetDisabledUncheckedImage(null);
 		this.chkMonthly.SetCheckedImage(ImageResources.RadioCheck());
 		this.chkMonthly.SetUncheckedImage(ImageResources.RadioUncheck());
 		this.chkMonthly.SetPressedImage(ImageResources.RadioCheckPressed());
-		this.chkMonthly.SetCheckedHoverImage(ImageResources.RadioCheckHover());
-		this.chkMonthly.SetUncheckedHoverImage(ImageResources.RadioUncheckHover());
+		this.chkMonthly.SetHoverCheckedImage(ImageResources.RadioCheckHover());
+		this.chkMonthly.SetHoverUncheckedImage(ImageResources.RadioUncheckHover());
 		this.chkMonthly.SetGroupId(-1);
 		this.chkMonthly.Location = new System.Drawing.Point(314, 149);
 		this.chkMonthly.Margin = new System.Windows.Forms.Padding(0);
@@ -890,24 +890,24 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkMonthly.SetTextOffset(0);
 		this.chkMonthly.Text = "Monthly*";
 		this.chkMonthly.SetTextColor(System.Drawing.Color.White);
-		this.chkMonthly.AddCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
+		this.chkMonthly.AddCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
 		// 
 		// chkWeekly
 		// 
 		this.chkWeekly.AutoSize = true;
 		this.chkWeekly.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkWeekly.BackColor = System.Drawing.Color.Transparent;
-		this.chkWeekly.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkWeekly.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkWeekly.ForeColor = System.Drawing.Color.White;
-		this.chkWeekly.SetDisabledTextColor(System.Drawing.Color.WhiteSmoke);
+		this.chkWeekly.SetDisabledColor(System.Drawing.Color.WhiteSmoke);
 		this.chkWeekly.SetIndeterminateImage(null);
-		this.chkWeekly.SetCheckedDisabledImage(null);
-		this.chkWeekly.SetUncheckedDisabledImage(null);
+		this.chkWeekly.SetDisabledCheckedImage(null);
+		this.chkWeekly.SetDisabledUncheckedImage(null);
 		this.chkWeekly.SetCheckedImage(ImageResources.RadioCheck());
 		this.chkWeekly.SetUncheckedImage(ImageResources.RadioUncheck());
 		this.chkWeekly.SetPressedImage(ImageResources.RadioCheckPressed());
-		this.chkWeekly.SetCheckedHoverImage(ImageResources.RadioCheckHover());
-		this.chkWeekly.SetUncheckedHoverImage(ImageResources.RadioUncheckHover());
+		this.chkWeekly.SetHoverCheckedImage(ImageResources.RadioCheckHover());
+		this.chkWeekly.SetHoverUncheckedImage(ImageResources.RadioUncheckHover());
 		this.chkWeekly.SetGroupId(-1);
 		this.chkWeekly.Location = new System.Drawing.Point(314, 125);
 		this.chkWeekly.Margin = new System.Windows.Forms.Padding(0);
@@ -918,24 +918,24 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkWeekly.SetTextOffset(0);
 		this.chkWeekly.Text = "Weekly*";
 		this.chkWeekly.SetTextColor(System.Drawing.Color.White);
-		this.chkWeekly.AddCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
+		this.chkWeekly.AddCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
 		// 
 		// chkDaily
 		// 
 		this.chkDaily.AutoSize = true;
 		this.chkDaily.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkDaily.BackColor = System.Drawing.Color.Transparent;
-		this.chkDaily.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkDaily.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkDaily.ForeColor = System.Drawing.Color.White;
-		this.chkDaily.SetDisabledTextColor(System.Drawing.Color.WhiteSmoke);
+		this.chkDaily.SetDisabledColor(System.Drawing.Color.WhiteSmoke);
 		this.chkDaily.SetIndeterminateImage(null);
-		this.chkDaily.SetCheckedDisabledImage(null);
-		this.chkDaily.SetUncheckedDisabledImage(null);
+		this.chkDaily.SetDisabledCheckedImage(null);
+		this.chkDaily.SetDisabledUncheckedImage(null);
 		this.chkDaily.SetCheckedImage(ImageResources.RadioCheck());
 		this.chkDaily.SetUncheckedImage(ImageResources.RadioUncheck());
 		this.chkDaily.SetPressedImage(ImageResources.RadioCheckPressed());
-		this.chkDaily.SetCheckedHoverImage(ImageResources.RadioCheckHover());
-		this.chkDaily.SetUncheckedHoverImage(ImageResources.RadioUncheckHover());
+		this.chkDaily.SetHoverCheckedImage(ImageResources.RadioCheckHover());
+		this.chkDaily.SetHoverUncheckedImage(ImageResources.RadioUncheckHover());
 		this.chkDaily.SetGroupId(-1);
 		this.chkDaily.Location = new System.Drawing.Point(314, 101);
 		this.chkDaily.Margin = new System.Windows.Forms.Padding(0);
@@ -946,25 +946,25 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkDaily.SetTextOffset(0);
 		this.chkDaily.Text = "Daily*";
 		this.chkDaily.SetTextColor(System.Drawing.Color.White);
-		this.chkDaily.AddCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
+		this.chkDaily.AddCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
 		// 
 		// chkOnce
 		// 
 		this.chkOnce.AutoSize = true;
 		this.chkOnce.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkOnce.BackColor = System.Drawing.Color.Transparent;
-		this.chkOnce.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkOnce.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkOnce.SetChecked(true);
 		this.chkOnce.ForeColor = System.Drawing.Color.White;
-		this.chkOnce.SetDisabledTextColor(System.Drawing.Color.WhiteSmoke);
+		this.chkOnce.SetDisabledColor(System.Drawing.Color.WhiteSmoke);
 		this.chkOnce.SetIndeterminateImage(null);
-		this.chkOnce.SetCheckedDisabledImage(null);
-		this.chkOnce.SetUncheckedDisabledImage(null);
+		this.chkOnce.SetDisabledCheckedImage(null);
+		this.chkOnce.SetDisabledUncheckedImage(null);
 		this.chkOnce.SetCheckedImage(ImageResources.RadioCheck());
 		this.chkOnce.SetUncheckedImage(ImageResources.RadioUncheck());
 		this.chkOnce.SetPressedImage(ImageResources.RadioCheckPressed());
-		this.chkOnce.SetCheckedHoverImage(ImageResources.RadioCheckHover());
-		this.chkOnce.SetUncheckedHoverImage(ImageResources.RadioUncheckHover());
+		this.chkOnce.SetHoverCheckedImage(ImageResources.RadioCheckHover());
+		this.chkOnce.SetHoverUncheckedImage(ImageResources.RadioUncheckHover());
 		this.chkOnce.SetGroupId(-1);
 		this.chkOnce.Location = new System.Drawing.Point(314, 77);
 		this.chkOnce.Margin = new System.Windows.Forms.Padding(0);
@@ -975,25 +975,25 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkOnce.SetTextOffset(0);
 		this.chkOnce.Text = "Once*";
 		this.chkOnce.SetTextColor(System.Drawing.Color.White);
-		this.chkOnce.AddCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
+		this.chkOnce.AddCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
 		// 
 		// chkOnlyLogin
 		// 
 		this.chkOnlyLogin.AutoSize = true;
 		this.chkOnlyLogin.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkOnlyLogin.BackColor = System.Drawing.Color.Transparent;
-		this.chkOnlyLogin.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkOnlyLogin.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkOnlyLogin.SetChecked(true);
 		this.chkOnlyLogin.ForeColor = System.Drawing.Color.White;
-		this.chkOnlyLogin.SetDisabledTextColor(System.Drawing.Color.WhiteSmoke);
+		this.chkOnlyLogin.SetDisabledColor(System.Drawing.Color.WhiteSmoke);
 		this.chkOnlyLogin.SetIndeterminateImage(null);
-		this.chkOnlyLogin.SetCheckedDisabledImage(null);
-		this.chkOnlyLogin.SetUncheckedDisabledImage(null);
+		this.chkOnlyLogin.SetDisabledCheckedImage(null);
+		this.chkOnlyLogin.SetDisabledUncheckedImage(null);
 		this.chkOnlyLogin.SetCheckedImage(ImageResources.RadioCheck());
 		this.chkOnlyLogin.SetUncheckedImage(ImageResources.RadioUncheck());
 		this.chkOnlyLogin.SetPressedImage(ImageResources.RadioCheckPressed());
-		this.chkOnlyLogin.SetCheckedHoverImage(ImageResources.RadioCheckHover());
-		this.chkOnlyLogin.SetUncheckedHoverImage(ImageResources.RadioUncheckHover());
+		this.chkOnlyLogin.SetHoverCheckedImage(ImageResources.RadioCheckHover());
+		this.chkOnlyLogin.SetHoverUncheckedImage(ImageResources.RadioUncheckHover());
 		this.chkOnlyLogin.SetGroupId(-1);
 		this.chkOnlyLogin.Location = new System.Drawing.Point(53, 228);
 		this.chkOnlyLogin.Margin = new System.Windows.Forms.Padding(0);
@@ -1036,16 +1036,16 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkSchdBrowserHist.AutoSize = true;
 		this.chkSchdBrowserHist.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkSchdBrowserHist.BackColor = System.Drawing.Color.Transparent;
-		this.chkSchdBrowserHist.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkSchdBrowserHist.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkSchdBrowserHist.ForeColor = System.Drawing.Color.White;
 		this.chkSchdBrowserHist.SetIndeterminateImage(null);
-		this.chkSchdBrowserHist.SetCheckedDisabledImage(null);
-		this.chkSchdBrowserHist.SetUncheckedDisabledImage(null);
+		this.chkSchdBrowserHist.SetDisabledCheckedImage(null);
+		this.chkSchdBrowserHist.SetDisabledUncheckedImage(null);
 		this.chkSchdBrowserHist.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkSchdBrowserHist.SetUncheckedImage(ImageResources.CheckboxUncheck2());
 		this.chkSchdBrowserHist.SetPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkSchdBrowserHist.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkSchdBrowserHist.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkSchdBrowserHist.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkSchdBrowserHist.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkSchdBrowserHist.SetGroupId(-1);
 		this.chkSchdBrowserHist.Location = new System.Drawing.Point(132, 58);
 		this.chkSchdBrowserHist.Margin = new System.Windows.Forms.Padding(0);
@@ -1056,23 +1056,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkSchdBrowserHist.SetTextOffset(0);
 		this.chkSchdBrowserHist.Text = "Browser History*";
 		this.chkSchdBrowserHist.SetTextColor(System.Drawing.Color.White);
-		this.chkSchdBrowserHist.AddCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
+		this.chkSchdBrowserHist.AddCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
 		// 
 		// chkSchdImHist
 		// 
 		this.chkSchdImHist.AutoSize = true;
 		this.chkSchdImHist.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkSchdImHist.BackColor = System.Drawing.Color.Transparent;
-		this.chkSchdImHist.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkSchdImHist.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkSchdImHist.ForeColor = System.Drawing.Color.White;
 		this.chkSchdImHist.SetIndeterminateImage(null);
-		this.chkSchdImHist.SetCheckedDisabledImage(null);
-		this.chkSchdImHist.SetUncheckedDisabledImage(null);
+		this.chkSchdImHist.SetDisabledCheckedImage(null);
+		this.chkSchdImHist.SetDisabledUncheckedImage(null);
 		this.chkSchdImHist.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkSchdImHist.SetUncheckedImage(ImageResources.CheckboxUncheck2());
 		this.chkSchdImHist.SetPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkSchdImHist.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkSchdImHist.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkSchdImHist.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkSchdImHist.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkSchdImHist.SetGroupId(-1);
 		this.chkSchdImHist.Location = new System.Drawing.Point(132, 79);
 		this.chkSchdImHist.Margin = new System.Windows.Forms.Padding(0);
@@ -1083,23 +1083,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkSchdImHist.SetTextOffset(0);
 		this.chkSchdImHist.Text = "IM History*";
 		this.chkSchdImHist.SetTextColor(System.Drawing.Color.White);
-		this.chkSchdImHist.AddCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
+		this.chkSchdImHist.AddCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
 		// 
 		// chkSchdProfiles
 		// 
 		this.chkSchdProfiles.AutoSize = true;
 		this.chkSchdProfiles.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkSchdProfiles.BackColor = System.Drawing.Color.Transparent;
-		this.chkSchdProfiles.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkSchdProfiles.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkSchdProfiles.ForeColor = System.Drawing.Color.White;
 		this.chkSchdProfiles.SetIndeterminateImage(null);
-		this.chkSchdProfiles.SetCheckedDisabledImage(null);
-		this.chkSchdProfiles.SetUncheckedDisabledImage(null);
+		this.chkSchdProfiles.SetDisabledCheckedImage(null);
+		this.chkSchdProfiles.SetDisabledUncheckedImage(null);
 		this.chkSchdProfiles.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkSchdProfiles.SetUncheckedImage(ImageResources.CheckboxUncheck2());
 		this.chkSchdProfiles.SetPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkSchdProfiles.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkSchdProfiles.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkSchdProfiles.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkSchdProfiles.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkSchdProfiles.SetGroupId(-1);
 		this.chkSchdProfiles.Location = new System.Drawing.Point(132, 163);
 		this.chkSchdProfiles.Margin = new System.Windows.Forms.Padding(0);
@@ -1110,23 +1110,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkSchdProfiles.SetTextOffset(0);
 		this.chkSchdProfiles.Text = "Profiles*";
 		this.chkSchdProfiles.SetTextColor(System.Drawing.Color.White);
-		this.chkSchdProfiles.AddCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
+		this.chkSchdProfiles.AddCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
 		// 
 		// chkSchdCookies
 		// 
 		this.chkSchdCookies.AutoSize = true;
 		this.chkSchdCookies.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkSchdCookies.BackColor = System.Drawing.Color.Transparent;
-		this.chkSchdCookies.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkSchdCookies.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkSchdCookies.ForeColor = System.Drawing.Color.White;
 		this.chkSchdCookies.SetIndeterminateImage(null);
-		this.chkSchdCookies.SetCheckedDisabledImage(null);
-		this.chkSchdCookies.SetUncheckedDisabledImage(null);
+		this.chkSchdCookies.SetDisabledCheckedImage(null);
+		this.chkSchdCookies.SetDisabledUncheckedImage(null);
 		this.chkSchdCookies.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkSchdCookies.SetUncheckedImage(ImageResources.CheckboxUncheck2());
 		this.chkSchdCookies.SetPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkSchdCookies.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkSchdCookies.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkSchdCookies.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkSchdCookies.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkSchdCookies.SetGroupId(-1);
 		this.chkSchdCookies.Location = new System.Drawing.Point(132, 142);
 		this.chkSchdCookies.Margin = new System.Windows.Forms.Padding(0);
@@ -1137,23 +1137,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkSchdCookies.SetTextOffset(0);
 		this.chkSchdCookies.Text = "Cookies*";
 		this.chkSchdCookies.SetTextColor(System.Drawing.Color.White);
-		this.chkSchdCookies.AddCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
+		this.chkSchdCookies.AddCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
 		// 
 		// chkSchdLocalTraceFiles
 		// 
 		this.chkSchdLocalTraceFiles.AutoSize = true;
 		this.chkSchdLocalTraceFiles.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkSchdLocalTraceFiles.BackColor = System.Drawing.Color.Transparent;
-		this.chkSchdLocalTraceFiles.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkSchdLocalTraceFiles.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkSchdLocalTraceFiles.ForeColor = System.Drawing.Color.White;
 		this.chkSchdLocalTraceFiles.SetIndeterminateImage(null);
-		this.chkSchdLocalTraceFiles.SetCheckedDisabledImage(null);
-		this.chkSchdLocalTraceFiles.SetUncheckedDisabledImage(null);
+		this.chkSchdLocalTraceFiles.SetDisabledCheckedImage(null);
+		this.chkSchdLocalTraceFiles.SetDisabledUncheckedImage(null);
 		this.chkSchdLocalTraceFiles.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkSchdLocalTraceFiles.SetUncheckedImage(ImageResources.CheckboxUncheck2());
 		this.chkSchdLocalTraceFiles.SetPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkSchdLocalTraceFiles.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkSchdLocalTraceFiles.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkSchdLocalTraceFiles.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkSchdLocalTraceFiles.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkSchdLocalTraceFiles.SetGroupId(-1);
 		this.chkSchdLocalTraceFiles.Location = new System.Drawing.Point(132, 121);
 		this.chkSchdLocalTraceFiles.Margin = new System.Windows.Forms.Padding(0);
@@ -1164,23 +1164,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkSchdLocalTraceFiles.SetTextOffset(0);
 		this.chkSchdLocalTraceFiles.Text = "Local Trace Files*";
 		this.chkSchdLocalTraceFiles.SetTextColor(System.Drawing.Color.White);
-		this.chkSchdLocalTraceFiles.AddCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
+		this.chkSchdLocalTraceFiles.AddCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
 		// 
 		// chkSchdPasswords
 		// 
 		this.chkSchdPasswords.AutoSize = true;
 		this.chkSchdPasswords.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkSchdPasswords.BackColor = System.Drawing.Color.Transparent;
-		this.chkSchdPasswords.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkSchdPasswords.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkSchdPasswords.ForeColor = System.Drawing.Color.White;
 		this.chkSchdPasswords.SetIndeterminateImage(null);
-		this.chkSchdPasswords.SetCheckedDisabledImage(null);
-		this.chkSchdPasswords.SetUncheckedDisabledImage(null);
+		this.chkSchdPasswords.SetDisabledCheckedImage(null);
+		this.chkSchdPasswords.SetDisabledUncheckedImage(null);
 		this.chkSchdPasswords.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkSchdPasswords.SetUncheckedImage(ImageResources.CheckboxUncheck2());
 		this.chkSchdPasswords.SetPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkSchdPasswords.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkSchdPasswords.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkSchdPasswords.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkSchdPasswords.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkSchdPasswords.SetGroupId(-1);
 		this.chkSchdPasswords.Location = new System.Drawing.Point(132, 100);
 		this.chkSchdPasswords.Margin = new System.Windows.Forms.Padding(0);
@@ -1191,7 +1191,7 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkSchdPasswords.SetTextOffset(0);
 		this.chkSchdPasswords.Text = "Passwords*";
 		this.chkSchdPasswords.SetTextColor(System.Drawing.Color.White);
-		this.chkSchdPasswords.AddCheckedChangedHandler(new System.EventHandler(this.SyncWeekdayChecks));
+		this.chkSchdPasswords.AddCheckedChanged(new System.EventHandler(this.SyncWeekdayChecks));
 		// 
 		// btnApplySchd
 		// 
@@ -1688,16 +1688,16 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkICQ.AutoSize = true;
 		this.chkICQ.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkICQ.BackColor = System.Drawing.Color.Transparent;
-		this.chkICQ.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkICQ.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkICQ.ForeColor = System.Drawing.Color.White;
 		this.chkICQ.SetIndeterminateImage(null);
-		this.chkICQ.SetCheckedDisabledImage(null);
-		this.chkICQ.SetUncheckedDisabledImage(null);
+		this.chkICQ.SetDisabledCheckedImage(null);
+		this.chkICQ.SetDisabledUncheckedImage(null);
 		this.chkICQ.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkICQ.SetUncheckedImage(ImageResources.CheckboxUncheck2());
 		this.chkICQ.SetPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkICQ.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkICQ.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkICQ.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkICQ.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkICQ.SetGroupId(-1);
 		this.chkICQ.Location = new System.Drawing.Point(361, 109);
 		this.chkICQ.Margin = new System.Windows.Forms.Padding(0);
@@ -1708,23 +1708,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkICQ.SetTextOffset(0);
 		this.chkICQ.Text = "ICQ*";
 		this.chkICQ.SetTextColor(System.Drawing.Color.White);
-		this.chkICQ.AddCheckedChangedHandler(new System.EventHandler(this.UpdateParentOptions));
+		this.chkICQ.AddCheckedChanged(new System.EventHandler(this.UpdateParentOptions));
 		// 
 		// chkIeCookies
 		// 
 		this.chkIeCookies.AutoSize = true;
 		this.chkIeCookies.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkIeCookies.BackColor = System.Drawing.Color.Transparent;
-		this.chkIeCookies.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkIeCookies.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkIeCookies.ForeColor = System.Drawing.Color.White;
 		this.chkIeCookies.SetIndeterminateImage(null);
-		this.chkIeCookies.SetCheckedDisabledImage(null);
-		this.chkIeCookies.SetUncheckedDisabledImage(null);
+		this.chkIeCookies.SetDisabledCheckedImage(null);
+		this.chkIeCookies.SetDisabledUncheckedImage(null);
 		this.chkIeCookies.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkIeCookies.SetUncheckedImage(ImageResources.CheckboxUncheck2());
 		this.chkIeCookies.SetPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkIeCookies.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkIeCookies.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkIeCookies.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkIeCookies.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkIeCookies.SetGroupId(-1);
 		this.chkIeCookies.Location = new System.Drawing.Point(199, 235);
 		this.chkIeCookies.Margin = new System.Windows.Forms.Padding(0);
@@ -1735,23 +1735,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkIeCookies.SetTextOffset(0);
 		this.chkIeCookies.Text = "IE*";
 		this.chkIeCookies.SetTextColor(System.Drawing.Color.White);
-		this.chkIeCookies.AddCheckedChangedHandler(new System.EventHandler(this.UpdateParentOptions));
+		this.chkIeCookies.AddCheckedChanged(new System.EventHandler(this.UpdateParentOptions));
 		// 
 		// chkIeHist
 		// 
 		this.chkIeHist.AutoSize = true;
 		this.chkIeHist.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkIeHist.BackColor = System.Drawing.Color.Transparent;
-		this.chkIeHist.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkIeHist.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkIeHist.ForeColor = System.Drawing.Color.White;
 		this.chkIeHist.SetIndeterminateImage(null);
-		this.chkIeHist.SetCheckedDisabledImage(null);
-		this.chkIeHist.SetUncheckedDisabledImage(null);
+		this.chkIeHist.SetDisabledCheckedImage(null);
+		this.chkIeHist.SetDisabledUncheckedImage(null);
 		this.chkIeHist.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkIeHist.SetUncheckedImage(ImageResources.CheckboxUncheck2());
 		this.chkIeHist.SetPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkIeHist.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkIeHist.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkIeHist.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkIeHist.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkIeHist.SetGroupId(-1);
 		this.chkIeHist.Location = new System.Drawing.Point(21, 236);
 		this.chkIeHist.Margin = new System.Windows.Forms.Padding(0);
@@ -1762,23 +1762,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkIeHist.SetTextOffset(0);
 		this.chkIeHist.Text = "IE*";
 		this.chkIeHist.SetTextColor(System.Drawing.Color.White);
-		this.chkIeHist.AddCheckedChangedHandler(new System.EventHandler(this.UpdateParentOptions));
+		this.chkIeHist.AddCheckedChanged(new System.EventHandler(this.UpdateParentOptions));
 		// 
 		// chkOoVoo
 		// 
 		this.chkOoVoo.AutoSize = true;
 		this.chkOoVoo.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkOoVoo.BackColor = System.Drawing.Color.Transparent;
-		this.chkOoVoo.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkOoVoo.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkOoVoo.ForeColor = System.Drawing.Color.White;
 		this.chkOoVoo.SetIndeterminateImage(null);
-		this.chkOoVoo.SetCheckedDisabledImage(null);
-		this.chkOoVoo.SetUncheckedDisabledImage(null);
+		this.chkOoVoo.SetDisabledCheckedImage(null);
+		this.chkOoVoo.SetDisabledUncheckedImage(null);
 		this.chkOoVoo.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkOoVoo.SetUncheckedImage(ImageResources.CheckboxUncheck2());
 		this.chkOoVoo.SetPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkOoVoo.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkOoVoo.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkOoVoo.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkOoVoo.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkOoVoo.SetGroupId(-1);
 		this.chkOoVoo.Location = new System.Drawing.Point(361, 157);
 		this.chkOoVoo.Margin = new System.Windows.Forms.Padding(0);
@@ -1789,23 +1789,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkOoVoo.SetTextOffset(0);
 		this.chkOoVoo.Text = "ooVoo*";
 		this.chkOoVoo.SetTextColor(System.Drawing.Color.White);
-		this.chkOoVoo.AddCheckedChangedHandler(new System.EventHandler(this.UpdateParentOptions));
+		this.chkOoVoo.AddCheckedChanged(new System.EventHandler(this.UpdateParentOptions));
 		// 
 		// chkIeUnP
 		// 
 		this.chkIeUnP.AutoSize = true;
 		this.chkIeUnP.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkIeUnP.BackColor = System.Drawing.Color.Transparent;
-		this.chkIeUnP.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkIeUnP.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkIeUnP.ForeColor = System.Drawing.Color.White;
 		this.chkIeUnP.SetIndeterminateImage(null);
-		this.chkIeUnP.SetCheckedDisabledImage(null);
-		this.chkIeUnP.SetUncheckedDisabledImage(null);
+		this.chkIeUnP.SetDisabledCheckedImage(null);
+		this.chkIeUnP.SetDisabledUncheckedImage(null);
 		this.chkIeUnP.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkIeUnP.SetUncheckedImage(ImageResources.CheckboxUncheck2());
 		this.chkIeUnP.SetPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkIeUnP.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkIeUnP.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkIeUnP.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkIeUnP.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkIeUnP.SetGroupId(-1);
 		this.chkIeUnP.Location = new System.Drawing.Point(21, 109);
 		this.chkIeUnP.Margin = new System.Windows.Forms.Padding(0);
@@ -1816,23 +1816,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkIeUnP.SetTextOffset(0);
 		this.chkIeUnP.Text = "IE*";
 		this.chkIeUnP.SetTextColor(System.Drawing.Color.White);
-		this.chkIeUnP.AddCheckedChangedHandler(new System.EventHandler(this.UpdateParentOptions));
+		this.chkIeUnP.AddCheckedChanged(new System.EventHandler(this.UpdateParentOptions));
 		// 
 		// chkSkype
 		// 
 		this.chkSkype.AutoSize = true;
 		this.chkSkype.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkSkype.BackColor = System.Drawing.Color.Transparent;
-		this.chkSkype.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkSkype.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkSkype.ForeColor = System.Drawing.Color.White;
 		this.chkSkype.SetIndeterminateImage(null);
-		this.chkSkype.SetCheckedDisabledImage(null);
-		this.chkSkype.SetUncheckedDisabledImage(null);
+		this.chkSkype.SetDisabledCheckedImage(null);
+		this.chkSkype.SetDisabledUncheckedImage(null);
 		this.chkSkype.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkSkype.SetUncheckedImage(ImageResources.CheckboxUncheck2());
 		this.chkSkype.SetPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkSkype.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkSkype.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkSkype.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkSkype.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkSkype.SetGroupId(-1);
 		this.chkSkype.Location = new System.Drawing.Point(361, 85);
 		this.chkSkype.Margin = new System.Windows.Forms.Padding(0);
@@ -1843,23 +1843,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkSkype.SetTextOffset(0);
 		this.chkSkype.Text = "Skype*";
 		this.chkSkype.SetTextColor(System.Drawing.Color.White);
-		this.chkSkype.AddCheckedChangedHandler(new System.EventHandler(this.UpdateParentOptions));
+		this.chkSkype.AddCheckedChanged(new System.EventHandler(this.UpdateParentOptions));
 		// 
 		// chkChromeProfile
 		// 
 		this.chkChromeProfile.AutoSize = true;
 		this.chkChromeProfile.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkChromeProfile.BackColor = System.Drawing.Color.Transparent;
-		this.chkChromeProfile.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkChromeProfile.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkChromeProfile.ForeColor = System.Drawing.Color.White;
 		this.chkChromeProfile.SetIndeterminateImage(null);
-		this.chkChromeProfile.SetCheckedDisabledImage(null);
-		this.chkChromeProfile.SetUncheckedDisabledImage(null);
+		this.chkChromeProfile.SetDisabledCheckedImage(null);
+		this.chkChromeProfile.SetDisabledUncheckedImage(null);
 		this.chkChromeProfile.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkChromeProfile.SetUncheckedImage(ImageResources.CheckboxUncheck2());
 		this.chkChromeProfile.SetPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkChromeProfile.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkChromeProfile.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkChromeProfile.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkChromeProfile.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkChromeProfile.SetGroupId(-1);
 		this.chkChromeProfile.Location = new System.Drawing.Point(199, 85);
 		this.chkChromeProfile.Margin = new System.Windows.Forms.Padding(0);
@@ -1870,23 +1870,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkChromeProfile.SetTextOffset(0);
 		this.chkChromeProfile.Text = "Chrome*";
 		this.chkChromeProfile.SetTextColor(System.Drawing.Color.White);
-		this.chkChromeProfile.AddCheckedChangedHandler(new System.EventHandler(this.UpdateParentOptions));
+		this.chkChromeProfile.AddCheckedChanged(new System.EventHandler(this.UpdateParentOptions));
 		// 
 		// chkWordPadRecent
 		// 
 		this.chkWordPadRecent.AutoSize = true;
 		this.chkWordPadRecent.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkWordPadRecent.BackColor = System.Drawing.Color.Transparent;
-		this.chkWordPadRecent.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkWordPadRecent.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkWordPadRecent.ForeColor = System.Drawing.Color.White;
 		this.chkWordPadRecent.SetIndeterminateImage(null);
-		this.chkWordPadRecent.SetCheckedDisabledImage(null);
-		this.chkWordPadRecent.SetUncheckedDisabledImage(null);
+		this.chkWordPadRecent.SetDisabledCheckedImage(null);
+		this.chkWordPadRecent.SetDisabledUncheckedImage(null);
 		this.chkWordPadRecent.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkWordPadRecent.SetUncheckedImage(ImageResources.CheckboxUncheck2());
 		this.chkWordPadRecent.SetPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkWordPadRecent.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkWordPadRecent.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkWordPadRecent.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkWordPadRecent.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkWordPadRecent.SetGroupId(-1);
 		this.chkWordPadRecent.Location = new System.Drawing.Point(688, 103);
 		this.chkWordPadRecent.Margin = new System.Windows.Forms.Padding(0);
@@ -1897,23 +1897,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkWordPadRecent.SetTextOffset(0);
 		this.chkWordPadRecent.Text = null;
 		this.chkWordPadRecent.SetTextColor(System.Drawing.Color.White);
-		this.chkWordPadRecent.AddCheckedChangedHandler(new System.EventHandler(this.UpdateParentOptions));
+		this.chkWordPadRecent.AddCheckedChanged(new System.EventHandler(this.UpdateParentOptions));
 		// 
 		// chkChromeCookies
 		// 
 		this.chkChromeCookies.AutoSize = true;
 		this.chkChromeCookies.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkChromeCookies.BackColor = System.Drawing.Color.Transparent;
-		this.chkChromeCookies.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkChromeCookies.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkChromeCookies.ForeColor = System.Drawing.Color.White;
 		this.chkChromeCookies.SetIndeterminateImage(null);
-		this.chkChromeCookies.SetCheckedDisabledImage(null);
-		this.chkChromeCookies.SetUncheckedDisabledImage(null);
+		this.chkChromeCookies.SetDisabledCheckedImage(null);
+		this.chkChromeCookies.SetDisabledUncheckedImage(null);
 		this.chkChromeCookies.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkChromeCookies.SetUncheckedImage(ImageResources.CheckboxUncheck2());
 		this.chkChromeCookies.SetPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkChromeCookies.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkChromeCookies.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkChromeCookies.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkChromeCookies.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkChromeCookies.SetGroupId(-1);
 		this.chkChromeCookies.Location = new System.Drawing.Point(199, 212);
 		this.chkChromeCookies.Margin = new System.Windows.Forms.Padding(0);
@@ -1924,23 +1924,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkChromeCookies.SetTextOffset(0);
 		this.chkChromeCookies.Text = "Chrome*";
 		this.chkChromeCookies.SetTextColor(System.Drawing.Color.White);
-		this.chkChromeCookies.AddCheckedChangedHandler(new System.EventHandler(this.UpdateParentOptions));
+		this.chkChromeCookies.AddCheckedChanged(new System.EventHandler(this.UpdateParentOptions));
 		// 
 		// chkMediaPlayerRecent
 		// 
 		this.chkMediaPlayerRecent.AutoSize = true;
 		this.chkMediaPlayerRecent.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkMediaPlayerRecent.BackColor = System.Drawing.Color.Transparent;
-		this.chkMediaPlayerRecent.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkMediaPlayerRecent.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkMediaPlayerRecent.ForeColor = System.Drawing.Color.White;
 		this.chkMediaPlayerRecent.SetIndeterminateImage(null);
-		this.chkMediaPlayerRecent.SetCheckedDisabledImage(null);
-		this.chkMediaPlayerRecent.SetUncheckedDisabledImage(null);
+		this.chkMediaPlayerRecent.SetDisabledCheckedImage(null);
+		this.chkMediaPlayerRecent.SetDisabledUncheckedImage(null);
 		this.chkMediaPlayerRecent.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkMediaPlayerRecent.SetUncheckedImage(ImageResources.CheckboxUncheck2());
 		this.chkMediaPlayerRecent.SetPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkMediaPlayerRecent.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkMediaPlayerRecent.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkMediaPlayerRecent.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkMediaPlayerRecent.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkMediaPlayerRecent.SetGroupId(-1);
 		this.chkMediaPlayerRecent.Location = new System.Drawing.Point(689, 61);
 		this.chkMediaPlayerRecent.Margin = new System.Windows.Forms.Padding(0);
@@ -1951,23 +1951,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkMediaPlayerRecent.SetTextOffset(0);
 		this.chkMediaPlayerRecent.Text = null;
 		this.chkMediaPlayerRecent.SetTextColor(System.Drawing.Color.White);
-		this.chkMediaPlayerRecent.AddCheckedChangedHandler(new System.EventHandler(this.UpdateParentOptions));
+		this.chkMediaPlayerRecent.AddCheckedChanged(new System.EventHandler(this.UpdateParentOptions));
 		// 
 		// chkChromeHist
 		// 
 		this.chkChromeHist.AutoSize = true;
 		this.chkChromeHist.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkChromeHist.BackColor = System.Drawing.Color.Transparent;
-		this.chkChromeHist.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkChromeHist.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkChromeHist.ForeColor = System.Drawing.Color.White;
 		this.chkChromeHist.SetIndeterminateImage(null);
-		this.chkChromeHist.SetCheckedDisabledImage(null);
-		this.chkChromeHist.SetUncheckedDisabledImage(null);
+		this.chkChromeHist.SetDisabledCheckedImage(null);
+		this.chkChromeHist.SetDisabledUncheckedImage(null);
 		this.chkChromeHist.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkChromeHist.SetUncheckedImage(ImageResources.CheckboxUncheck2());
 		this.chkChromeHist.SetPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkChromeHist.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkChromeHist.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkChromeHist.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkChromeHist.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkChromeHist.SetGroupId(-1);
 		this.chkChromeHist.Location = new System.Drawing.Point(21, 212);
 		this.chkChromeHist.Margin = new System.Windows.Forms.Padding(0);
@@ -1978,23 +1978,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkChromeHist.SetTextOffset(0);
 		this.chkChromeHist.Text = "Chrome*";
 		this.chkChromeHist.SetTextColor(System.Drawing.Color.White);
-		this.chkChromeHist.AddCheckedChangedHandler(new System.EventHandler(this.UpdateParentOptions));
+		this.chkChromeHist.AddCheckedChanged(new System.EventHandler(this.UpdateParentOptions));
 		// 
 		// chkDocumentsHist
 		// 
 		this.chkDocumentsHist.AutoSize = true;
 		this.chkDocumentsHist.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkDocumentsHist.BackColor = System.Drawing.Color.Transparent;
-		this.chkDocumentsHist.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkDocumentsHist.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkDocumentsHist.ForeColor = System.Drawing.Color.White;
 		this.chkDocumentsHist.SetIndeterminateImage(null);
-		this.chkDocumentsHist.SetCheckedDisabledImage(null);
-		this.chkDocumentsHist.SetUncheckedDisabledImage(null);
+		this.chkDocumentsHist.SetDisabledCheckedImage(null);
+		this.chkDocumentsHist.SetDisabledUncheckedImage(null);
 		this.chkDocumentsHist.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkDocumentsHist.SetUncheckedImage(ImageResources.CheckboxUncheck2());
 		this.chkDocumentsHist.SetPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkDocumentsHist.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkDocumentsHist.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkDocumentsHist.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkDocumentsHist.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkDocumentsHist.SetGroupId(-1);
 		this.chkDocumentsHist.Location = new System.Drawing.Point(514, 185);
 		this.chkDocumentsHist.Margin = new System.Windows.Forms.Padding(0);
@@ -2005,23 +2005,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkDocumentsHist.SetTextOffset(0);
 		this.chkDocumentsHist.Text = null;
 		this.chkDocumentsHist.SetTextColor(System.Drawing.Color.White);
-		this.chkDocumentsHist.AddCheckedChangedHandler(new System.EventHandler(this.UpdateParentOptions));
+		this.chkDocumentsHist.AddCheckedChanged(new System.EventHandler(this.UpdateParentOptions));
 		// 
 		// chkPaintRecent
 		// 
 		this.chkPaintRecent.AutoSize = true;
 		this.chkPaintRecent.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkPaintRecent.BackColor = System.Drawing.Color.Transparent;
-		this.chkPaintRecent.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkPaintRecent.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkPaintRecent.ForeColor = System.Drawing.Color.White;
 		this.chkPaintRecent.SetIndeterminateImage(null);
-		this.chkPaintRecent.SetCheckedDisabledImage(null);
-		this.chkPaintRecent.SetUncheckedDisabledImage(null);
+		this.chkPaintRecent.SetDisabledCheckedImage(null);
+		this.chkPaintRecent.SetDisabledUncheckedImage(null);
 		this.chkPaintRecent.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkPaintRecent.SetUncheckedImage(ImageResources.CheckboxUncheck2());
 		this.chkPaintRecent.SetPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkPaintRecent.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkPaintRecent.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkPaintRecent.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkPaintRecent.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkPaintRecent.SetGroupId(-1);
 		this.chkPaintRecent.Location = new System.Drawing.Point(514, 227);
 		this.chkPaintRecent.Margin = new System.Windows.Forms.Padding(0);
@@ -2032,23 +2032,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkPaintRecent.SetTextOffset(0);
 		this.chkPaintRecent.Text = null;
 		this.chkPaintRecent.SetTextColor(System.Drawing.Color.White);
-		this.chkPaintRecent.AddCheckedChangedHandler(new System.EventHandler(this.UpdateParentOptions));
+		this.chkPaintRecent.AddCheckedChanged(new System.EventHandler(this.UpdateParentOptions));
 		// 
 		// chkRecycleBin
 		// 
 		this.chkRecycleBin.AutoSize = true;
 		this.chkRecycleBin.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkRecycleBin.BackColor = System.Drawing.Color.Transparent;
-		this.chkRecycleBin.SetStyle(CustomCheckBox.CheckBoxStyle.Standard);
+		this.chkRecycleBin.SetDisplayMode(CustomCheckBox.CheckBoxStyle.STANDARD);
 		this.chkRecycleBin.ForeColor = System.Drawing.Color.White;
 		this.chkRecycleBin.SetIndeterminateImage(null);
-		this.chkRecycleBin.SetCheckedDisabledImage(null);
-		this.chkRecycleBin.SetUncheckedDisabledImage(null);
+		this.chkRecycleBin.SetDisabledCheckedImage(null);
+		this.chkRecycleBin.SetDisabledUncheckedImage(null);
 		this.chkRecycleBin.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkRecycleBin.SetUncheckedImage(ImageResources.CheckboxUncheck2());
 		this.chkRecycleBin.SetPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkRecycleBin.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkRecycleBin.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkRecycleBin.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkRecycleBin.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkRecycleBin.SetGroupId(-1);
 		this.chkRecycleBin.Location = new System.Drawing.Point(688, 224);
 		this.chkRecycleBin.Margin = new System.Windows.Forms.Padding(0);
@@ -2059,23 +2059,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkRecycleBin.SetTextOffset(0);
 		this.chkRecycleBin.Text = "Recycle Bin*";
 		this.chkRecycleBin.SetTextColor(System.Drawing.Color.White);
-		this.chkRecycleBin.AddCheckedChangedHandler(new System.EventHandler(this.UpdateParentOptions));
+		this.chkRecycleBin.AddCheckedChanged(new System.EventHandler(this.UpdateParentOptions));
 		// 
 		// chkFileHist
 		// 
 		this.chkFileHist.AutoSize = true;
 		this.chkFileHist.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkFileHist.BackColor = System.Drawing.Color.Transparent;
-		this.chkFileHist.SetStyle(CustomCheckBox.CheckBoxStyle.Standard);
+		this.chkFileHist.SetDisplayMode(CustomCheckBox.CheckBoxStyle.STANDARD);
 		this.chkFileHist.ForeColor = System.Drawing.Color.White;
 		this.chkFileHist.SetIndeterminateImage(null);
-		this.chkFileHist.SetCheckedDisabledImage(null);
-		this.chkFileHist.SetUncheckedDisabledImage(null);
+		this.chkFileHist.SetDisabledCheckedImage(null);
+		this.chkFileHist.SetDisabledUncheckedImage(null);
 		this.chkFileHist.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkFileHist.SetUncheckedImage(ImageResources.CheckboxUncheck2());
 		this.chkFileHist.SetPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkFileHist.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkFileHist.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkFileHist.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkFileHist.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkFileHist.SetGroupId(-1);
 		this.chkFileHist.Location = new System.Drawing.Point(688, 183);
 		this.chkFileHist.Margin = new System.Windows.Forms.Padding(0);
@@ -2086,23 +2086,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkFileHist.SetTextOffset(0);
 		this.chkFileHist.Text = "File History*";
 		this.chkFileHist.SetTextColor(System.Drawing.Color.White);
-		this.chkFileHist.AddCheckedChangedHandler(new System.EventHandler(this.UpdateParentOptions));
+		this.chkFileHist.AddCheckedChanged(new System.EventHandler(this.UpdateParentOptions));
 		// 
 		// chkBrokenShorts
 		// 
 		this.chkBrokenShorts.AutoSize = true;
 		this.chkBrokenShorts.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkBrokenShorts.BackColor = System.Drawing.Color.Transparent;
-		this.chkBrokenShorts.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkBrokenShorts.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkBrokenShorts.ForeColor = System.Drawing.Color.White;
 		this.chkBrokenShorts.SetIndeterminateImage(null);
-		this.chkBrokenShorts.SetCheckedDisabledImage(null);
-		this.chkBrokenShorts.SetUncheckedDisabledImage(null);
+		this.chkBrokenShorts.SetDisabledCheckedImage(null);
+		this.chkBrokenShorts.SetDisabledUncheckedImage(null);
 		this.chkBrokenShorts.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkBrokenShorts.SetUncheckedImage(ImageResources.CheckboxUncheck2());
 		this.chkBrokenShorts.SetPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkBrokenShorts.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkBrokenShorts.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkBrokenShorts.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkBrokenShorts.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkBrokenShorts.SetGroupId(-1);
 		this.chkBrokenShorts.Location = new System.Drawing.Point(688, 142);
 		this.chkBrokenShorts.Margin = new System.Windows.Forms.Padding(0);
@@ -2113,23 +2113,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkBrokenShorts.SetTextOffset(0);
 		this.chkBrokenShorts.Text = null;
 		this.chkBrokenShorts.SetTextColor(System.Drawing.Color.White);
-		this.chkBrokenShorts.AddCheckedChangedHandler(new System.EventHandler(this.UpdateParentOptions));
+		this.chkBrokenShorts.AddCheckedChanged(new System.EventHandler(this.UpdateParentOptions));
 		// 
 		// chkClipboard
 		// 
 		this.chkClipboard.AutoSize = true;
 		this.chkClipboard.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkClipboard.BackColor = System.Drawing.Color.Transparent;
-		this.chkClipboard.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkClipboard.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkClipboard.ForeColor = System.Drawing.Color.White;
 		this.chkClipboard.SetIndeterminateImage(null);
-		this.chkClipboard.SetCheckedDisabledImage(null);
-		this.chkClipboard.SetUncheckedDisabledImage(null);
+		this.chkClipboard.SetDisabledCheckedImage(null);
+		this.chkClipboard.SetDisabledUncheckedImage(null);
 		this.chkClipboard.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkClipboard.SetUncheckedImage(ImageResources.CheckboxUncheck2());
 		this.chkClipboard.SetPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkClipboard.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkClipboard.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkClipboard.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkClipboard.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkClipboard.SetGroupId(-1);
 		this.chkClipboard.Location = new System.Drawing.Point(514, 144);
 		this.chkClipboard.Margin = new System.Windows.Forms.Padding(0);
@@ -2140,23 +2140,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkClipboard.SetTextOffset(0);
 		this.chkClipboard.Text = null;
 		this.chkClipboard.SetTextColor(System.Drawing.Color.White);
-		this.chkClipboard.AddCheckedChangedHandler(new System.EventHandler(this.UpdateParentOptions));
+		this.chkClipboard.AddCheckedChanged(new System.EventHandler(this.UpdateParentOptions));
 		// 
 		// chkTrillian
 		// 
 		this.chkTrillian.AutoSize = true;
 		this.chkTrillian.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkTrillian.BackColor = System.Drawing.Color.Transparent;
-		this.chkTrillian.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkTrillian.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkTrillian.ForeColor = System.Drawing.Color.White;
 		this.chkTrillian.SetIndeterminateImage(null);
-		this.chkTrillian.SetCheckedDisabledImage(null);
-		this.chkTrillian.SetUncheckedDisabledImage(null);
+		this.chkTrillian.SetDisabledCheckedImage(null);
+		this.chkTrillian.SetDisabledUncheckedImage(null);
 		this.chkTrillian.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkTrillian.SetUncheckedImage(ImageResources.CheckboxUncheck2());
 		this.chkTrillian.SetPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkTrillian.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkTrillian.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkTrillian.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkTrillian.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkTrillian.SetGroupId(-1);
 		this.chkTrillian.Location = new System.Drawing.Point(361, 133);
 		this.chkTrillian.Margin = new System.Windows.Forms.Padding(0);
@@ -2167,23 +2167,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkTrillian.SetTextOffset(0);
 		this.chkTrillian.Text = "Trillian*";
 		this.chkTrillian.SetTextColor(System.Drawing.Color.White);
-		this.chkTrillian.AddCheckedChangedHandler(new System.EventHandler(this.UpdateParentOptions));
+		this.chkTrillian.AddCheckedChanged(new System.EventHandler(this.UpdateParentOptions));
 		// 
 		// chkStartRunHist
 		// 
 		this.chkStartRunHist.AutoSize = true;
 		this.chkStartRunHist.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkStartRunHist.BackColor = System.Drawing.Color.Transparent;
-		this.chkStartRunHist.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkStartRunHist.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkStartRunHist.ForeColor = System.Drawing.Color.White;
 		this.chkStartRunHist.SetIndeterminateImage(null);
-		this.chkStartRunHist.SetCheckedDisabledImage(null);
-		this.chkStartRunHist.SetUncheckedDisabledImage(null);
+		this.chkStartRunHist.SetDisabledCheckedImage(null);
+		this.chkStartRunHist.SetDisabledUncheckedImage(null);
 		this.chkStartRunHist.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkStartRunHist.SetUncheckedImage(ImageResources.CheckboxUncheck2());
 		this.chkStartRunHist.SetPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkStartRunHist.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkStartRunHist.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkStartRunHist.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkStartRunHist.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkStartRunHist.SetGroupId(-1);
 		this.chkStartRunHist.Location = new System.Drawing.Point(514, 103);
 		this.chkStartRunHist.Margin = new System.Windows.Forms.Padding(0);
@@ -2194,23 +2194,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkStartRunHist.SetTextOffset(0);
 		this.chkStartRunHist.Text = null;
 		this.chkStartRunHist.SetTextColor(System.Drawing.Color.White);
-		this.chkStartRunHist.AddCheckedChangedHandler(new System.EventHandler(this.UpdateParentOptions));
+		this.chkStartRunHist.AddCheckedChanged(new System.EventHandler(this.UpdateParentOptions));
 		// 
 		// chkChromeUnP
 		// 
 		this.chkChromeUnP.AutoSize = true;
 		this.chkChromeUnP.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkChromeUnP.BackColor = System.Drawing.Color.Transparent;
-		this.chkChromeUnP.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkChromeUnP.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkChromeUnP.ForeColor = System.Drawing.Color.White;
 		this.chkChromeUnP.SetIndeterminateImage(null);
-		this.chkChromeUnP.SetCheckedDisabledImage(null);
-		this.chkChromeUnP.SetUncheckedDisabledImage(null);
+		this.chkChromeUnP.SetDisabledCheckedImage(null);
+		this.chkChromeUnP.SetDisabledUncheckedImage(null);
 		this.chkChromeUnP.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkChromeUnP.SetUncheckedImage(ImageResources.CheckboxUncheck2());
 		this.chkChromeUnP.SetPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkChromeUnP.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkChromeUnP.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkChromeUnP.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkChromeUnP.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkChromeUnP.SetGroupId(-1);
 		this.chkChromeUnP.Location = new System.Drawing.Point(21, 85);
 		this.chkChromeUnP.Margin = new System.Windows.Forms.Padding(0);
@@ -2221,23 +2221,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkChromeUnP.SetTextOffset(0);
 		this.chkChromeUnP.Text = "Chrome*";
 		this.chkChromeUnP.SetTextColor(System.Drawing.Color.White);
-		this.chkChromeUnP.AddCheckedChangedHandler(new System.EventHandler(this.UpdateParentOptions));
+		this.chkChromeUnP.AddCheckedChanged(new System.EventHandler(this.UpdateParentOptions));
 		// 
 		// chkWindowsTmp
 		// 
 		this.chkWindowsTmp.AutoSize = true;
 		this.chkWindowsTmp.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkWindowsTmp.BackColor = System.Drawing.Color.Transparent;
-		this.chkWindowsTmp.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkWindowsTmp.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkWindowsTmp.ForeColor = System.Drawing.Color.White;
 		this.chkWindowsTmp.SetIndeterminateImage(null);
-		this.chkWindowsTmp.SetCheckedDisabledImage(null);
-		this.chkWindowsTmp.SetUncheckedDisabledImage(null);
+		this.chkWindowsTmp.SetDisabledCheckedImage(null);
+		this.chkWindowsTmp.SetDisabledUncheckedImage(null);
 		this.chkWindowsTmp.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkWindowsTmp.SetUncheckedImage(ImageResources.CheckboxUncheck2());
 		this.chkWindowsTmp.SetPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkWindowsTmp.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkWindowsTmp.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkWindowsTmp.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkWindowsTmp.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkWindowsTmp.SetGroupId(-1);
 		this.chkWindowsTmp.Location = new System.Drawing.Point(514, 61);
 		this.chkWindowsTmp.Margin = new System.Windows.Forms.Padding(0);
@@ -2248,23 +2248,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkWindowsTmp.SetTextOffset(0);
 		this.chkWindowsTmp.Text = null;
 		this.chkWindowsTmp.SetTextColor(System.Drawing.Color.White);
-		this.chkWindowsTmp.AddCheckedChangedHandler(new System.EventHandler(this.UpdateParentOptions));
+		this.chkWindowsTmp.AddCheckedChanged(new System.EventHandler(this.UpdateParentOptions));
 		// 
 		// chkYahoo
 		// 
 		this.chkYahoo.AutoSize = true;
 		this.chkYahoo.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkYahoo.BackColor = System.Drawing.Color.Transparent;
-		this.chkYahoo.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkYahoo.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkYahoo.ForeColor = System.Drawing.Color.White;
 		this.chkYahoo.SetIndeterminateImage(null);
-		this.chkYahoo.SetCheckedDisabledImage(null);
-		this.chkYahoo.SetUncheckedDisabledImage(null);
+		this.chkYahoo.SetDisabledCheckedImage(null);
+		this.chkYahoo.SetDisabledUncheckedImage(null);
 		this.chkYahoo.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkYahoo.SetUncheckedImage(ImageResources.CheckboxUncheck2());
 		this.chkYahoo.SetPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkYahoo.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkYahoo.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkYahoo.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkYahoo.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkYahoo.SetGroupId(-1);
 		this.chkYahoo.Location = new System.Drawing.Point(361, 61);
 		this.chkYahoo.Margin = new System.Windows.Forms.Padding(0);
@@ -2275,23 +2275,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkYahoo.SetTextOffset(0);
 		this.chkYahoo.Text = "Yahoo*";
 		this.chkYahoo.SetTextColor(System.Drawing.Color.White);
-		this.chkYahoo.AddCheckedChangedHandler(new System.EventHandler(this.UpdateParentOptions));
+		this.chkYahoo.AddCheckedChanged(new System.EventHandler(this.UpdateParentOptions));
 		// 
 		// chkFirefoxProfile
 		// 
 		this.chkFirefoxProfile.AutoSize = true;
 		this.chkFirefoxProfile.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkFirefoxProfile.BackColor = System.Drawing.Color.Transparent;
-		this.chkFirefoxProfile.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkFirefoxProfile.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkFirefoxProfile.ForeColor = System.Drawing.Color.White;
 		this.chkFirefoxProfile.SetIndeterminateImage(null);
-		this.chkFirefoxProfile.SetCheckedDisabledImage(null);
-		this.chkFirefoxProfile.SetUncheckedDisabledImage(null);
+		this.chkFirefoxProfile.SetDisabledCheckedImage(null);
+		this.chkFirefoxProfile.SetDisabledUncheckedImage(null);
 		this.chkFirefoxProfile.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkFirefoxProfile.SetUncheckedImage(ImageResources.CheckboxUncheck2());
 		this.chkFirefoxProfile.SetPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkFirefoxProfile.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkFirefoxProfile.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkFirefoxProfile.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkFirefoxProfile.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkFirefoxProfile.SetGroupId(-1);
 		this.chkFirefoxProfile.Location = new System.Drawing.Point(199, 61);
 		this.chkFirefoxProfile.Margin = new System.Windows.Forms.Padding(0);
@@ -2302,23 +2302,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkFirefoxProfile.SetTextOffset(0);
 		this.chkFirefoxProfile.Text = "Firefox*";
 		this.chkFirefoxProfile.SetTextColor(System.Drawing.Color.White);
-		this.chkFirefoxProfile.AddCheckedChangedHandler(new System.EventHandler(this.UpdateParentOptions));
+		this.chkFirefoxProfile.AddCheckedChanged(new System.EventHandler(this.UpdateParentOptions));
 		// 
 		// chkFirefoxCookies
 		// 
 		this.chkFirefoxCookies.AutoSize = true;
 		this.chkFirefoxCookies.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkFirefoxCookies.BackColor = System.Drawing.Color.Transparent;
-		this.chkFirefoxCookies.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkFirefoxCookies.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkFirefoxCookies.ForeColor = System.Drawing.Color.White;
 		this.chkFirefoxCookies.SetIndeterminateImage(null);
-		this.chkFirefoxCookies.SetCheckedDisabledImage(null);
-		this.chkFirefoxCookies.SetUncheckedDisabledImage(null);
+		this.chkFirefoxCookies.SetDisabledCheckedImage(null);
+		this.chkFirefoxCookies.SetDisabledUncheckedImage(null);
 		this.chkFirefoxCookies.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkFirefoxCookies.SetUncheckedImage(ImageResources.CheckboxUncheck2());
 		this.chkFirefoxCookies.SetPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkFirefoxCookies.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkFirefoxCookies.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkFirefoxCookies.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkFirefoxCookies.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkFirefoxCookies.SetGroupId(-1);
 		this.chkFirefoxCookies.Location = new System.Drawing.Point(199, 188);
 		this.chkFirefoxCookies.Margin = new System.Windows.Forms.Padding(0);
@@ -2329,23 +2329,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkFirefoxCookies.SetTextOffset(0);
 		this.chkFirefoxCookies.Text = "Firefox*";
 		this.chkFirefoxCookies.SetTextColor(System.Drawing.Color.White);
-		this.chkFirefoxCookies.AddCheckedChangedHandler(new System.EventHandler(this.UpdateParentOptions));
+		this.chkFirefoxCookies.AddCheckedChanged(new System.EventHandler(this.UpdateParentOptions));
 		// 
 		// chkFirefoxHist
 		// 
 		this.chkFirefoxHist.AutoSize = true;
 		this.chkFirefoxHist.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkFirefoxHist.BackColor = System.Drawing.Color.Transparent;
-		this.chkFirefoxHist.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkFirefoxHist.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkFirefoxHist.ForeColor = System.Drawing.Color.White;
 		this.chkFirefoxHist.SetIndeterminateImage(null);
-		this.chkFirefoxHist.SetCheckedDisabledImage(null);
-		this.chkFirefoxHist.SetUncheckedDisabledImage(null);
+		this.chkFirefoxHist.SetDisabledCheckedImage(null);
+		this.chkFirefoxHist.SetDisabledUncheckedImage(null);
 		this.chkFirefoxHist.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkFirefoxHist.SetUncheckedImage(ImageResources.CheckboxUncheck2());
 		this.chkFirefoxHist.SetPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkFirefoxHist.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkFirefoxHist.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkFirefoxHist.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkFirefoxHist.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkFirefoxHist.SetGroupId(-1);
 		this.chkFirefoxHist.Location = new System.Drawing.Point(21, 188);
 		this.chkFirefoxHist.Margin = new System.Windows.Forms.Padding(0);
@@ -2356,23 +2356,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkFirefoxHist.SetTextOffset(0);
 		this.chkFirefoxHist.Text = "Firefox*";
 		this.chkFirefoxHist.SetTextColor(System.Drawing.Color.White);
-		this.chkFirefoxHist.AddCheckedChangedHandler(new System.EventHandler(this.UpdateParentOptions));
+		this.chkFirefoxHist.AddCheckedChanged(new System.EventHandler(this.UpdateParentOptions));
 		// 
 		// chkFirefoxUnP
 		// 
 		this.chkFirefoxUnP.AutoSize = true;
 		this.chkFirefoxUnP.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkFirefoxUnP.BackColor = System.Drawing.Color.Transparent;
-		this.chkFirefoxUnP.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkFirefoxUnP.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkFirefoxUnP.ForeColor = System.Drawing.Color.White;
 		this.chkFirefoxUnP.SetIndeterminateImage(null);
-		this.chkFirefoxUnP.SetCheckedDisabledImage(null);
-		this.chkFirefoxUnP.SetUncheckedDisabledImage(null);
+		this.chkFirefoxUnP.SetDisabledCheckedImage(null);
+		this.chkFirefoxUnP.SetDisabledUncheckedImage(null);
 		this.chkFirefoxUnP.SetCheckedImage(ImageResources.CheckboxCheck2());
 		this.chkFirefoxUnP.SetUncheckedImage(ImageResources.CheckboxUncheck2());
 		this.chkFirefoxUnP.SetPressedImage(ImageResources.CheckboxCheck2pressed());
-		this.chkFirefoxUnP.SetCheckedHoverImage(ImageResources.CheckboxCheck2hover());
-		this.chkFirefoxUnP.SetUncheckedHoverImage(ImageResources.CheckboxUncheck2hover());
+		this.chkFirefoxUnP.SetHoverCheckedImage(ImageResources.CheckboxCheck2hover());
+		this.chkFirefoxUnP.SetHoverUncheckedImage(ImageResources.CheckboxUncheck2hover());
 		this.chkFirefoxUnP.SetGroupId(-1);
 		this.chkFirefoxUnP.Location = new System.Drawing.Point(21, 61);
 		this.chkFirefoxUnP.Margin = new System.Windows.Forms.Padding(0);
@@ -2383,24 +2383,24 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkFirefoxUnP.SetTextOffset(0);
 		this.chkFirefoxUnP.Text = "Firefox*";
 		this.chkFirefoxUnP.SetTextColor(System.Drawing.Color.White);
-		this.chkFirefoxUnP.AddCheckedChangedHandler(new System.EventHandler(this.UpdateParentOptions));
+		this.chkFirefoxUnP.AddCheckedChanged(new System.EventHandler(this.UpdateParentOptions));
 		// 
 		// chkLocalTraceFiles
 		// 
 		this.chkLocalTraceFiles.AutoSize = true;
 		this.chkLocalTraceFiles.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkLocalTraceFiles.BackColor = System.Drawing.Color.Transparent;
-		this.chkLocalTraceFiles.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkLocalTraceFiles.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkLocalTraceFiles.Font = new System.Drawing.Font("Trebuchet MS", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		this.chkLocalTraceFiles.ForeColor = System.Drawing.Color.White;
 		this.chkLocalTraceFiles.SetIndeterminateImage(null);
-		this.chkLocalTraceFiles.SetCheckedDisabledImage(null);
-		this.chkLocalTraceFiles.SetUncheckedDisabledImage(null);
+		this.chkLocalTraceFiles.SetDisabledCheckedImage(null);
+		this.chkLocalTraceFiles.SetDisabledUncheckedImage(null);
 		this.chkLocalTraceFiles.SetCheckedImage(ImageResources.CheckboxCheck3());
 		this.chkLocalTraceFiles.SetUncheckedImage(ImageResources.CheckboxUncheck3());
 		this.chkLocalTraceFiles.SetPressedImage(ImageResources.CheckboxCheck3pressed());
-		this.chkLocalTraceFiles.SetCheckedHoverImage(ImageResources.CheckboxCheck3hover());
-		this.chkLocalTraceFiles.SetUncheckedHoverImage(ImageResources.CheckboxUncheck3hover());
+		this.chkLocalTraceFiles.SetHoverCheckedImage(ImageResources.CheckboxCheck3hover());
+		this.chkLocalTraceFiles.SetHoverUncheckedImage(ImageResources.CheckboxUncheck3hover());
 		this.chkLocalTraceFiles.SetGroupId(-1);
 		this.chkLocalTraceFiles.Location = new System.Drawing.Point(512, 19);
 		this.chkLocalTraceFiles.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
@@ -2411,24 +2411,24 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkLocalTraceFiles.SetTextOffset(0);
 		this.chkLocalTraceFiles.Text = null;
 		this.chkLocalTraceFiles.SetTextColor(System.Drawing.Color.Yellow);
-		this.chkLocalTraceFiles.AddCheckedChangedHandler(new System.EventHandler(this.OnParentOptionChanged));
+		this.chkLocalTraceFiles.AddCheckedChanged(new System.EventHandler(this.OnParentOptionChanged));
 		// 
 		// chkIMHistory
 		// 
 		this.chkIMHistory.AutoSize = true;
 		this.chkIMHistory.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkIMHistory.BackColor = System.Drawing.Color.Transparent;
-		this.chkIMHistory.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkIMHistory.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkIMHistory.Font = new System.Drawing.Font("Trebuchet MS", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		this.chkIMHistory.ForeColor = System.Drawing.Color.White;
 		this.chkIMHistory.SetIndeterminateImage(null);
-		this.chkIMHistory.SetCheckedDisabledImage(null);
-		this.chkIMHistory.SetUncheckedDisabledImage(null);
+		this.chkIMHistory.SetDisabledCheckedImage(null);
+		this.chkIMHistory.SetDisabledUncheckedImage(null);
 		this.chkIMHistory.SetCheckedImage(ImageResources.CheckboxCheck3());
 		this.chkIMHistory.SetUncheckedImage(ImageResources.CheckboxUncheck3());
 		this.chkIMHistory.SetPressedImage(ImageResources.CheckboxCheck3pressed());
-		this.chkIMHistory.SetCheckedHoverImage(ImageResources.CheckboxCheck3hover());
-		this.chkIMHistory.SetUncheckedHoverImage(ImageResources.CheckboxUncheck3hover());
+		this.chkIMHistory.SetHoverCheckedImage(ImageResources.CheckboxCheck3hover());
+		this.chkIMHistory.SetHoverUncheckedImage(ImageResources.CheckboxUncheck3hover());
 		this.chkIMHistory.SetGroupId(-1);
 		this.chkIMHistory.Location = new System.Drawing.Point(359, 19);
 		this.chkIMHistory.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
@@ -2439,24 +2439,24 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkIMHistory.SetTextOffset(0);
 		this.chkIMHistory.Text = "IM History*";
 		this.chkIMHistory.SetTextColor(System.Drawing.Color.Yellow);
-		this.chkIMHistory.AddCheckedChangedHandler(new System.EventHandler(this.OnParentOptionChanged));
+		this.chkIMHistory.AddCheckedChanged(new System.EventHandler(this.OnParentOptionChanged));
 		// 
 		// chkCookies
 		// 
 		this.chkCookies.AutoSize = true;
 		this.chkCookies.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkCookies.BackColor = System.Drawing.Color.Transparent;
-		this.chkCookies.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkCookies.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkCookies.Font = new System.Drawing.Font("Trebuchet MS", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		this.chkCookies.ForeColor = System.Drawing.Color.White;
 		this.chkCookies.SetIndeterminateImage(null);
-		this.chkCookies.SetCheckedDisabledImage(null);
-		this.chkCookies.SetUncheckedDisabledImage(null);
+		this.chkCookies.SetDisabledCheckedImage(null);
+		this.chkCookies.SetDisabledUncheckedImage(null);
 		this.chkCookies.SetCheckedImage(ImageResources.CheckboxCheck3());
 		this.chkCookies.SetUncheckedImage(ImageResources.CheckboxUncheck3());
 		this.chkCookies.SetPressedImage(ImageResources.CheckboxCheck3pressed());
-		this.chkCookies.SetCheckedHoverImage(ImageResources.CheckboxCheck3hover());
-		this.chkCookies.SetUncheckedHoverImage(ImageResources.CheckboxUncheck3hover());
+		this.chkCookies.SetHoverCheckedImage(ImageResources.CheckboxCheck3hover());
+		this.chkCookies.SetHoverUncheckedImage(ImageResources.CheckboxUncheck3hover());
 		this.chkCookies.SetGroupId(-1);
 		this.chkCookies.Location = new System.Drawing.Point(197, 150);
 		this.chkCookies.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
@@ -2467,24 +2467,24 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkCookies.SetTextOffset(0);
 		this.chkCookies.Text = "Cookies*";
 		this.chkCookies.SetTextColor(System.Drawing.Color.Yellow);
-		this.chkCookies.AddCheckedChangedHandler(new System.EventHandler(this.OnParentOptionChanged));
+		this.chkCookies.AddCheckedChanged(new System.EventHandler(this.OnParentOptionChanged));
 		// 
 		// chkBrowserHistory
 		// 
 		this.chkBrowserHistory.AutoSize = true;
 		this.chkBrowserHistory.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkBrowserHistory.BackColor = System.Drawing.Color.Transparent;
-		this.chkBrowserHistory.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkBrowserHistory.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkBrowserHistory.Font = new System.Drawing.Font("Trebuchet MS", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		this.chkBrowserHistory.ForeColor = System.Drawing.Color.White;
 		this.chkBrowserHistory.SetIndeterminateImage(null);
-		this.chkBrowserHistory.SetCheckedDisabledImage(null);
-		this.chkBrowserHistory.SetUncheckedDisabledImage(null);
+		this.chkBrowserHistory.SetDisabledCheckedImage(null);
+		this.chkBrowserHistory.SetDisabledUncheckedImage(null);
 		this.chkBrowserHistory.SetCheckedImage(ImageResources.CheckboxCheck3());
 		this.chkBrowserHistory.SetUncheckedImage(ImageResources.CheckboxUncheck3());
 		this.chkBrowserHistory.SetPressedImage(ImageResources.CheckboxCheck3pressed());
-		this.chkBrowserHistory.SetCheckedHoverImage(ImageResources.CheckboxCheck3hover());
-		this.chkBrowserHistory.SetUncheckedHoverImage(ImageResources.CheckboxUncheck3hover());
+		this.chkBrowserHistory.SetHoverCheckedImage(ImageResources.CheckboxCheck3hover());
+		this.chkBrowserHistory.SetHoverUncheckedImage(ImageResources.CheckboxUncheck3hover());
 		this.chkBrowserHistory.SetGroupId(-1);
 		this.chkBrowserHistory.Location = new System.Drawing.Point(19, 150);
 		this.chkBrowserHistory.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
@@ -2495,24 +2495,24 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkBrowserHistory.SetTextOffset(0);
 		this.chkBrowserHistory.Text = "Browser History*";
 		this.chkBrowserHistory.SetTextColor(System.Drawing.Color.Yellow);
-		this.chkBrowserHistory.AddCheckedChangedHandler(new System.EventHandler(this.OnParentOptionChanged));
+		this.chkBrowserHistory.AddCheckedChanged(new System.EventHandler(this.OnParentOptionChanged));
 		// 
 		// chkProfile
 		// 
 		this.chkProfile.AutoSize = true;
 		this.chkProfile.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkProfile.BackColor = System.Drawing.Color.Transparent;
-		this.chkProfile.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkProfile.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkProfile.Font = new System.Drawing.Font("Trebuchet MS", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		this.chkProfile.ForeColor = System.Drawing.Color.White;
 		this.chkProfile.SetIndeterminateImage(null);
-		this.chkProfile.SetCheckedDisabledImage(null);
-		this.chkProfile.SetUncheckedDisabledImage(null);
+		this.chkProfile.SetDisabledCheckedImage(null);
+		this.chkProfile.SetDisabledUncheckedImage(null);
 		this.chkProfile.SetCheckedImage(ImageResources.CheckboxCheck3());
 		this.chkProfile.SetUncheckedImage(ImageResources.CheckboxUncheck3());
 		this.chkProfile.SetPressedImage(ImageResources.CheckboxCheck3pressed());
-		this.chkProfile.SetCheckedHoverImage(ImageResources.CheckboxCheck3hover());
-		this.chkProfile.SetUncheckedHoverImage(ImageResources.CheckboxUncheck3hover());
+		this.chkProfile.SetHoverCheckedImage(ImageResources.CheckboxCheck3hover());
+		this.chkProfile.SetHoverUncheckedImage(ImageResources.CheckboxUncheck3hover());
 		this.chkProfile.SetGroupId(-1);
 		this.chkProfile.Location = new System.Drawing.Point(197, 19);
 		this.chkProfile.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
@@ -2523,24 +2523,24 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkProfile.SetTextOffset(0);
 		this.chkProfile.Text = "Profile*";
 		this.chkProfile.SetTextColor(System.Drawing.Color.Yellow);
-		this.chkProfile.AddCheckedChangedHandler(new System.EventHandler(this.OnParentOptionChanged));
+		this.chkProfile.AddCheckedChanged(new System.EventHandler(this.OnParentOptionChanged));
 		// 
 		// chkUserAndPassword
 		// 
 		this.chkUserAndPassword.AutoSize = true;
 		this.chkUserAndPassword.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkUserAndPassword.BackColor = System.Drawing.Color.Transparent;
-		this.chkUserAndPassword.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkUserAndPassword.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkUserAndPassword.Font = new System.Drawing.Font("Trebuchet MS", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		this.chkUserAndPassword.ForeColor = System.Drawing.Color.White;
 		this.chkUserAndPassword.SetIndeterminateImage(null);
-		this.chkUserAndPassword.SetCheckedDisabledImage(null);
-		this.chkUserAndPassword.SetUncheckedDisabledImage(null);
+		this.chkUserAndPassword.SetDisabledCheckedImage(null);
+		this.chkUserAndPassword.SetDisabledUncheckedImage(null);
 		this.chkUserAndPassword.SetCheckedImage(ImageResources.CheckboxCheck3());
 		this.chkUserAndPassword.SetUncheckedImage(ImageResources.CheckboxUncheck3());
 		this.chkUserAndPassword.SetPressedImage(ImageResources.CheckboxCheck3pressed());
-		this.chkUserAndPassword.SetCheckedHoverImage(ImageResources.CheckboxCheck3hover());
-		this.chkUserAndPassword.SetUncheckedHoverImage(ImageResources.CheckboxUncheck3hover());
+		this.chkUserAndPassword.SetHoverCheckedImage(ImageResources.CheckboxCheck3hover());
+		this.chkUserAndPassword.SetHoverUncheckedImage(ImageResources.CheckboxUncheck3hover());
 		this.chkUserAndPassword.SetGroupId(-1);
 		this.chkUserAndPassword.Location = new System.Drawing.Point(19, 19);
 		this.chkUserAndPassword.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
@@ -2551,7 +2551,7 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkUserAndPassword.SetTextOffset(0);
 		this.chkUserAndPassword.Text = null;
 		this.chkUserAndPassword.SetTextColor(System.Drawing.Color.Yellow);
-		this.chkUserAndPassword.AddCheckedChangedHandler(new System.EventHandler(this.OnParentOptionChanged));
+		this.chkUserAndPassword.AddCheckedChanged(new System.EventHandler(this.OnParentOptionChanged));
 		// 
 		// pnlLogDetails
 		// 
@@ -2723,16 +2723,16 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkHidePasswords.AutoSize = true;
 		this.chkHidePasswords.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkHidePasswords.BackColor = System.Drawing.Color.Transparent;
-		this.chkHidePasswords.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
-		this.chkHidePasswords.SetDisabledTextColor(System.Drawing.Color.DarkGray);
+		this.chkHidePasswords.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkHidePasswords.SetDisabledColor(System.Drawing.Color.DarkGray);
 		this.chkHidePasswords.SetIndeterminateImage(null);
-		this.chkHidePasswords.SetCheckedDisabledImage(ImageResources.SwitchOnDisabled());
-		this.chkHidePasswords.SetUncheckedDisabledImage(ImageResources.SwitchOffDisabled());
+		this.chkHidePasswords.SetDisabledCheckedImage(ImageResources.SwitchOnDisabled());
+		this.chkHidePasswords.SetDisabledUncheckedImage(ImageResources.SwitchOffDisabled());
 		this.chkHidePasswords.SetCheckedImage(ImageResources.SwitchOn());
 		this.chkHidePasswords.SetUncheckedImage(ImageResources.SwitchOff());
 		this.chkHidePasswords.SetPressedImage(null);
-		this.chkHidePasswords.SetCheckedHoverImage(null);
-		this.chkHidePasswords.SetUncheckedHoverImage(null);
+		this.chkHidePasswords.SetHoverCheckedImage(null);
+		this.chkHidePasswords.SetHoverUncheckedImage(null);
 		this.chkHidePasswords.SetGroupId(-1);
 		this.chkHidePasswords.Location = new System.Drawing.Point(139, 239);
 		this.chkHidePasswords.Margin = new System.Windows.Forms.Padding(0);
@@ -2743,23 +2743,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkHidePasswords.SetTextOffset(0);
 		this.chkHidePasswords.Text = "Hide Passwords*";
 		this.chkHidePasswords.SetTextColor(System.Drawing.Color.White);
-		this.chkHidePasswords.AddCheckedChangedHandler(new System.EventHandler(this.OnSettingsChanged));
+		this.chkHidePasswords.AddCheckedChanged(new System.EventHandler(this.OnSettingsChanged));
 		// 
 		// chkPlaySounds
 		// 
 		this.chkPlaySounds.AutoSize = true;
 		this.chkPlaySounds.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkPlaySounds.BackColor = System.Drawing.Color.Transparent;
-		this.chkPlaySounds.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
-		this.chkPlaySounds.SetDisabledTextColor(System.Drawing.Color.DarkGray);
+		this.chkPlaySounds.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkPlaySounds.SetDisabledColor(System.Drawing.Color.DarkGray);
 		this.chkPlaySounds.SetIndeterminateImage(null);
-		this.chkPlaySounds.SetCheckedDisabledImage(ImageResources.SwitchOnDisabled());
-		this.chkPlaySounds.SetUncheckedDisabledImage(ImageResources.SwitchOffDisabled());
+		this.chkPlaySounds.SetDisabledCheckedImage(ImageResources.SwitchOnDisabled());
+		this.chkPlaySounds.SetDisabledUncheckedImage(ImageResources.SwitchOffDisabled());
 		this.chkPlaySounds.SetCheckedImage(ImageResources.SwitchOn());
 		this.chkPlaySounds.SetUncheckedImage(ImageResources.SwitchOff());
 		this.chkPlaySounds.SetPressedImage(null);
-		this.chkPlaySounds.SetCheckedHoverImage(null);
-		this.chkPlaySounds.SetUncheckedHoverImage(null);
+		this.chkPlaySounds.SetHoverCheckedImage(null);
+		this.chkPlaySounds.SetHoverUncheckedImage(null);
 		this.chkPlaySounds.SetGroupId(-1);
 		this.chkPlaySounds.Location = new System.Drawing.Point(139, 260);
 		this.chkPlaySounds.Margin = new System.Windows.Forms.Padding(0);
@@ -2770,23 +2770,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkPlaySounds.SetTextOffset(0);
 		this.chkPlaySounds.Text = "Play sounds*";
 		this.chkPlaySounds.SetTextColor(System.Drawing.Color.White);
-		this.chkPlaySounds.AddCheckedChangedHandler(new System.EventHandler(this.OnSettingsChanged));
+		this.chkPlaySounds.AddCheckedChanged(new System.EventHandler(this.OnSettingsChanged));
 		// 
 		// chkRecetWebsiteLoginRecords
 		// 
 		this.chkRecetWebsiteLoginRecords.AutoSize = true;
 		this.chkRecetWebsiteLoginRecords.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkRecetWebsiteLoginRecords.BackColor = System.Drawing.Color.Transparent;
-		this.chkRecetWebsiteLoginRecords.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
-		this.chkRecetWebsiteLoginRecords.SetDisabledTextColor(System.Drawing.Color.DarkGray);
+		this.chkRecetWebsiteLoginRecords.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkRecetWebsiteLoginRecords.SetDisabledColor(System.Drawing.Color.DarkGray);
 		this.chkRecetWebsiteLoginRecords.SetIndeterminateImage(null);
-		this.chkRecetWebsiteLoginRecords.SetCheckedDisabledImage(ImageResources.SwitchOnDisabled());
-		this.chkRecetWebsiteLoginRecords.SetUncheckedDisabledImage(ImageResources.SwitchOffDisabled());
+		this.chkRecetWebsiteLoginRecords.SetDisabledCheckedImage(ImageResources.SwitchOnDisabled());
+		this.chkRecetWebsiteLoginRecords.SetDisabledUncheckedImage(ImageResources.SwitchOffDisabled());
 		this.chkRecetWebsiteLoginRecords.SetCheckedImage(ImageResources.SwitchOn());
 		this.chkRecetWebsiteLoginRecords.SetUncheckedImage(ImageResources.SwitchOff());
 		this.chkRecetWebsiteLoginRecords.SetPressedImage(null);
-		this.chkRecetWebsiteLoginRecords.SetCheckedHoverImage(null);
-		this.chkRecetWebsiteLoginRecords.SetUncheckedHoverImage(null);
+		this.chkRecetWebsiteLoginRecords.SetHoverCheckedImage(null);
+		this.chkRecetWebsiteLoginRecords.SetHoverUncheckedImage(null);
 		this.chkRecetWebsiteLoginRecords.SetGroupId(-1);
 		this.chkRecetWebsiteLoginRecords.Location = new System.Drawing.Point(139, 167);
 		this.chkRecetWebsiteLoginRecords.Margin = new System.Windows.Forms.Padding(0);
@@ -2797,7 +2797,7 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkRecetWebsiteLoginRecords.SetTextOffset(0);
 		this.chkRecetWebsiteLoginRecords.Text = "Recent website login records*";
 		this.chkRecetWebsiteLoginRecords.SetTextColor(System.Drawing.Color.White);
-		this.chkRecetWebsiteLoginRecords.AddCheckedChangedHandler(new System.EventHandler(this.OnSettingsChanged));
+		this.chkRecetWebsiteLoginRecords.AddCheckedChanged(new System.EventHandler(this.OnSettingsChanged));
 		// 
 		// btnResetMaster
 		// 
@@ -2854,16 +2854,16 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkShowSplash.AutoSize = true;
 		this.chkShowSplash.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkShowSplash.BackColor = System.Drawing.Color.Transparent;
-		this.chkShowSplash.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
-		this.chkShowSplash.SetDisabledTextColor(System.Drawing.Color.DarkGray);
+		this.chkShowSplash.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkShowSplash.SetDisabledColor(System.Drawing.Color.DarkGray);
 		this.chkShowSplash.SetIndeterminateImage(null);
-		this.chkShowSplash.SetCheckedDisabledImage(ImageResources.SwitchOnDisabled());
-		this.chkShowSplash.SetUncheckedDisabledImage(ImageResources.SwitchOffDisabled());
+		this.chkShowSplash.SetDisabledCheckedImage(ImageResources.SwitchOnDisabled());
+		this.chkShowSplash.SetDisabledUncheckedImage(ImageResources.SwitchOffDisabled());
 		this.chkShowSplash.SetCheckedImage(ImageResources.SwitchOn());
 		this.chkShowSplash.SetUncheckedImage(ImageResources.SwitchOff());
 		this.chkShowSplash.SetPressedImage(null);
-		this.chkShowSplash.SetCheckedHoverImage(null);
-		this.chkShowSplash.SetUncheckedHoverImage(null);
+		this.chkShowSplash.SetHoverCheckedImage(null);
+		this.chkShowSplash.SetHoverUncheckedImage(null);
 		this.chkShowSplash.SetGroupId(-1);
 		this.chkShowSplash.Location = new System.Drawing.Point(139, 215);
 		this.chkShowSplash.Margin = new System.Windows.Forms.Padding(0);
@@ -2874,23 +2874,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkShowSplash.SetTextOffset(0);
 		this.chkShowSplash.Text = "Disable scan results notification*";
 		this.chkShowSplash.SetTextColor(System.Drawing.Color.White);
-		this.chkShowSplash.AddCheckedChangedHandler(new System.EventHandler(this.OnSettingsChanged));
+		this.chkShowSplash.AddCheckedChanged(new System.EventHandler(this.OnSettingsChanged));
 		// 
 		// chkDisableProductMessages
 		// 
 		this.chkDisableProductMessages.AutoSize = true;
 		this.chkDisableProductMessages.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkDisableProductMessages.BackColor = System.Drawing.Color.Transparent;
-		this.chkDisableProductMessages.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
-		this.chkDisableProductMessages.SetDisabledTextColor(System.Drawing.Color.DarkGray);
+		this.chkDisableProductMessages.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkDisableProductMessages.SetDisabledColor(System.Drawing.Color.DarkGray);
 		this.chkDisableProductMessages.SetIndeterminateImage(null);
-		this.chkDisableProductMessages.SetCheckedDisabledImage(ImageResources.SwitchOnDisabled());
-		this.chkDisableProductMessages.SetUncheckedDisabledImage(ImageResources.SwitchOffDisabled());
+		this.chkDisableProductMessages.SetDisabledCheckedImage(ImageResources.SwitchOnDisabled());
+		this.chkDisableProductMessages.SetDisabledUncheckedImage(ImageResources.SwitchOffDisabled());
 		this.chkDisableProductMessages.SetCheckedImage(ImageResources.SwitchOn());
 		this.chkDisableProductMessages.SetUncheckedImage(ImageResources.SwitchOff());
 		this.chkDisableProductMessages.SetPressedImage(null);
-		this.chkDisableProductMessages.SetCheckedHoverImage(null);
-		this.chkDisableProductMessages.SetUncheckedHoverImage(null);
+		this.chkDisableProductMessages.SetHoverCheckedImage(null);
+		this.chkDisableProductMessages.SetHoverUncheckedImage(null);
 		this.chkDisableProductMessages.SetGroupId(-1);
 		this.chkDisableProductMessages.Location = new System.Drawing.Point(139, 218);
 		this.chkDisableProductMessages.Margin = new System.Windows.Forms.Padding(0);
@@ -2901,7 +2901,7 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkDisableProductMessages.SetTextOffset(0);
 		this.chkDisableProductMessages.Text = "Disable product messages*";
 		this.chkDisableProductMessages.SetTextColor(System.Drawing.Color.White);
-		this.chkDisableProductMessages.AddCheckedChangedHandler(new System.EventHandler(this.OnSettingsChanged));
+		this.chkDisableProductMessages.AddCheckedChanged(new System.EventHandler(this.OnSettingsChanged));
 		// 
 		// btnCookies
 		// 
@@ -3078,16 +3078,16 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkShowCookieWarning.AutoSize = true;
 		this.chkShowCookieWarning.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkShowCookieWarning.BackColor = System.Drawing.Color.Transparent;
-		this.chkShowCookieWarning.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
-		this.chkShowCookieWarning.SetDisabledTextColor(System.Drawing.Color.DarkGray);
+		this.chkShowCookieWarning.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkShowCookieWarning.SetDisabledColor(System.Drawing.Color.DarkGray);
 		this.chkShowCookieWarning.SetIndeterminateImage(null);
-		this.chkShowCookieWarning.SetCheckedDisabledImage(ImageResources.SwitchOnDisabled());
-		this.chkShowCookieWarning.SetUncheckedDisabledImage(ImageResources.SwitchOffDisabled());
+		this.chkShowCookieWarning.SetDisabledCheckedImage(ImageResources.SwitchOnDisabled());
+		this.chkShowCookieWarning.SetDisabledUncheckedImage(ImageResources.SwitchOffDisabled());
 		this.chkShowCookieWarning.SetCheckedImage(ImageResources.SwitchOn());
 		this.chkShowCookieWarning.SetUncheckedImage(ImageResources.SwitchOff());
 		this.chkShowCookieWarning.SetPressedImage(null);
-		this.chkShowCookieWarning.SetCheckedHoverImage(null);
-		this.chkShowCookieWarning.SetUncheckedHoverImage(null);
+		this.chkShowCookieWarning.SetHoverCheckedImage(null);
+		this.chkShowCookieWarning.SetHoverUncheckedImage(null);
 		this.chkShowCookieWarning.SetGroupId(-1);
 		this.chkShowCookieWarning.Location = new System.Drawing.Point(0, 0);
 		this.chkShowCookieWarning.Margin = new System.Windows.Forms.Padding(0);
@@ -3098,7 +3098,7 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkShowCookieWarning.SetTextOffset(0);
 		this.chkShowCookieWarning.Text = "Show cookie warning every (hours):*";
 		this.chkShowCookieWarning.SetTextColor(System.Drawing.Color.White);
-		this.chkShowCookieWarning.AddCheckedChangedHandler(new System.EventHandler(this.OnSettingsChanged));
+		this.chkShowCookieWarning.AddCheckedChanged(new System.EventHandler(this.OnSettingsChanged));
 		// 
 		// numHours
 		// 
@@ -3212,17 +3212,17 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkCleanByDate.AutoSize = true;
 		this.chkCleanByDate.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkCleanByDate.BackColor = System.Drawing.Color.Transparent;
-		this.chkCleanByDate.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkCleanByDate.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkCleanByDate.ForeColor = System.Drawing.Color.White;
-		this.chkCleanByDate.SetDisabledTextColor(System.Drawing.Color.WhiteSmoke);
+		this.chkCleanByDate.SetDisabledColor(System.Drawing.Color.WhiteSmoke);
 		this.chkCleanByDate.SetIndeterminateImage(null);
-		this.chkCleanByDate.SetCheckedDisabledImage(null);
-		this.chkCleanByDate.SetUncheckedDisabledImage(null);
+		this.chkCleanByDate.SetDisabledCheckedImage(null);
+		this.chkCleanByDate.SetDisabledUncheckedImage(null);
 		this.chkCleanByDate.SetCheckedImage(ImageResources.RadioCheck());
 		this.chkCleanByDate.SetUncheckedImage(ImageResources.RadioUncheck());
 		this.chkCleanByDate.SetPressedImage(ImageResources.RadioCheckPressed());
-		this.chkCleanByDate.SetCheckedHoverImage(ImageResources.RadioCheckHover());
-		this.chkCleanByDate.SetUncheckedHoverImage(ImageResources.RadioUncheckHover());
+		this.chkCleanByDate.SetHoverCheckedImage(ImageResources.RadioCheckHover());
+		this.chkCleanByDate.SetHoverUncheckedImage(ImageResources.RadioUncheckHover());
 		this.chkCleanByDate.SetGroupId(-1);
 		this.chkCleanByDate.Location = new System.Drawing.Point(141, 269);
 		this.chkCleanByDate.Margin = new System.Windows.Forms.Padding(0);
@@ -3234,23 +3234,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkCleanByDate.Text = "Clean by date*";
 		this.chkCleanByDate.SetTextColor(System.Drawing.Color.White);
 		this.chkCleanByDate.Visible = false;
-		this.chkCleanByDate.AddCheckedChangedHandler(new System.EventHandler(this.UpdateDateControlsVisibility));
+		this.chkCleanByDate.AddCheckedChanged(new System.EventHandler(this.UpdateDateControlsVisibility));
 		// 
 		// chkAutoCleanNewCookies
 		// 
 		this.chkAutoCleanNewCookies.AutoSize = true;
 		this.chkAutoCleanNewCookies.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkAutoCleanNewCookies.BackColor = System.Drawing.Color.Transparent;
-		this.chkAutoCleanNewCookies.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
-		this.chkAutoCleanNewCookies.SetDisabledTextColor(System.Drawing.Color.DarkGray);
+		this.chkAutoCleanNewCookies.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkAutoCleanNewCookies.SetDisabledColor(System.Drawing.Color.DarkGray);
 		this.chkAutoCleanNewCookies.SetIndeterminateImage(null);
-		this.chkAutoCleanNewCookies.SetCheckedDisabledImage(ImageResources.SwitchOnDisabled());
-		this.chkAutoCleanNewCookies.SetUncheckedDisabledImage(ImageResources.SwitchOffDisabled());
+		this.chkAutoCleanNewCookies.SetDisabledCheckedImage(ImageResources.SwitchOnDisabled());
+		this.chkAutoCleanNewCookies.SetDisabledUncheckedImage(ImageResources.SwitchOffDisabled());
 		this.chkAutoCleanNewCookies.SetCheckedImage(ImageResources.SwitchOn());
 		this.chkAutoCleanNewCookies.SetUncheckedImage(ImageResources.SwitchOff());
 		this.chkAutoCleanNewCookies.SetPressedImage(null);
-		this.chkAutoCleanNewCookies.SetCheckedHoverImage(null);
-		this.chkAutoCleanNewCookies.SetUncheckedHoverImage(null);
+		this.chkAutoCleanNewCookies.SetHoverCheckedImage(null);
+		this.chkAutoCleanNewCookies.SetHoverUncheckedImage(null);
 		this.chkAutoCleanNewCookies.SetGroupId(-1);
 		this.chkAutoCleanNewCookies.Location = new System.Drawing.Point(139, 191);
 		this.chkAutoCleanNewCookies.Margin = new System.Windows.Forms.Padding(0);
@@ -3261,23 +3261,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkAutoCleanNewCookies.SetTextOffset(0);
 		this.chkAutoCleanNewCookies.Text = "Automatically clean all new cookies*";
 		this.chkAutoCleanNewCookies.SetTextColor(System.Drawing.Color.White);
-		this.chkAutoCleanNewCookies.AddCheckedChangedHandler(new System.EventHandler(this.OnSettingsChanged));
+		this.chkAutoCleanNewCookies.AddCheckedChanged(new System.EventHandler(this.OnSettingsChanged));
 		// 
 		// chkShowPasswordPopup
 		// 
 		this.chkShowPasswordPopup.AutoSize = true;
 		this.chkShowPasswordPopup.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkShowPasswordPopup.BackColor = System.Drawing.Color.Transparent;
-		this.chkShowPasswordPopup.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
-		this.chkShowPasswordPopup.SetDisabledTextColor(System.Drawing.Color.DarkGray);
+		this.chkShowPasswordPopup.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkShowPasswordPopup.SetDisabledColor(System.Drawing.Color.DarkGray);
 		this.chkShowPasswordPopup.SetIndeterminateImage(null);
-		this.chkShowPasswordPopup.SetCheckedDisabledImage(ImageResources.SwitchOnDisabled());
-		this.chkShowPasswordPopup.SetUncheckedDisabledImage(ImageResources.SwitchOffDisabled());
+		this.chkShowPasswordPopup.SetDisabledCheckedImage(ImageResources.SwitchOnDisabled());
+		this.chkShowPasswordPopup.SetDisabledUncheckedImage(ImageResources.SwitchOffDisabled());
 		this.chkShowPasswordPopup.SetCheckedImage(ImageResources.SwitchOn());
 		this.chkShowPasswordPopup.SetUncheckedImage(ImageResources.SwitchOff());
 		this.chkShowPasswordPopup.SetPressedImage(null);
-		this.chkShowPasswordPopup.SetCheckedHoverImage(null);
-		this.chkShowPasswordPopup.SetUncheckedHoverImage(null);
+		this.chkShowPasswordPopup.SetHoverCheckedImage(null);
+		this.chkShowPasswordPopup.SetHoverUncheckedImage(null);
 		this.chkShowPasswordPopup.SetGroupId(-1);
 		this.chkShowPasswordPopup.Location = new System.Drawing.Point(139, 121);
 		this.chkShowPasswordPopup.Margin = new System.Windows.Forms.Padding(0);
@@ -3288,23 +3288,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkShowPasswordPopup.SetTextOffset(0);
 		this.chkShowPasswordPopup.Text = "Show popup on adding password in browser*";
 		this.chkShowPasswordPopup.SetTextColor(System.Drawing.Color.White);
-		this.chkShowPasswordPopup.AddCheckedChangedHandler(new System.EventHandler(this.OnSettingsChanged));
+		this.chkShowPasswordPopup.AddCheckedChanged(new System.EventHandler(this.OnSettingsChanged));
 		// 
 		// chkStartScanAfterStartup
 		// 
 		this.chkStartScanAfterStartup.AutoSize = true;
 		this.chkStartScanAfterStartup.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkStartScanAfterStartup.BackColor = System.Drawing.Color.Transparent;
-		this.chkStartScanAfterStartup.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
-		this.chkStartScanAfterStartup.SetDisabledTextColor(System.Drawing.Color.DarkGray);
+		this.chkStartScanAfterStartup.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkStartScanAfterStartup.SetDisabledColor(System.Drawing.Color.DarkGray);
 		this.chkStartScanAfterStartup.SetIndeterminateImage(null);
-		this.chkStartScanAfterStartup.SetCheckedDisabledImage(ImageResources.SwitchOnDisabled());
-		this.chkStartScanAfterStartup.SetUncheckedDisabledImage(ImageResources.SwitchOffDisabled());
+		this.chkStartScanAfterStartup.SetDisabledCheckedImage(ImageResources.SwitchOnDisabled());
+		this.chkStartScanAfterStartup.SetDisabledUncheckedImage(ImageResources.SwitchOffDisabled());
 		this.chkStartScanAfterStartup.SetCheckedImage(ImageResources.SwitchOn());
 		this.chkStartScanAfterStartup.SetUncheckedImage(ImageResources.SwitchOff());
 		this.chkStartScanAfterStartup.SetPressedImage(null);
-		this.chkStartScanAfterStartup.SetCheckedHoverImage(null);
-		this.chkStartScanAfterStartup.SetUncheckedHoverImage(null);
+		this.chkStartScanAfterStartup.SetHoverCheckedImage(null);
+		this.chkStartScanAfterStartup.SetHoverUncheckedImage(null);
 		this.chkStartScanAfterStartup.SetGroupId(-1);
 		this.chkStartScanAfterStartup.Location = new System.Drawing.Point(139, 97);
 		this.chkStartScanAfterStartup.Margin = new System.Windows.Forms.Padding(0);
@@ -3315,23 +3315,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkStartScanAfterStartup.SetTextOffset(0);
 		this.chkStartScanAfterStartup.Text = "Start scan automatically after system startup*";
 		this.chkStartScanAfterStartup.SetTextColor(System.Drawing.Color.White);
-		this.chkStartScanAfterStartup.AddCheckedChangedHandler(new System.EventHandler(this.OnSettingsChanged));
+		this.chkStartScanAfterStartup.AddCheckedChanged(new System.EventHandler(this.OnSettingsChanged));
 		// 
 		// chkAutoCheckForUpdates
 		// 
 		this.chkAutoCheckForUpdates.AutoSize = true;
 		this.chkAutoCheckForUpdates.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkAutoCheckForUpdates.BackColor = System.Drawing.Color.Transparent;
-		this.chkAutoCheckForUpdates.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
-		this.chkAutoCheckForUpdates.SetDisabledTextColor(System.Drawing.Color.DarkGray);
+		this.chkAutoCheckForUpdates.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkAutoCheckForUpdates.SetDisabledColor(System.Drawing.Color.DarkGray);
 		this.chkAutoCheckForUpdates.SetIndeterminateImage(null);
-		this.chkAutoCheckForUpdates.SetCheckedDisabledImage(ImageResources.SwitchOnDisabled());
-		this.chkAutoCheckForUpdates.SetUncheckedDisabledImage(ImageResources.SwitchOffDisabled());
+		this.chkAutoCheckForUpdates.SetDisabledCheckedImage(ImageResources.SwitchOnDisabled());
+		this.chkAutoCheckForUpdates.SetDisabledUncheckedImage(ImageResources.SwitchOffDisabled());
 		this.chkAutoCheckForUpdates.SetCheckedImage(ImageResources.SwitchOn());
 		this.chkAutoCheckForUpdates.SetUncheckedImage(ImageResources.SwitchOff());
 		this.chkAutoCheckForUpdates.SetPressedImage(null);
-		this.chkAutoCheckForUpdates.SetCheckedHoverImage(null);
-		this.chkAutoCheckForUpdates.SetUncheckedHoverImage(null);
+		this.chkAutoCheckForUpdates.SetHoverCheckedImage(null);
+		this.chkAutoCheckForUpdates.SetHoverUncheckedImage(null);
 		this.chkAutoCheckForUpdates.SetGroupId(-1);
 		this.chkAutoCheckForUpdates.Location = new System.Drawing.Point(139, 73);
 		this.chkAutoCheckForUpdates.Margin = new System.Windows.Forms.Padding(0);
@@ -3342,23 +3342,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkAutoCheckForUpdates.SetTextOffset(0);
 		this.chkAutoCheckForUpdates.Text = "Check for update automatically*";
 		this.chkAutoCheckForUpdates.SetTextColor(System.Drawing.Color.White);
-		this.chkAutoCheckForUpdates.AddCheckedChangedHandler(new System.EventHandler(this.OnSettingsChanged));
+		this.chkAutoCheckForUpdates.AddCheckedChanged(new System.EventHandler(this.OnSettingsChanged));
 		// 
 		// chkMinimizeAfterCleaning
 		// 
 		this.chkMinimizeAfterCleaning.AutoSize = true;
 		this.chkMinimizeAfterCleaning.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkMinimizeAfterCleaning.BackColor = System.Drawing.Color.Transparent;
-		this.chkMinimizeAfterCleaning.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
-		this.chkMinimizeAfterCleaning.SetDisabledTextColor(System.Drawing.Color.DarkGray);
+		this.chkMinimizeAfterCleaning.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkMinimizeAfterCleaning.SetDisabledColor(System.Drawing.Color.DarkGray);
 		this.chkMinimizeAfterCleaning.SetIndeterminateImage(null);
-		this.chkMinimizeAfterCleaning.SetCheckedDisabledImage(ImageResources.SwitchOnDisabled());
-		this.chkMinimizeAfterCleaning.SetUncheckedDisabledImage(ImageResources.SwitchOffDisabled());
+		this.chkMinimizeAfterCleaning.SetDisabledCheckedImage(ImageResources.SwitchOnDisabled());
+		this.chkMinimizeAfterCleaning.SetDisabledUncheckedImage(ImageResources.SwitchOffDisabled());
 		this.chkMinimizeAfterCleaning.SetCheckedImage(ImageResources.SwitchOn());
 		this.chkMinimizeAfterCleaning.SetUncheckedImage(ImageResources.SwitchOff());
 		this.chkMinimizeAfterCleaning.SetPressedImage(null);
-		this.chkMinimizeAfterCleaning.SetCheckedHoverImage(null);
-		this.chkMinimizeAfterCleaning.SetUncheckedHoverImage(null);
+		this.chkMinimizeAfterCleaning.SetHoverCheckedImage(null);
+		this.chkMinimizeAfterCleaning.SetHoverUncheckedImage(null);
 		this.chkMinimizeAfterCleaning.SetGroupId(-1);
 		this.chkMinimizeAfterCleaning.Location = new System.Drawing.Point(139, 49);
 		this.chkMinimizeAfterCleaning.Margin = new System.Windows.Forms.Padding(0);
@@ -3369,23 +3369,23 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkMinimizeAfterCleaning.SetTextOffset(0);
 		this.chkMinimizeAfterCleaning.Text = "Minimize to tray after cleaning*";
 		this.chkMinimizeAfterCleaning.SetTextColor(System.Drawing.Color.White);
-		this.chkMinimizeAfterCleaning.AddCheckedChangedHandler(new System.EventHandler(this.OnSettingsChanged));
+		this.chkMinimizeAfterCleaning.AddCheckedChanged(new System.EventHandler(this.OnSettingsChanged));
 		// 
 		// chkRunAtStartup
 		// 
 		this.chkRunAtStartup.AutoSize = true;
 		this.chkRunAtStartup.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkRunAtStartup.BackColor = System.Drawing.Color.Transparent;
-		this.chkRunAtStartup.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
-		this.chkRunAtStartup.SetDisabledTextColor(System.Drawing.Color.DarkGray);
+		this.chkRunAtStartup.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkRunAtStartup.SetDisabledColor(System.Drawing.Color.DarkGray);
 		this.chkRunAtStartup.SetIndeterminateImage(null);
-		this.chkRunAtStartup.SetCheckedDisabledImage(ImageResources.SwitchOnDisabled());
-		this.chkRunAtStartup.SetUncheckedDisabledImage(ImageResources.SwitchOffDisabled());
+		this.chkRunAtStartup.SetDisabledCheckedImage(ImageResources.SwitchOnDisabled());
+		this.chkRunAtStartup.SetDisabledUncheckedImage(ImageResources.SwitchOffDisabled());
 		this.chkRunAtStartup.SetCheckedImage(ImageResources.SwitchOn());
 		this.chkRunAtStartup.SetUncheckedImage(ImageResources.SwitchOff());
 		this.chkRunAtStartup.SetPressedImage(null);
-		this.chkRunAtStartup.SetCheckedHoverImage(null);
-		this.chkRunAtStartup.SetUncheckedHoverImage(null);
+		this.chkRunAtStartup.SetHoverCheckedImage(null);
+		this.chkRunAtStartup.SetHoverUncheckedImage(null);
 		this.chkRunAtStartup.SetGroupId(-1);
 		this.chkRunAtStartup.Location = new System.Drawing.Point(139, 25);
 		this.chkRunAtStartup.Margin = new System.Windows.Forms.Padding(0);
@@ -3396,7 +3396,7 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkRunAtStartup.SetTextOffset(0);
 		this.chkRunAtStartup.Text = "Run at system startup*";
 		this.chkRunAtStartup.SetTextColor(System.Drawing.Color.White);
-		this.chkRunAtStartup.AddCheckedChangedHandler(new System.EventHandler(this.OnSettingsChanged));
+		this.chkRunAtStartup.AddCheckedChanged(new System.EventHandler(this.OnSettingsChanged));
 		// 
 		// lLanguage
 		// 
@@ -3415,18 +3415,18 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.chkCleanAllData.AutoSize = true;
 		this.chkCleanAllData.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		this.chkCleanAllData.BackColor = System.Drawing.Color.Transparent;
-		this.chkCleanAllData.SetStyle(CustomCheckBox.CheckBoxStyle.Custom);
+		this.chkCleanAllData.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Custom);
 		this.chkCleanAllData.SetChecked(true);
 		this.chkCleanAllData.ForeColor = System.Drawing.Color.White;
-		this.chkCleanAllData.SetDisabledTextColor(System.Drawing.Color.WhiteSmoke);
+		this.chkCleanAllData.SetDisabledColor(System.Drawing.Color.WhiteSmoke);
 		this.chkCleanAllData.SetIndeterminateImage(null);
-		this.chkCleanAllData.SetCheckedDisabledImage(null);
-		this.chkCleanAllData.SetUncheckedDisabledImage(null);
+		this.chkCleanAllData.SetDisabledCheckedImage(null);
+		this.chkCleanAllData.SetDisabledUncheckedImage(null);
 		this.chkCleanAllData.SetCheckedImage(ImageResources.RadioCheck());
 		this.chkCleanAllData.SetUncheckedImage(ImageResources.RadioUncheck());
 		this.chkCleanAllData.SetPressedImage(ImageResources.RadioCheckPressed());
-		this.chkCleanAllData.SetCheckedHoverImage(ImageResources.RadioCheckHover());
-		this.chkCleanAllData.SetUncheckedHoverImage(ImageResources.RadioUncheckHover());
+		this.chkCleanAllData.SetHoverCheckedImage(ImageResources.RadioCheckHover());
+		this.chkCleanAllData.SetHoverUncheckedImage(ImageResources.RadioUncheckHover());
 		this.chkCleanAllData.SetGroupId(-1);
 		this.chkCleanAllData.Location = new System.Drawing.Point(141, 232);
 		this.chkCleanAllData.Margin = new System.Windows.Forms.Padding(0);
