@@ -1030,7 +1030,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 	{
 		if (scrScanClean != null)
 		{
-			scrScanClean.seLocal.method_36(true);
+			scrScanClean.seLocal.SetExpanded(true);
 			scrScanClean.spLocal_MouseUp(scrScanClean.seLocal, null);
 		}
 	}
@@ -1076,7 +1076,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 
 	public bool PromptMasterPassword(bool createNew)
 	{
-		passwordDialog.method_2(createNew);
+		passwordDialog.SetPasswordCreated(createNew);
 		DialogResult dialogResult = passwordDialog.ShowDialog();
 		return dialogResult == System.Windows.Forms.DialogResult.OK;
 	}
@@ -2362,7 +2362,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 						Close();
 						return;
 					}
-					splashRenew.method_1(GetLastScanResult(), GetLabelSettings());
+					splashRenew.ShowExpiryMessage(GetLastScanResult(), GetLabelSettings());
 					switch (splashRenew.ShowDialog())
 					{
 					case System.Windows.Forms.DialogResult.Yes:
@@ -2650,7 +2650,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 		case "renew":
 			if (GetScanState() != ScanState.Preparing && GetScanState() != ScanState.Working && GetLabelSettings() != null && LocalSettings.Regged && GetLabelSettings().WillExpireInDays >= 0 && GetLabelSettings().WillExpireInDays <= 14 && !LocalSettings.DisableRenewSplashPopup && IsInTray())
 			{
-				splashRenew.method_1(GetLastScanResult(), GetLabelSettings());
+				splashRenew.ShowExpiryMessage(GetLastScanResult(), GetLabelSettings());
 				switch (splashRenew.ShowDialog())
 				{
 				case System.Windows.Forms.DialogResult.Yes:
@@ -3017,7 +3017,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 
 	private void OpenSupport(object sender, System.EventArgs e)
 	{
-		Reviver.OpenReviverUrl(ReviverType.const_3, GetLabelSettings().Support, false);
+		Reviver.OpenReviverUrl(ReviverType.Support, GetLabelSettings().Support, false);
 	}
 
 	public void DoNothing(object sender, System.EventArgs e)
@@ -3382,7 +3382,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 			if (ShowEnterMasterPassword())
 			{
 				NavigateTo(AppScreen.CredentialsManager);
-				scrCredentialsManager.method_34();
+				scrCredentialsManager.RequestUninstallExport();
 			}
 		}
 		startupTimer.Stop();
@@ -3551,7 +3551,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 
 	private void toolStripMenuItemHelp_Click(object sender, System.EventArgs e)
 	{
-		Reviver.OpenReviverUrl(ReviverType.const_3, GetLabelSettings().Support, false);
+		Reviver.OpenReviverUrl(ReviverType.Support, GetLabelSettings().Support, false);
 	}
 
 	private void toolStripMenuItemLiceseInformation_Click(object sender, System.EventArgs e)
@@ -3574,7 +3574,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 
 	private void toolStripMenuItemUninstallInstructions_Click(object sender, System.EventArgs e)
 	{
-		Reviver.OpenReviverUrl(ReviverType.const_10, LabelSetup.UninstallInstructions, false);
+		Reviver.OpenReviverUrl(ReviverType.Uninstall, LabelSetup.UninstallInstructions, false);
 	}
 
 	internal void NavigateToMessage()
