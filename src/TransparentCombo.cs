@@ -130,7 +130,7 @@ public sealed class TransparentCombo : UserControl
             this.GetList().Width = this.Width;
             // Leaves a 20-pixel gap scaled by DPI for a scroll bar; at 1.5 scale on a 230 wide
             // list the first column gets 200.
-            this.GetList().Columns.method_5(0).Width =
+            this.GetList().Columns.ColumnAt(0).Width =
                 (Int32)(this.GetList().Width - 20f * MainWindow.dpiScale);
             this.GetList().Visible = true;
             this.GetList().BringToFront();
