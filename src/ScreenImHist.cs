@@ -369,7 +369,7 @@ public sealed class ScreenImHist : UserControl, IScanScreen, IScreenHost, IMainW
     // For an unregistered user still in trial, a notice is shown first. Ignore sends the user to
     // registration and Cancel aborts. Any other result continues to the clean.
     if (!GetMainWindow().IsTrialExpired() && !SecretumDominum.LocalSettings.Regged) {
-      PopTrial trialPopup = new PopTrial(GetMainWindow(), Strings.ProtectedListDeleteButton(), string.Format(Strings.TrialDeletesChatText(), GetMainWindow().GetTrial().DaysRemaining), PopTrial.TrialNoticeKind.Clean);
+      PopTrial trialPopup = new PopTrial(GetMainWindow(), Strings.ProtectedListDeleteButton(), string.Format(Strings.TrialDeletesChatText(), GetMainWindow().GetTrial().DaysRemaining), PopTrial.TrialNoticeKind.ChatRecords);
       trialPopup.ShowDialog();
       if (trialPopup.DialogResult == DialogResult.Ignore) {
         GetMainWindow().NavigateTo(AppScreen.Register);

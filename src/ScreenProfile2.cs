@@ -267,7 +267,7 @@ public sealed class ScreenProfile2 : UserControl, IScreenHost
 		// registered copy deletes the profile directly.
 		if (!this.GetMainWindow().IsTrialExpired() && !LocalSettings.Regged)
 		{
-			PopTrial popTrial = new PopTrial(this.GetMainWindow(), Strings.ProtectedListDeleteButton(), string.Format(Strings.TrialProtectsProfilesText(), this.GetMainWindow().GetTrial().DaysRemaining.ToString()), PopTrial.TrialNoticeKind.FeatureLocked);
+			PopTrial popTrial = new PopTrial(this.GetMainWindow(), Strings.ProtectedListDeleteButton(), string.Format(Strings.TrialProtectsProfilesText(), this.GetMainWindow().GetTrial().DaysRemaining.ToString()), PopTrial.TrialNoticeKind.DeleteProfiles);
 			popTrial.ShowDialog();
 			// Ignore means the user chose to register, so the screen goes to registration and
 			// nothing is deleted. Cancel aborts. Any other result falls through to deletion.

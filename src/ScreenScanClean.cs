@@ -1235,29 +1235,29 @@ public sealed class ScreenScanClean : UserControl, IScanScreen, IScreenHost, IMa
                 {
                     if (sender == this.seUserPass)
                     {
-                        trial = new PopTrial(this.GetMainWindow(), Strings.NoThanksButton(), string.Format(Strings.TrialCredentialsProtectionText(), this.GetMainWindow().GetTrial().DaysRemaining.ToString()), PopTrial.TrialNoticeKind.Passwords);
+                        trial = new PopTrial(this.GetMainWindow(), Strings.NoThanksButton(), string.Format(Strings.TrialCredentialsProtectionText(), this.GetMainWindow().GetTrial().DaysRemaining.ToString()), PopTrial.TrialNoticeKind.ProtectLoginCredentials);
                     }
                     if (sender == this.seBrowserHist)
                     {
-                        trial = new PopTrial(this.GetMainWindow(), Strings.NoThanksButton(), string.Format(Strings.TrialDeletesBrowsingText(), this.GetMainWindow().GetTrial().DaysRemaining.ToString()), PopTrial.TrialNoticeKind.BrowserHistory);
+                        trial = new PopTrial(this.GetMainWindow(), Strings.NoThanksButton(), string.Format(Strings.TrialDeletesBrowsingText(), this.GetMainWindow().GetTrial().DaysRemaining.ToString()), PopTrial.TrialNoticeKind.AutoDeleteBrowsingActivity);
                     }
                     if (sender == this.seProfile)
                     {
-                        trial = new PopTrial(this.GetMainWindow(), Strings.NoThanksButton(), string.Format(Strings.TrialProtectsProfilesText(), this.GetMainWindow().GetTrial().DaysRemaining.ToString()), PopTrial.TrialNoticeKind.Profiles);
+                        trial = new PopTrial(this.GetMainWindow(), Strings.NoThanksButton(), string.Format(Strings.TrialProtectsProfilesText(), this.GetMainWindow().GetTrial().DaysRemaining.ToString()), PopTrial.TrialNoticeKind.DeleteProfiles);
                     }
                     if (sender == this.seImHist)
                     {
-                        trial = new PopTrial(this.GetMainWindow(), Strings.NoThanksButton(), string.Format(Strings.TrialDeletesChatText(), this.GetMainWindow().GetTrial().DaysRemaining.ToString()), PopTrial.TrialNoticeKind.ImHistory);
+                        trial = new PopTrial(this.GetMainWindow(), Strings.NoThanksButton(), string.Format(Strings.TrialDeletesChatText(), this.GetMainWindow().GetTrial().DaysRemaining.ToString()), PopTrial.TrialNoticeKind.ChatRecords);
                     }
                     // Cookies and local files use the delete-now button text, because for them OK
                     // starts a clean instead of opening a review screen.
                     if (sender == this.seCookies)
                     {
-                        trial = new PopTrial(this.GetMainWindow(), Strings.IgnoreDeleteNowButton(), string.Format(Strings.TrialDeletesCookiesText(), this.GetMainWindow().GetTrial().DaysRemaining.ToString()), PopTrial.TrialNoticeKind.Cookies);
+                        trial = new PopTrial(this.GetMainWindow(), Strings.IgnoreDeleteNowButton(), string.Format(Strings.TrialDeletesCookiesText(), this.GetMainWindow().GetTrial().DaysRemaining.ToString()), PopTrial.TrialNoticeKind.DeleteTrackingCookies);
                     }
                     else if (sender == this.seLocal)
                     {
-                        trial = new PopTrial(this.GetMainWindow(), Strings.IgnoreDeleteNowButton(), string.Format(Strings.TrialDeletesRecordsText(), this.GetMainWindow().GetTrial().DaysRemaining.ToString()), PopTrial.TrialNoticeKind.LocalFiles);
+                        trial = new PopTrial(this.GetMainWindow(), Strings.IgnoreDeleteNowButton(), string.Format(Strings.TrialDeletesRecordsText(), this.GetMainWindow().GetTrial().DaysRemaining.ToString()), PopTrial.TrialNoticeKind.DeleteActivityTrace);
                     }
                     if (trial != null)
                     {
