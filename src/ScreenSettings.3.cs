@@ -67,8 +67,8 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
             LocalSettings.SelectLocal(GetMainWindow().GetSearchCount());
 
             // The panels are restarted so the next scan uses the new selection.
-            GetMainWindow().scrScanClean.pnlCookies.Begin(GetMainWindow());
-            GetMainWindow().scrScanClean.pnlLocal.Begin(GetMainWindow());
+            GetMainWindow().scrScanClean.pnlCookies.BindScanners(GetMainWindow());
+            GetMainWindow().scrScanClean.pnlLocal.BindToMainWindow(GetMainWindow());
         }
         finally
         {
