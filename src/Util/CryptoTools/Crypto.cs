@@ -53,8 +53,8 @@ namespace Util.CryptoTools
 		}
 
 		/// <summary>
-		/// Throws FormatException or CryptographicException when the text was not made by
-		/// EncryptStringAes or has been changed.
+		/// Throws CryptographicException when the text was not made by EncryptStringAes or has
+		/// been changed.
 		/// </summary>
 		public static string DecryptStringAes(string cipherText)
 		{
@@ -62,7 +62,15 @@ namespace Util.CryptoTools
 			{
 				throw new ArgumentNullException("cipherText");
 			}
-			byte[] data = Convert.FromBase64String(cipherText.Trim());
+			byte[] data;
+			try
+			{
+				data = Convert.FromBase64String(cipherText.Trim());
+			}
+			catch (FormatException ex)
+			{
+				throw new CryptographicException("The encrypted text is not Base64.", ex);
+			}
 			if (data.Length < 16 + 16 + 32)
 			{
 				throw new CryptographicException("The encrypted text is too short.");
