@@ -23,11 +23,6 @@ namespace SecretumDominum
 
 		private static int updateDepth;
 
-		internal static string KeyPath
-		{
-			get { return string.Format("Software\\{0}\\{1}", LabelSetup.CompanyName, LabelSetup.LabelNameNoSpace); }
-		}
-
 		public static bool Regged
 		{
 			get { return GetString("Regged", string.Empty) == bool.TrueString; }
@@ -382,11 +377,6 @@ namespace SecretumDominum
 			return Process.GetProcessesByName(processName).Length > 0;
 		}
 
-		public static bool UpdateAvailable()
-		{
-			return new Backoffice(Helper.RegisteredKey).IsUpdateAvailable();
-		}
-
 		/// <summary>Starts the updater beside the program with the given arguments.</summary>
 		public static void Update(string arguments, bool elevated)
 		{
@@ -406,12 +396,6 @@ namespace SecretumDominum
 			}
 		}
 
-		/// <summary>Registers the key online; true only when the back office accepts it.</summary>
-		public static bool RegisterCopy(string key)
-		{
-			return new Backoffice(Helper.RegisteredKey).RegisterOnline(key);
-		}
-
 		private static object GetValue(string name, object defaultValue)
 		{
 			lock (sync)
@@ -424,7 +408,7 @@ namespace SecretumDominum
 			}
 			try
 			{
-				using (RegistryKey key = Registry.CurrentUser.OpenSubKey(KeyPath))
+				using (RegistryKey key = Registry.CurrentUser.OpenSubKey(LabelSetup.SettingsKeyPath))
 				{
 					return key?.GetValue(name) ?? defaultValue;
 				}
@@ -486,7 +470,7 @@ namespace SecretumDominum
 		{
 			try
 			{
-				using (RegistryKey key = Registry.CurrentUser.CreateSubKey(KeyPath))
+				using (RegistryKey key = Registry.CurrentUser.CreateSubKey(LabelSetup.SettingsKeyPath))
 				{
 					foreach (KeyValuePair<string, object> value in values)
 					{
