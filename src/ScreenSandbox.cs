@@ -526,7 +526,7 @@ public sealed class ScreenSandbox : UserControl, IScreenHost, ILocalizable
 						case "firefox":
 							BrowserWatcher.RemoveFromHistoryFf();
 							break;
-						case "iexplorer":
+						case "iexplore":
 							BrowserWatcher.RemoveFromHistoryIe();
 							break;
 						case "MicrosoftEdge":

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace Util.Browser
 {
@@ -21,6 +22,64 @@ namespace Util.Browser
 		public override int GetHashCode()
 		{
 			return Url == null ? 0 : Url.ToLowerInvariant().GetHashCode();
+		}
+
+		/// <summary>
+		/// Tells whether a visited address falls under this entry: the same page when Checked,
+		/// otherwise any page of the same domain or of its subdomains. Scheme, "www." and a
+		/// trailing '/' are ignored.
+		/// </summary>
+		public bool Matches(string address)
+		{
+			string visited = Strip(address);
+			string own = Strip(Url);
+			if (own.Length == 0)
+			{
+				return false;
+			}
+			if (Checked)
+			{
+				return visited == own;
+			}
+			string host = HostOf(visited);
+			string domain = HostOf(own);
+			return host == domain || host.EndsWith("." + domain);
+		}
+
+		/// <summary>
+		/// Tells whether any entry of the list matches the visited address.
+		/// </summary>
+		public static bool AnyMatches(List<URL> urls, string address)
+		{
+			foreach (URL url in urls)
+			{
+				if (url.Matches(address))
+				{
+					return true;
+				}
+			}
+			return false;
+		}
+
+		private static string Strip(string address)
+		{
+			string text = (address ?? string.Empty).Trim().ToLowerInvariant();
+			int scheme = text.IndexOf("://");
+			if (scheme >= 0)
+			{
+				text = text.Substring(scheme + 3);
+			}
+			if (text.StartsWith("www."))
+			{
+				text = text.Substring(4);
+			}
+			return text.TrimEnd('/');
+		}
+
+		private static string HostOf(string address)
+		{
+			int end = address.IndexOfAny(new char[] { '/', ':', '?', '#' });
+			return end < 0 ? address : address.Substring(0, end);
 		}
 	}
 }

@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Generic;
+
+namespace Util.Browser
+{
+	/// <summary>
+	/// Watches the browsers' processes. When a browser closes, the sandbox sites are removed from
+	/// its history and the cookie monitor takes a look at once.
+	/// </summary>
+	public partial class BrowserWatcher : IDisposable
+	{
+		private const int Interval = 2000;
+
+		private List<ProcessWatcher> watchers;
+
+		public List<ProcessWatcher> Watchers
+		{
+			get { return watchers; }
+		}
+
+		public static int RemoveFromHistoryCh()
+		{
+			return new Chrome().RemoveFromHistory(UrlManager.Load());
+		}
+
+		public static int RemoveFromHistoryFf()
+		{
+			return new Firefox().RemoveFromHistory(UrlManager.Load());
+		}
+
+		public static int RemoveFromHistoryIe()
+		{
+			return new InternetExplorer().RemoveFromHistory(UrlManager.Load());
+		}
+
+		public static int RemoveFromHistoryEdge()
+		{
+			return EdgeHelper.RemoveFromHistory(UrlManager.Load());
+		}
+
+		public void Dispose()
+		{
+			if (watchers == null)
+			{
+				return;
+			}
+			foreach (ProcessWatcher watcher in watchers)
+			{
+				watcher.Dispose();
+			}
+			watchers = null;
+		}
+
+		private void CreateWatchers()
+		{
+			watchers = new List<ProcessWatcher>();
+			foreach (string name in new string[] { "chrome", "firefox", "iexplore", "MicrosoftEdge" })
+			{
+				ProcessWatcher watcher = new ProcessWatcher(name, Interval);
+				watcher.Stopped += OnStopped;
+				watchers.Add(watcher);
+			}
+		}
+
+		private void OnStopped(ProcessWatcher watcher)
+		{
+			try
+			{
+				switch (watcher.ProcessName)
+				{
+					case "chrome":
+						RemoveFromHistoryCh();
+						break;
+					case "firefox":
+						RemoveFromHistoryFf();
+						break;
+					case "iexplore":
+						RemoveFromHistoryIe();
+						break;
+					case "MicrosoftEdge":
+						RemoveFromHistoryEdge();
+						break;
+				}
+			}
+			catch (Exception e)
+			{
+				Logger.Write("BrowserWatcher: Error in cleaning browser history", e.ToString());
+			}
+			BrowserClosed(watcher);
+		}
+
+		partial void BrowserClosed(ProcessWatcher watcher);
+	}
+}

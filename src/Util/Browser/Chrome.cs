@@ -1,0 +1,202 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Security.Cryptography;
+using System.Text;
+using System.Text.RegularExpressions;
+
+namespace Util.Browser
+{
+	/// <summary>
+	/// One profile folder kept in Chrome's formats: its cookies, history, saved logins and autofill
+	/// data, all SQLite files. Values the browser protects are read through ProtectedData.
+	/// </summary>
+	public class Chrome : CookieWatcher
+	{
+		private readonly Browsers browser;
+
+		public Chrome() : this(DefaultProfileFolder, Browsers.Chrome)
+		{
+		}
+
+		public Chrome(string profileFolder, Browsers browser)
+		{
+			ProfileFolder = profileFolder;
+			this.browser = browser;
+		}
+
+		public static string UserDataFolder
+		{
+			get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Google", "Chrome", "User Data"); }
+		}
+
+		public static string DefaultProfileFolder
+		{
+			get { return Path.Combine(UserDataFolder, "Default"); }
+		}
+
+		public override Browsers Browser
+		{
+			get { return browser; }
+		}
+
+		public string ProfileFolder { get; private set; }
+
+		public string HistoryPath
+		{
+			get { return Path.Combine(ProfileFolder, "History"); }
+		}
+
+		/// <summary>
+		/// Network\Cookies in newer versions, Cookies in older ones.
+		/// </summary>
+		public string CookiesPath
+		{
+			get
+			{
+				string path = Path.Combine(ProfileFolder, "Network", "Cookies");
+				return File.Exists(path) ? path : Path.Combine(ProfileFolder, "Cookies");
+			}
+		}
+
+		public string LoginDataPath
+		{
+			get { return Path.Combine(ProfileFolder, "Login Data"); }
+		}
+
+		public string WebDataPath
+		{
+			get { return Path.Combine(ProfileFolder, "Web Data"); }
+		}
+
+		public string LocalStatePath
+		{
+			get { return Path.Combine(Path.GetDirectoryName(ProfileFolder), "Local State"); }
+		}
+
+		public override List<CookieInfo> ReadCookies()
+		{
+			List<CookieInfo> cookies = new List<CookieInfo>();
+			foreach (object[] row in BrowserDatabase.Read(CookiesPath, "SELECT host_key, name, value, encrypted_value, path FROM cookies"))
+			{
+				string value = BrowserDatabase.Text(row[2]);
+				if (value.Length == 0)
+				{
+					value = DecryptValue(row[3] as byte[]);
+				}
+				cookies.Add(new CookieInfo
+				{
+					Host = BrowserDatabase.Text(row[0]),
+					Name = BrowserDatabase.Text(row[1]),
+					Value = value,
+					Path = BrowserDatabase.Text(row[4]),
+					Browser = browser
+				});
+			}
+			return cookies;
+		}
+
+		public override int RemoveCookies(List<CookieInfo> cookies)
+		{
+			List<object[]> keys = new List<object[]>();
+			foreach (CookieInfo cookie in cookies)
+			{
+				keys.Add(new object[] { cookie.Host, cookie.Name, cookie.Path });
+			}
+			return BrowserDatabase.ExecuteEach(CookiesPath, "DELETE FROM cookies WHERE host_key = @p0 AND name = @p1 AND path = @p2", keys);
+		}
+
+		/// <summary>
+		/// Deletes the visited pages that match the list, with their visits. Returns the pages removed.
+		/// </summary>
+		public int RemoveFromHistory(List<URL> urls)
+		{
+			List<object[]> ids = new List<object[]>();
+			foreach (object[] row in BrowserDatabase.Read(HistoryPath, "SELECT id, url FROM urls"))
+			{
+				if (URL.AnyMatches(urls, BrowserDatabase.Text(row[1])))
+				{
+					ids.Add(new object[] { row[0] });
+				}
+			}
+			BrowserDatabase.ExecuteEach(HistoryPath, "DELETE FROM visits WHERE url = @p0", ids);
+			return BrowserDatabase.ExecuteEach(HistoryPath, "DELETE FROM urls WHERE id = @p0", ids);
+		}
+
+		/// <summary>
+		/// Plain text of a protected value: "v10"/"v11" values are AES-GCM under the key kept in
+		/// Local State, older ones ProtectedData blobs. "" when it cannot be read.
+		/// </summary>
+		public string DecryptValue(byte[] blob)
+		{
+			if (blob == null || blob.Length == 0)
+			{
+				return string.Empty;
+			}
+			try
+			{
+				if (blob.Length > 31 && blob[0] == 'v' && blob[1] == '1' && (blob[2] == '0' || blob[2] == '1'))
+				{
+					byte[] key = GetMasterKey();
+					return key == null ? string.Empty : Encoding.UTF8.GetString(DecryptGcm(key, blob));
+				}
+				return Encoding.UTF8.GetString(ProtectedData.Unprotect(blob, null, DataProtectionScope.CurrentUser));
+			}
+			catch (CryptographicException)
+			{
+				return string.Empty;
+			}
+		}
+
+		private byte[] GetMasterKey()
+		{
+			if (!File.Exists(LocalStatePath))
+			{
+				return null;
+			}
+			Match match = Regex.Match(File.ReadAllText(LocalStatePath), "\"encrypted_key\"\\s*:\\s*\"([^\"]+)\"");
+			if (!match.Success)
+			{
+				return null;
+			}
+			byte[] stored = Convert.FromBase64String(match.Groups[1].Value);
+			byte[] blob = new byte[stored.Length - 5];
+			Array.Copy(stored, 5, blob, 0, blob.Length);
+			return ProtectedData.Unprotect(blob, null, DataProtectionScope.CurrentUser);
+		}
+
+		/// <summary>
+		/// "v1x" + 12-byte nonce + data + 16-byte tag; the data is AES in counter mode from block 2.
+		/// </summary>
+		private static byte[] DecryptGcm(byte[] key, byte[] blob)
+		{
+			int length = blob.Length - 3 - 12 - 16;
+			byte[] plain = new byte[length];
+			byte[] counter = new byte[16];
+			byte[] stream = new byte[16];
+			Array.Copy(blob, 3, counter, 0, 12);
+			counter[15] = 2;
+			using (Aes aes = Aes.Create())
+			{
+				aes.Mode = CipherMode.ECB;
+				aes.Padding = PaddingMode.None;
+				aes.Key = key;
+				using (ICryptoTransform encryptor = aes.CreateEncryptor())
+				{
+					for (int i = 0; i < length; i += 16)
+					{
+						encryptor.TransformBlock(counter, 0, 16, stream, 0);
+						for (int j = 0; j < 16 && i + j < length; j++)
+						{
+							plain[i + j] = (byte)(blob[15 + i + j] ^ stream[j]);
+						}
+						for (int k = 15; k >= 12 && ++counter[k] == 0; k--)
+						{
+						}
+					}
+				}
+			}
+			return plain;
+		}
+	}
+}
