@@ -19,7 +19,7 @@ public sealed class ScanImHistPanel : UserControl, IProgressHost
     private Label lTitle;
     private Label lDescription;
     private Label lIssueCount;
-    private BarChart chart;
+    private CHistogramControl chart;
 
     public ScanImHistPanel()
     {
@@ -112,7 +112,7 @@ public sealed class ScanImHistPanel : UserControl, IProgressHost
         lTitle = new Label();
         lDescription = new Label();
         lIssueCount = new Label();
-        chart = new BarChart();
+        chart = new CHistogramControl();
         SuspendLayout();
         // 
         // progressBar
