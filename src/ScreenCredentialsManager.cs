@@ -96,7 +96,7 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
         return this.window;
     }
 
-    public void SetWindow(MainWindow mainWindow)
+    public void SetMainWindow(MainWindow mainWindow)
     {
         this.window = mainWindow;
     }

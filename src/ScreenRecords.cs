@@ -53,7 +53,7 @@ public sealed class ScreenRecords : UserControl, IScreenHost
 		return mainWindow;
 	}
 
-	public void SetWindow(MainWindow window)
+	public void SetMainWindow(MainWindow window)
 	{
 		mainWindow = window;
 	}

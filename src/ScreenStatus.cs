@@ -16,6 +16,8 @@ public sealed class ScreenStatus : UserControl, IScreenHost
     private IContainer components;
     private Label lbTitle;
     private Label lbMessage;
+    private Label lbIssues;
+    private Label lbLastScan;
     private StatusField sfUserPass;
     private StatusField sfProfile;
     private StatusField sfBrowserHist;
@@ -51,7 +53,7 @@ public sealed class ScreenStatus : UserControl, IScreenHost
         sfCookies.SetTitle(Strings.CookiesCategory());
         sfLocal.SetTitle(Strings.SettingsLocalTraceFilesLabel());
         btnScan.Text = Strings.ScanNowButton();
-        lbTitle.ForeColor = lbMessage.ForeColor = ThemeColors.color_0;
+        lbTitle.ForeColor = lbMessage.ForeColor = lbIssues.ForeColor = lbLastScan.ForeColor = ThemeColors.color_0;
     }
 
     private StatusField[] GetFields()
@@ -91,13 +93,32 @@ public sealed class ScreenStatus : UserControl, IScreenHost
 
     private void RefreshCounts()
     {
+        int total = 0;
         foreach (StatusField field in GetFields())
         {
             if (field.GetScanners() != null)
             {
                 field.SetIssueCount(field.IsScanEnabled() ? field.CalculateTotalCount() : -1);
+                total += Math.Max(0, field.GetIssueCount());
             }
         }
+        SetIssueCount(total);
+    }
+
+    /// <summary>
+    /// Shows the total of issues found.
+    /// </summary>
+    public void SetIssueCount(int count)
+    {
+        lbIssues.Text = Strings.TotalIssuesLabel() + ": " + count;
+    }
+
+    /// <summary>
+    /// Shows when the last scan ran; a zero date means never.
+    /// </summary>
+    public void SetLastScanDate(DateTime date)
+    {
+        lbLastScan.Text = Strings.LastScanLabel() + ": " + (date.Ticks == 0 ? Strings.NeverLabel() : date.ToString("g"));
     }
 
     public void RefreshProfiles()
@@ -157,6 +178,8 @@ public sealed class ScreenStatus : UserControl, IScreenHost
     {
         lbTitle = new Label();
         lbMessage = new Label();
+        lbIssues = new Label();
+        lbLastScan = new Label();
         sfUserPass = CreateField("sfUserPass", "UserPassword", 60);
         sfProfile = CreateField("sfProfile", "Profile", 190);
         sfBrowserHist = CreateField("sfBrowserHist", "BrowserHistory", 320);
@@ -184,6 +207,22 @@ public sealed class ScreenStatus : UserControl, IScreenHost
         lbMessage.Location = new Point(60, 55);
         lbMessage.Name = "lbMessage";
         lbMessage.Size = new Size(780, 40);
+        // 
+        // lbIssues
+        // 
+        lbIssues.BackColor = Color.Transparent;
+        lbIssues.Font = new Font("Trebuchet MS", 10F, FontStyle.Bold, GraphicsUnit.Point, 0);
+        lbIssues.Location = new Point(60, 360);
+        lbIssues.Name = "lbIssues";
+        lbIssues.Size = new Size(300, 20);
+        // 
+        // lbLastScan
+        // 
+        lbLastScan.BackColor = Color.Transparent;
+        lbLastScan.Font = new Font("Trebuchet MS", 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
+        lbLastScan.Location = new Point(60, 382);
+        lbLastScan.Name = "lbLastScan";
+        lbLastScan.Size = new Size(300, 20);
         // 
         // btnScan
         // 
@@ -220,6 +259,8 @@ public sealed class ScreenStatus : UserControl, IScreenHost
         BackColor = Color.Transparent;
         Controls.Add(lbTitle);
         Controls.Add(lbMessage);
+        Controls.Add(lbIssues);
+        Controls.Add(lbLastScan);
         Controls.Add(sfUserPass);
         Controls.Add(sfProfile);
         Controls.Add(sfBrowserHist);
