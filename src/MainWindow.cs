@@ -3426,6 +3426,15 @@ public sealed class MainWindow : System.Windows.Forms.Form
 		}
 	}
 
+	/// <summary>
+	/// The cookie debugging button: checks the browsers' cookie stores at once, so the cookie popup
+	/// lists what they hold.
+	/// </summary>
+	public void OpenBrowsersExplorer()
+	{
+		TickCookieMonitor();
+	}
+
 	public void TickCookieMonitor()
 	{
 		if (cookieMonitor != null)

@@ -63,8 +63,8 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
             LocalSettings.EndUpdate();
 
             // This runs after EndUpdate so the selection is built from the flags just saved.
-            LocalSettings.SelectCookies(GetMainWindow().GetSearchCount());
-            LocalSettings.SelectLocal(GetMainWindow().GetSearchCount());
+            LocalSettings.SelectCookies(GetMainWindow().GetPrivacyEngine());
+            LocalSettings.SelectLocal(GetMainWindow().GetPrivacyEngine());
 
             // The panels are restarted so the next scan uses the new selection.
             GetMainWindow().scrScanClean.pnlCookies.BindScanners(GetMainWindow());
@@ -526,9 +526,9 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
         // created.
         if (!LocalSettings.Regged)
         {
-            if (GetMainWindow().IsAlertEnabled())
+            if (GetMainWindow().IsTrialExpired())
             {
-                GetMainWindow().ShowScreen(AppScreen.Register);
+                GetMainWindow().NavigateTo(AppScreen.Register);
                 return;
             }
         }
