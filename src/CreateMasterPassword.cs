@@ -59,9 +59,9 @@ public sealed class CreateMasterPassword : Form
         // The drop-down list's header height, item height and first column width are scaled by the
         // main window's DPI factor. For example, at a factor of 1.5 a 24-pixel item height becomes
         // 36.
-        this.cbSecurityQuestion.GetList().HeaderHeight = (int)((float)this.cbSecurityQuestion.GetList().HeaderHeight * MainWindow.dpiScale);
-        this.cbSecurityQuestion.GetList().ItemHeight = (int)((float)this.cbSecurityQuestion.GetList().ItemHeight * MainWindow.dpiScale);
-        this.cbSecurityQuestion.GetList().Columns.GetColumn(0).Width = (int)((float)this.cbSecurityQuestion.GetList().Columns.GetColumn(0).Width * MainWindow.dpiScale);
+        this.cbSecurityQuestion.GetDropdownList().HeaderHeight = (int)((float)this.cbSecurityQuestion.GetDropdownList().HeaderHeight * MainWindow.dpiScale);
+        this.cbSecurityQuestion.GetDropdownList().ItemHeight = (int)((float)this.cbSecurityQuestion.GetDropdownList().ItemHeight * MainWindow.dpiScale);
+        this.cbSecurityQuestion.GetDropdownList().Columns.ColumnAt(0).Width = (int)((float)this.cbSecurityQuestion.GetDropdownList().Columns.ColumnAt(0).Width * MainWindow.dpiScale);
         this.lSecurityQuestion.Text = Strings.SecurityQuestionLabel() + ":";
         this.lAnswer.Text = Strings.AnswerText() + ":";
         this.lPassword.Text = Strings.PasswordColonText();
@@ -418,7 +418,7 @@ public sealed class CreateMasterPassword : Form
 
     private void sqList_Leave(object sender, EventArgs e)
     {
-        this.cbSecurityQuestion.HideList();
+        this.cbSecurityQuestion.CloseDropdown();
     }
 
     private void txtAnswer_Enter(object sender, EventArgs e)
@@ -875,7 +875,7 @@ public sealed class CreateMasterPassword : Form
         this.btnCancel.PreviewKeyDown += new PreviewKeyDownEventHandler(this.btnCancel_PreviewKeyDown);
         this.cbSecurityQuestion.BackColor = Color.FromArgb(0x6a, 0x74, 0x80);
         this.cbSecurityQuestion.ForeColor = Color.White;
-        this.cbSecurityQuestion.SetList(this.sqList);
+        this.cbSecurityQuestion.SetDropdownList(this.sqList);
         this.cbSecurityQuestion.Location = new System.Drawing.Point(180, 0x129);
         this.cbSecurityQuestion.Margin = new Padding(0, 4, 3, 4);
         this.cbSecurityQuestion.Name = "cbSecurityQuestion";

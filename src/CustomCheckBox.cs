@@ -366,6 +366,15 @@ public sealed class CustomCheckBox : UserControl
         }
     }
 
+    /// <summary>
+    /// One disabled glyph for both states.
+    /// </summary>
+    public void SetDisabledImage(Image value)
+    {
+        SetDisabledCheckedImage(value);
+        SetDisabledUncheckedImage(value);
+    }
+
     public void SetIndeterminateImage(Image value)
     {
         _indeterminateImage = value;

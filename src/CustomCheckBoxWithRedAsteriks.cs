@@ -353,6 +353,7 @@ public sealed partial class CustomCheckBoxWithRedAsteriks : UserControl
     public enum LayoutMode
     {
         Flowlayout_imgGlyph,
-        Transparenttablepanel_lText
+        Transparenttablepanel_lText,
+        flag_2
     }
 }

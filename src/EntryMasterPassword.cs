@@ -133,7 +133,7 @@ public sealed class EntryMasterPassword : Form
 
         // The combo text is set from Category only when nothing is selected in the list, so a
         // selection the user made is not overwritten.
-        if ((cbCategory.Glist.SelectedItems.Count == 0) && !(Category == null))
+        if ((cbCategory.GetDropdownList().SelectedItems.Count == 0) && !(Category == null))
             cbCategory.Text = Category.Name;
 
     }
@@ -289,7 +289,7 @@ public sealed class EntryMasterPassword : Form
 
     private void sqList_Leave(object sender, EventArgs e)
     {
-        cbCategory.Faded();
+        cbCategory.CloseDropdown();
     }
 
 
@@ -297,9 +297,9 @@ public sealed class EntryMasterPassword : Form
     {
         // A row picked in the category list takes priority over the category set by EditRecord or
         // by adding a new category.
-        if (cbCategory.Glist.SelectedItems.Count > 0)
+        if (cbCategory.GetDropdownList().SelectedItems.Count > 0)
         {
-            var item = (GLItem) cbCategory.Glist.SelectedItems[0];
+            var item = (GLItem) cbCategory.GetDropdownList().SelectedItems[0];
             Category = (Category) item.SubItems[0].Tag;
 
         }
@@ -850,7 +850,7 @@ public sealed class EntryMasterPassword : Form
         // 
         cbCategory.BackColor = Color.FromArgb(106, 116, 128);
         cbCategory.ForeColor = Color.White;
-        cbCategory.Glist = sqList;
+        cbCategory.SetDropdownList(sqList);
         cbCategory.Location = new Point(173, 154);
         cbCategory.Margin = new Padding(4);
         cbCategory.Name = "cbCategory";

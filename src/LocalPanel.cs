@@ -293,7 +293,7 @@ public sealed class LocalPanel : UserControl, IAnimatedPanel
 	/// The step is the panel height divided by duration times 20. For a height of 186 and a
 	/// duration of 1, that gives 9.3 pixels per step, so about 20 steps.
 	/// </summary>
-	public void PrepareSlide(float duration)
+	public void SetOpacity(float duration)
 	{
 		this.slideOffset = 0f;
 		this.slideTarget = (float)base.Height;
@@ -314,7 +314,7 @@ public sealed class LocalPanel : UserControl, IAnimatedPanel
 	/// Runs the slide on the calling thread. DoEvents lets each frame paint, but it also processes
 	/// user input, so handlers can run during the slide.
 	/// </summary>
-	public void RunSlide()
+	public void StartAnimation()
 	{
 		while (this.slideOffset < this.slideTarget)
 		{
@@ -323,7 +323,7 @@ public sealed class LocalPanel : UserControl, IAnimatedPanel
 		}
 	}
 
-	public void CompleteSlide()
+	public void ResetAnimation()
 	{
 	}
 

@@ -642,7 +642,7 @@ public sealed class PasswordPopup : Form
         chkDisableAlert.SetDisplayMode(CustomCheckBox.CheckBoxStyle.Image);
         chkDisableAlert.ForeColor = Color.White;
         chkDisableAlert.SetDisabledImage(null);
-        chkDisableAlert.SetImage(null);
+        chkDisableAlert.SetSideImage(null);
         chkDisableAlert.SetImageList(null);
         chkDisableAlert.SetCheckedImage(ImageResources.CheckboxCheck2());
         chkDisableAlert.SetUncheckedImage(ImageResources.CheckboxUncheck2());

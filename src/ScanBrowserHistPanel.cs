@@ -106,7 +106,7 @@ public sealed class ScanBrowserHistPanel : UserControl, IProgressHost
         }
     }
     
-    public ProgressIndicator GetHostControl()
+    public ProgressIndicator GetProgressIndicator()
     {
         return this.progressBar;
     }

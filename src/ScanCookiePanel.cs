@@ -112,7 +112,7 @@ public sealed class ScanCookiePanel : UserControl, IProgressHost
 	}
 
 	[SpecialName]
-	public ProgressIndicator ProgressBarAccessor()
+	public ProgressIndicator GetProgressIndicator()
 	{
 		return progressBar;
 	}

@@ -117,12 +117,9 @@ public sealed class ScanLocalPanel : UserControl, IProgressHost
 		}
 	}
 
-	public ProgressIndicator ProgressBar
+	public ProgressIndicator GetProgressIndicator()
 	{
-		get
-		{
-			return this.progressBar;
-		}
+		return this.progressBar;
 	}
 
 	public void SetProgressActive(bool active)

@@ -11,6 +11,7 @@ using System.Linq;
 public sealed class ScanProfilePanel : UserControl, IProgressHost
 {
     private int selectedIndex;
+    private int issueCount;
     private ScanElement scanElement;
     private System.ComponentModel.IContainer components = null;
     public ProgressIndicator progressBar;
@@ -58,7 +59,17 @@ public sealed class ScanProfilePanel : UserControl, IProgressHost
         this.scanElement = element;
     }
 
-    public ProgressIndicator GetHostControl()
+    public int GetIssueCount()
+    {
+        return this.issueCount;
+    }
+
+    public void SetIssueCount(int count)
+    {
+        this.issueCount = count;
+    }
+
+    public ProgressIndicator GetProgressIndicator()
     {
         return this.progressBar;
     }

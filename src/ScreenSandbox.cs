@@ -734,12 +734,12 @@ public sealed class ScreenSandbox : UserControl, IScreenHost, ILocalizable
 		txtEntry.MaxLength = 260;
 		txtEntry.Multiline = false;
 		txtEntry.Name = "txtEntry";
-		txtEntry.SetPasswordChar('\0');
+		txtEntry.SetMaskChar('\0');
 		txtEntry.SetHighlightOnFocus(false);
 		txtEntry.Size = new Size(288, 19);
 		txtEntry.TabIndex = 0;
 		txtEntry.Text = string.Empty;
-		txtEntry.AddTextChanged(txtEntry_TextChanged);
+		txtEntry.AddTextChangedHandler(txtEntry_TextChanged);
 		txtEntry.KeyDown += txtEntry_KeyDown;
 		// list
 		list.AllowColumnResize = false;

@@ -374,7 +374,7 @@ public sealed class ScreenScanClean : UserControl, IScanScreen, IScreenHost, IMa
         this.UpdateElementCount(this.seLocal, count);
         if (!this.scanInterrupted)
         {
-            this.spLocal.get_ProgressBar().SetMaximum(count);
+            this.spLocal.GetProgressIndicator().SetMaximum(count);
             this.spLocal.SetProgressActive(true);
             int offset = 0;
             foreach (Perpetuum.Scanner current in this.GetMainWindow().GetPrivacyEngine().LocalScanners)
@@ -389,7 +389,7 @@ public sealed class ScreenScanClean : UserControl, IScanScreen, IScreenHost, IMa
                     // loop always shows the complete list for that scanner.
                     for (int i = 1; i < current.Count; i += step)
                     {
-                        this.spLocal.get_ProgressBar().SetValue(this.spLocal.get_ProgressBar().GetValue() + step);
+                        this.spLocal.GetProgressIndicator().SetValue(this.spLocal.GetProgressIndicator().GetValue() + step);
                         this.spLocal.ShowScannerResults(current, i, offset, this.GetMainWindow());
                         // A true result from WaitMilliseconds is treated as an interruption. The
                         // flag makes every later completion handler skip its animation for the
@@ -407,7 +407,7 @@ public sealed class ScreenScanClean : UserControl, IScanScreen, IScreenHost, IMa
                 }
             }
             this.pnlLocal.BindToMainWindow(this.GetMainWindow());
-            this.spLocal.get_ProgressBar().SetValue(this.spLocal.get_ProgressBar().GetMaximum());
+            this.spLocal.GetProgressIndicator().SetValue(this.spLocal.GetProgressIndicator().GetMaximum());
         }
     }
 
@@ -428,7 +428,7 @@ public sealed class ScreenScanClean : UserControl, IScanScreen, IScreenHost, IMa
             int item = MathExtensions.Max(counts);
             this.spCookies.SetProgressState(true);
             this.spCookies.SetChartSelection(item);
-            this.spCookies.ProgressBarAccessor().SetMaximum(count);
+            this.spCookies.GetProgressIndicator().SetMaximum(count);
             float progress = 0f;
             foreach (Perpetuum.Scanner current in this.GetMainWindow().GetPrivacyEngine().CookieScanners)
             {
@@ -449,7 +449,7 @@ public sealed class ScreenScanClean : UserControl, IScanScreen, IScreenHost, IMa
                     // the first frame.
                     int shown = (int) ((i / ((float) steps)) * cookieScanner.Count);
                     this.spCookies.UpdateBrowserErrors(cookieScanner, shown + 1);
-                    this.spCookies.ProgressBarAccessor().SetValue((int) progress);
+                    this.spCookies.GetProgressIndicator().SetValue((int) progress);
                     // The !scanInterrupted check is redundant inside this branch, but it stops a
                     // second interruption from being recorded.
                     if (this.Visible && !this.scanInterrupted && this.GetMainWindow().WaitMilliseconds(30))
@@ -463,7 +463,7 @@ public sealed class ScreenScanClean : UserControl, IScanScreen, IScreenHost, IMa
                 this.spCookies.UpdateBrowserErrors(cookieScanner, cookieScanner.Count);
             }
             this.pnlCookies.BindScanners(this.GetMainWindow());
-            this.spCookies.ProgressBarAccessor().SetValue(this.spCookies.ProgressBarAccessor().GetMaximum());
+            this.spCookies.GetProgressIndicator().SetValue(this.spCookies.GetProgressIndicator().GetMaximum());
         }
     }
 
@@ -526,14 +526,14 @@ public sealed class ScreenScanClean : UserControl, IScanScreen, IScreenHost, IMa
         this.UpdateElementCount(this.seBrowserHist, count);
         if (!this.scanInterrupted)
         {
-            this.spBrowserHist.GetProgressBar().SetMaximum(count);
-            this.spBrowserHist.ShowProgressBar(true);
+            this.spBrowserHist.GetProgressIndicator().SetMaximum(count);
+            this.spBrowserHist.SetEnabledState(true);
             int[] counts = new int[3];
             counts[0] = this.GetMainWindow().GetPrivacyEngine().ChromeScanner.Count;
             counts[1] = this.GetMainWindow().GetPrivacyEngine().IeScanner.Count;
             counts[2] = this.GetMainWindow().GetPrivacyEngine().FirefoxScanner.Count;
             int item = MathExtensions.Max(counts);
-            this.spBrowserHist.SelectChartBar(item);
+            this.spBrowserHist.SetChartLevel(item);
             foreach (Perpetuum.Scanner current in this.GetMainWindow().GetPrivacyEngine().BrowserHistoryScanners)
             {
                 BrowserHistoryScanner browserHistoryScanner = (BrowserHistoryScanner) current;
@@ -547,14 +547,14 @@ public sealed class ScreenScanClean : UserControl, IScanScreen, IScreenHost, IMa
                     // Same frame scheme as cookies: at most 100 frames per browser, with shown
                     // scaled from 0 toward Count.
                     int shown = (int) ((((float) i) / ((float) steps)) * browserHistoryScanner.Count);
-                    this.spBrowserHist.UpdateScannerErrors(browserHistoryScanner, shown + 1);
+                    this.spBrowserHist.ReportScanResult(browserHistoryScanner, shown + 1);
                     if (this.Visible && this.GetMainWindow().WaitMilliseconds(30))
                     {
                         this.scanInterrupted = true;
                         return;
                     }
                 }
-                this.spBrowserHist.UpdateScannerErrors(browserHistoryScanner, browserHistoryScanner.Count);
+                this.spBrowserHist.ReportScanResult(browserHistoryScanner, browserHistoryScanner.Count);
             }
             // Rating bands for item: below 500 is good, 500 to 9999 is fair, and 10000 (0x2710) or
             // more is bad.
@@ -562,19 +562,19 @@ public sealed class ScreenScanClean : UserControl, IScanScreen, IScreenHost, IMa
             {
                 if (item < 0x2710)
                 {
-                    this.spBrowserHist.SetRatingText(Strings.FairText());
+                    this.spBrowserHist.SetStatusText(Strings.FairText());
                 }
                 else
                 {
-                    this.spBrowserHist.SetRatingText(Strings.BadText());
+                    this.spBrowserHist.SetStatusText(Strings.BadText());
                 }
             }
             else
             {
-                this.spBrowserHist.SetRatingText(Strings.GoodText());
+                this.spBrowserHist.SetStatusText(Strings.GoodText());
             }
-            this.spBrowserHist.ShowRating(true);
-            this.spBrowserHist.GetProgressBar().SetValue(this.spBrowserHist.GetProgressBar().GetMaximum());
+            this.spBrowserHist.SetStatusVisible(true);
+            this.spBrowserHist.GetProgressIndicator().SetValue(this.spBrowserHist.GetProgressIndicator().GetMaximum());
         }
     }
 
@@ -598,12 +598,12 @@ public sealed class ScreenScanClean : UserControl, IScanScreen, IScreenHost, IMa
             foreach (Perpetuum.Scanner current in this.GetMainWindow().GetPrivacyEngine().ProfileScanners)
             {
                 BrowserProfileScanner profileScanner = (BrowserProfileScanner) current;
-                this.spProfile.ShowProgressBar(true);
+                this.spProfile.SetEnabledState(true);
                 foreach (BrowserProfile profile in profileScanner.Profiles)
                 {
                     // Empty entries are removed before the profile is shown and counted.
                     profile.RemoveEmptyEntries();
-                    this.spProfile.GetProgressBar().SetValue(this.spProfile.GetProgressBar().GetValue() + 1);
+                    this.spProfile.GetProgressIndicator().SetValue(this.spProfile.GetProgressIndicator().GetValue() + 1);
                     this.spProfile.AddProfile(profile);
                     if (this.Visible && this.GetMainWindow().WaitMilliseconds(30))
                     {
@@ -612,7 +612,7 @@ public sealed class ScreenScanClean : UserControl, IScanScreen, IScreenHost, IMa
                     }
                 }
             }
-            this.spProfile.GetProgressBar().SetValue(this.spProfile.progressBar.GetMaximum());
+            this.spProfile.GetProgressIndicator().SetValue(this.spProfile.progressBar.GetMaximum());
         }
     }
 
@@ -943,8 +943,8 @@ public sealed class ScreenScanClean : UserControl, IScanScreen, IScreenHost, IMa
     {
         this.scanInterrupted = false;
         this.spUserPass.ResetResults();
-        this.spProfile.ResetResults();
-        this.spBrowserHist.ResetErrors();
+        this.spProfile.ClearProfiles();
+        this.spBrowserHist.ResetDisplay();
         this.spImHist.ResetErrors();
         this.spCookies.ResetDisplay();
         this.spLocal.ResetScanView();
@@ -986,13 +986,13 @@ public sealed class ScreenScanClean : UserControl, IScanScreen, IScreenHost, IMa
 
     private bool OnBeginProfileScan()
     {
-        this.spProfile.ShowProgressBar(false);
+        this.spProfile.SetEnabledState(false);
         return this.ExpandAndScrollTo(this.seProfile);
     }
 
     private bool OnBeginHistoryScan()
     {
-        this.spBrowserHist.ShowProgressBar(false);
+        this.spBrowserHist.SetEnabledState(false);
         return this.ExpandAndScrollTo(this.seBrowserHist);
     }
 

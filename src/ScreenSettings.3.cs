@@ -66,8 +66,8 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
             LocalSettings.SelectLocal(GetMainWindow().GetSearchCount());
 
             // The panels are restarted so the next scan uses the new selection.
-            GetMainWindow().scrScanClean.pnlCookies.Begin(GetMainWindow());
-            GetMainWindow().scrScanClean.pnlLocal.Begin(GetMainWindow());
+            GetMainWindow().scrScanClean.pnlCookies.BindScanners(GetMainWindow());
+            GetMainWindow().scrScanClean.pnlLocal.BindToMainWindow(GetMainWindow());
         }
         finally
         {
@@ -624,7 +624,7 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
                     return;
                 }
 
-                if (string.IsNullOrEmpty(txtPassword.GetText()))
+                if (string.IsNullOrEmpty(txtPassword.GetPlainText()))
                 {
                     LocalSettings.ShowWarning(Strings.PasswordEmptyMessage(), string.Empty, false, false, GetMainWindow());
                     return;
@@ -692,7 +692,7 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
                 else
                 {
                     ts.RootFolder.RegisterTaskDefinition(fulltaskname, td, TaskCreation.CreateOrUpdate, cbUser.Text,
-                        txtPassword.GetText(), TaskLogonType.Password);
+                        txtPassword.GetPlainText(), TaskLogonType.Password);
                 }
             }
             catch (Exception ex)

@@ -782,7 +782,7 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.txtPassword.MaxLength = 124;
 		this.txtPassword.Multiline = false;
 		this.txtPassword.Name = "txtPassword";
-		this.txtPassword.SetPasswordChar('\0');
+		this.txtPassword.SetMaskChar('\0');
 		this.txtPassword.SetMasked(true);
 		this.txtPassword.Size = new System.Drawing.Size(204, 19);
 		this.txtPassword.TabIndex = 0;
@@ -810,7 +810,7 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.txtName.MaxLength = 124;
 		this.txtName.Multiline = false;
 		this.txtName.Name = "txtName";
-		this.txtName.SetPasswordChar('\0');
+		this.txtName.SetMaskChar('\0');
 		this.txtName.SetMasked(false);
 		this.txtName.Size = new System.Drawing.Size(288, 19);
 		this.txtName.TabIndex = 0;

@@ -19,6 +19,7 @@ public sealed class TextInput : RichTextBox
     /// Off by default; plainText is only tracked while masked.
     /// </summary>
     private bool masked;
+    private bool highlightOnFocus;
 
     /// <summary>
     /// Constructor
@@ -76,6 +77,23 @@ public sealed class TextInput : RichTextBox
     public void SetMasked(bool value)
     {
         masked = value;
+    }
+
+    /// <summary>
+    /// With highlight on focus, the whole text is selected when the box gets the focus.
+    /// </summary>
+    public void SetHighlightOnFocus(bool value)
+    {
+        this.highlightOnFocus = value;
+    }
+
+    protected override void OnEnter(EventArgs e)
+    {
+        base.OnEnter(e);
+        if (this.highlightOnFocus)
+        {
+            this.SelectAll();
+        }
     }
 
     public string GetPlainText()
