@@ -159,7 +159,7 @@ public sealed class CreateMasterPassword : Form
         gLItem.ForeColor = ThemeColors.ColorPalette.TextColor;
         gLSubItem.Text = question;
         gLItem.SubItems.Add(gLSubItem);
-        list.Items.Add(gLItem);
+        list.Items.AddItem(gLItem);
     }
 
     /// <summary>
