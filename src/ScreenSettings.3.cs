@@ -625,7 +625,7 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
                     return;
                 }
 
-                if (string.IsNullOrEmpty(txtPassword.GetText()))
+                if (string.IsNullOrEmpty(txtPassword.GetPlainText()))
                 {
                     LocalSettings.ShowWarning(Strings.PasswordEmptyMessage(), string.Empty, false, false, GetMainWindow());
                     return;
@@ -693,7 +693,7 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
                 else
                 {
                     ts.RootFolder.RegisterTaskDefinition(fulltaskname, td, TaskCreation.CreateOrUpdate, cbUser.Text,
-                        txtPassword.GetText(), TaskLogonType.Password);
+                        txtPassword.GetPlainText(), TaskLogonType.Password);
                 }
             }
             catch (Exception ex)
