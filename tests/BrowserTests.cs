@@ -1,0 +1,202 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Microsoft.Win32;
+using Util;
+using Util.Browser;
+using Xunit;
+
+/// <summary>
+/// Builds small browser stores with the browsers' own schemas where Environment.GetFolderPath
+/// points (XDG_CONFIG_HOME and XDG_DATA_HOME under Mono, set here to a temporary folder).
+/// </summary>
+public class BrowserTests
+{
+	private const string ChromeCookies = "CREATE TABLE meta(key LONGVARCHAR NOT NULL UNIQUE PRIMARY KEY, value LONGVARCHAR);" +
+		"CREATE TABLE cookies(creation_utc INTEGER NOT NULL,host_key TEXT NOT NULL,top_frame_site_key TEXT NOT NULL,name TEXT NOT NULL,value TEXT NOT NULL,encrypted_value BLOB NOT NULL,path TEXT NOT NULL,expires_utc INTEGER NOT NULL,is_secure INTEGER NOT NULL,is_httponly INTEGER NOT NULL,last_access_utc INTEGER NOT NULL,has_expires INTEGER NOT NULL,is_persistent INTEGER NOT NULL,priority INTEGER NOT NULL,samesite INTEGER NOT NULL,source_scheme INTEGER NOT NULL,source_port INTEGER NOT NULL,last_update_utc INTEGER NOT NULL,source_type INTEGER NOT NULL,has_cross_site_ancestor INTEGER NOT NULL);" +
+		"CREATE UNIQUE INDEX cookies_unique_index ON cookies(host_key, top_frame_site_key, has_cross_site_ancestor, name, path, source_scheme, source_port);";
+
+	private const string ChromeCookie = "INSERT INTO cookies VALUES(13300000000000000,@p0,'',@p1,@p2,x'',@p3,13400000000000000,1,0,13300000000000000,1,1,1,0,2,443,13300000000000000,0,0)";
+
+	private const string ChromeHistory = "CREATE TABLE urls(id INTEGER PRIMARY KEY AUTOINCREMENT,url LONGVARCHAR,title LONGVARCHAR,visit_count INTEGER DEFAULT 0 NOT NULL,typed_count INTEGER DEFAULT 0 NOT NULL,last_visit_time INTEGER NOT NULL,hidden INTEGER DEFAULT 0 NOT NULL);" +
+		"CREATE TABLE visits(id INTEGER PRIMARY KEY AUTOINCREMENT,url INTEGER NOT NULL,visit_time INTEGER NOT NULL,from_visit INTEGER,transition INTEGER DEFAULT 0 NOT NULL,segment_id INTEGER,visit_duration INTEGER DEFAULT 0 NOT NULL,incremented_omnibox_typed_score BOOLEAN DEFAULT FALSE NOT NULL);";
+
+	private const string FirefoxCookies = "CREATE TABLE moz_cookies (id INTEGER PRIMARY KEY, originAttributes TEXT NOT NULL DEFAULT '', name TEXT, value TEXT, host TEXT, path TEXT, expiry INTEGER, lastAccessed INTEGER, creationTime INTEGER, isSecure INTEGER, isHttpOnly INTEGER, inBrowserElement INTEGER DEFAULT 0, sameSite INTEGER DEFAULT 0, rawSameSite INTEGER DEFAULT 0, schemeMap INTEGER DEFAULT 0, CONSTRAINT moz_uniqueid UNIQUE (name, host, path, originAttributes));";
+
+	private const string FirefoxPlaces = "CREATE TABLE moz_origins ( id INTEGER PRIMARY KEY, prefix TEXT NOT NULL, host TEXT NOT NULL, frecency INTEGER NOT NULL, UNIQUE (prefix, host) );" +
+		"CREATE TABLE moz_places (id INTEGER PRIMARY KEY, url LONGVARCHAR, title LONGVARCHAR, rev_host LONGVARCHAR, visit_count INTEGER DEFAULT 0, hidden INTEGER DEFAULT 0 NOT NULL, typed INTEGER DEFAULT 0 NOT NULL, frecency INTEGER DEFAULT -1 NOT NULL, last_visit_date INTEGER , guid TEXT, foreign_count INTEGER DEFAULT 0 NOT NULL, url_hash INTEGER DEFAULT 0 NOT NULL , description TEXT, preview_image_url TEXT, origin_id INTEGER REFERENCES moz_origins(id));" +
+		"CREATE TABLE moz_historyvisits (id INTEGER PRIMARY KEY, from_visit INTEGER, place_id INTEGER, visit_date INTEGER, visit_type INTEGER, session INTEGER, source INTEGER DEFAULT 0 NOT NULL, triggeringPlaceId INTEGER);";
+
+	static BrowserTests()
+	{
+		string config = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+		if (config == null || !config.StartsWith(Path.GetTempPath()))
+		{
+			config = Path.Combine(Path.GetTempPath(), "browser-tests-" + Guid.NewGuid().ToString("N"), "config");
+			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
+		}
+		Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetDirectoryName(config), "data"));
+	}
+
+	[Fact]
+	public void NewChromeCookiesAreSeenOnceAndRemoved()
+	{
+		string cookies = NewDatabase(Path.Combine(Chrome.DefaultProfileFolder, "Network", "Cookies"), ChromeCookies);
+		BrowserDatabase.Execute(cookies, ChromeCookie, ".old.com", "sid", "1", "/");
+		AssertNewCookiesSeenOnceAndRemoved(new Chrome(), () => BrowserDatabase.Execute(cookies, ChromeCookie, ".tracker.com", "uid", "42", "/"), "42");
+		Assert.Single(BrowserDatabase.Read(cookies, "SELECT name FROM cookies"));
+	}
+
+	[Fact]
+	public void NewFirefoxCookiesAreSeenOnceAndRemoved()
+	{
+		string profile = NewFirefoxProfile();
+		string cookies = NewDatabase(Path.Combine(profile, "cookies.sqlite"), FirefoxCookies);
+		string insert = "INSERT INTO moz_cookies (name, value, host, path, expiry, lastAccessed, creationTime, isSecure, isHttpOnly) VALUES (@p0, @p1, @p2, '/', 1900000000, 0, 0, 0, 0)";
+		BrowserDatabase.Execute(cookies, insert, "sid", "1", ".old.com");
+		AssertNewCookiesSeenOnceAndRemoved(new Firefox(), () => BrowserDatabase.Execute(cookies, insert, "uid", "42", ".tracker.com"), "42");
+		Assert.Single(BrowserDatabase.Read(cookies, "SELECT name FROM moz_cookies"));
+	}
+
+	[Fact]
+	public void NewInternetExplorerCookiesAreSeenOnceAndRemovedFromTheirFile()
+	{
+		string folder = InternetExplorer.CookieFolders[0];
+		ResetFolder(folder);
+		string file = Path.Combine(folder, "user@tracker[1].txt");
+		string kept = "sid\n1\nold.com/\n9728\n1\n2\n3\n4\n*\n";
+		File.WriteAllText(file, kept);
+		AssertNewCookiesSeenOnceAndRemoved(new InternetExplorer(), () => File.AppendAllText(file, "uid\n42\ntracker.com/ads/\n9728\n1\n2\n3\n4\n*\n"), "42");
+		Assert.Equal(kept, File.ReadAllText(file));
+	}
+
+	[Fact]
+	public void SandboxSitesLeaveChromeHistoryByDomainAndByPage()
+	{
+		string history = NewDatabase(Path.Combine(Chrome.DefaultProfileFolder, "History"), ChromeHistory);
+		foreach (string url in new[] { "https://www.news.com/a", "http://sub.news.com/b", "https://shop.com/cart/", "https://shop.com/home", "https://othernews.com/" })
+		{
+			BrowserDatabase.Execute(history, "INSERT INTO urls (url, title, visit_count, last_visit_time) VALUES (@p0, '', 1, 0)", url);
+			BrowserDatabase.Execute(history, "INSERT INTO visits (url, visit_time) SELECT id, 0 FROM urls WHERE url = @p0", url);
+		}
+		SaveSandbox();
+
+		Assert.Equal(3, BrowserWatcher.RemoveFromHistoryCh());
+
+		Assert.Equal(new[] { "https://shop.com/home", "https://othernews.com/" }, Column(history, "SELECT url FROM urls ORDER BY id"));
+		Assert.Equal(2, BrowserDatabase.Read(history, "SELECT id FROM visits").Count);
+	}
+
+	[Fact]
+	public void SandboxSitesLeaveFirefoxHistoryAndBookmarkedPagesStay()
+	{
+		string places = NewDatabase(Path.Combine(NewFirefoxProfile(), "places.sqlite"), FirefoxPlaces);
+		string[] urls = { "https://news.com/a", "https://shop.com/cart", "https://shop.com/home" };
+		for (int i = 0; i < urls.Length; i++)
+		{
+			BrowserDatabase.Execute(places, "INSERT INTO moz_places (id, url, visit_count, last_visit_date, foreign_count) VALUES (@p0, @p1, 1, 5, @p2)", i + 1, urls[i], i == 0 ? 1 : 0);
+			BrowserDatabase.Execute(places, "INSERT INTO moz_historyvisits (place_id, visit_date, visit_type) VALUES (@p0, 5, 1)", i + 1);
+		}
+		SaveSandbox();
+
+		BrowserWatcher.RemoveFromHistoryFf();
+
+		Assert.Equal(new[] { "https://news.com/a|0", "https://shop.com/home|1" }, Column(places, "SELECT url || '|' || visit_count FROM moz_places ORDER BY id"));
+		Assert.Equal(new[] { "3" }, Column(places, "SELECT place_id FROM moz_historyvisits"));
+	}
+
+	[Fact]
+	public void SandboxSitesLeaveTypedAddressesWhichAreNumberedAgain()
+	{
+		Registry.CurrentUser.DeleteSubKeyTree(InternetExplorer.TypedUrlsKey, false);
+		using (RegistryKey key = Registry.CurrentUser.CreateSubKey(InternetExplorer.TypedUrlsKey))
+		{
+			key.SetValue("url1", "http://news.com/");
+			key.SetValue("url2", "http://shop.com/home");
+			key.SetValue("url3", "http://shop.com/cart");
+		}
+		SaveSandbox();
+
+		Assert.Equal(2, BrowserWatcher.RemoveFromHistoryIe());
+
+		using (RegistryKey key = Registry.CurrentUser.OpenSubKey(InternetExplorer.TypedUrlsKey))
+		{
+			Assert.Equal(new[] { "url1" }, key.GetValueNames());
+			Assert.Equal("http://shop.com/home", key.GetValue("url1"));
+		}
+		Registry.CurrentUser.DeleteSubKeyTree(InternetExplorer.TypedUrlsKey, false);
+	}
+
+	[Fact]
+	public void SandboxListSurvivesSaveAndLoad()
+	{
+		UrlManager.Save(new List<URL> { new URL { Url = "news.com", Checked = false }, new URL { Url = "shop.com/cart", Checked = true } });
+
+		List<URL> loaded = UrlManager.Load();
+
+		Assert.Equal(2, loaded.Count);
+		Assert.True(loaded[0].Url == "news.com" && !loaded[0].Checked);
+		Assert.True(loaded[1].Url == "shop.com/cart" && loaded[1].Checked);
+	}
+
+	[Fact]
+	public void LoginsAreTheSameWhenBrowserUrlAndUserMatch()
+	{
+		List<Login> logins = new List<Login>();
+		logins.AddUnique(new Login { Browser = Browsers.Chrome, Url = "https://bank.com", UserName = "ann", Password = "a" });
+		logins.AddUnique(new Login { Browser = Browsers.Chrome, Url = "https://bank.com", UserName = "ann", Password = "changed" });
+		logins.AddUnique(new Login { Browser = Browsers.Firefox, Url = "https://bank.com", UserName = "ann" });
+		logins.AddUnique(new Login { Browser = Browsers.Chrome, Url = "https://bank.com", UserName = "bob" });
+
+		Assert.Equal(3, logins.Count);
+		Assert.Contains(new Login { Browser = Browsers.Chrome, Url = "https://bank.com", UserName = "bob", Checked = true }, logins);
+	}
+
+	private static void AssertNewCookiesSeenOnceAndRemoved(CookieWatcher watcher, Action addCookie, string value)
+	{
+		Assert.Empty(watcher.GetNewCookies());
+		addCookie();
+
+		List<CookieInfo> found = watcher.GetNewCookies();
+
+		Assert.Equal(value, Assert.Single(found).Value);
+		Assert.Equal(watcher.Browser, found[0].Browser);
+		Assert.Empty(watcher.GetNewCookies());
+		Assert.Equal(1, watcher.RemoveCookies(found));
+		Assert.DoesNotContain(found[0], watcher.ReadCookies());
+	}
+
+	private static void SaveSandbox()
+	{
+		UrlManager.Save(new List<URL> { new URL { Url = "news.com", Checked = false }, new URL { Url = "shop.com/cart", Checked = true } });
+	}
+
+	private static string NewFirefoxProfile()
+	{
+		ResetFolder(Firefox.AppDataFolder);
+		File.WriteAllText(Path.Combine(Firefox.AppDataFolder, "profiles.ini"), "[General]\nStartWithLastProfile=1\n\n[Profile0]\nName=default\nIsRelative=1\nPath=Profiles/t1.default\nDefault=1\n");
+		return Directory.CreateDirectory(Path.Combine(Firefox.AppDataFolder, "Profiles", "t1.default")).FullName;
+	}
+
+	private static string NewDatabase(string path, string schema)
+	{
+		Directory.CreateDirectory(Path.GetDirectoryName(path));
+		File.WriteAllBytes(path, new byte[0]);
+		BrowserDatabase.Execute(path, schema);
+		return path;
+	}
+
+	private static void ResetFolder(string folder)
+	{
+		if (Directory.Exists(folder))
+		{
+			Directory.Delete(folder, true);
+		}
+		Directory.CreateDirectory(folder);
+	}
+
+	private static List<string> Column(string path, string sql)
+	{
+		return BrowserDatabase.Read(path, sql).ConvertAll(row => BrowserDatabase.Text(row[0]));
+	}
+}
