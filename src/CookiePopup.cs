@@ -414,7 +414,7 @@ public sealed partial class CookiePopup : Form
 		}
 
 		LocalSettings.CleanAllNewCookies = this.chkCleanAllNewCookies.GetChecked();
-		GetMainWindow().scrSettings.ReloadSettings();
+		GetMainWindow().scrSettings.LoadGeneralSettings();
 	}
 
 	private void CookiePopup_MouseMove (object sender, MouseEventArgs e)
@@ -429,7 +429,7 @@ public sealed partial class CookiePopup : Form
 		// The saved setting is the inverse of the box. The settings screen is reloaded so it shows
 		// the same value.
 		LocalSettings.ShowCookiePopup = !this.chkDoNotShowAgain.GetChecked();
-		this.GetMainWindow().scrSettings.ReloadSettings();
+		this.GetMainWindow().scrSettings.LoadGeneralSettings();
 	}
 
 

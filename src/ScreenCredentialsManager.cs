@@ -524,7 +524,7 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
             this.list.Columns.ColumnAt(0).Checked = (this.CountChecked() == this.list.Items.Count);
             this.list.EndUpdate();
             this.list.Invalidate();
-            this.Initialize();
+            this.LoadScreen();
         }
     }
 
@@ -631,7 +631,7 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
         this.listCategory.Items.AddItem(glitem);
     }
 
-    public void Initialize()
+    public void LoadScreen()
     {
     }
 
@@ -1239,7 +1239,7 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
                         }
                     }
                 }
-                this.Initialize();
+                this.LoadScreen();
                 this.list.EndUpdate();
                 this.list.Invalidate();
                 this.listCategory.EndUpdate();

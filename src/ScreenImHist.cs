@@ -100,7 +100,7 @@ public sealed class ScreenImHist : UserControl, IScanScreen, IScreenHost, IMainW
   /// <summary>
   /// Refresh checkboxes, enabled or disabled controls.
   /// </summary>
-  public void UpdateScannerChecks() {
+  public void LoadScreen() {
     // A program is shown ticked if its scanner is checked or still holds findings, so leftover
     // results stay visible.
     chkYahoo.SetChecked(GetMainWindow().GetPrivacyEngine().YahooScanner.Checked ||      GetMainWindow().GetPrivacyEngine().YahooScanner.Count > 0);
@@ -142,7 +142,7 @@ public sealed class ScreenImHist : UserControl, IScanScreen, IScreenHost, IMainW
   /// <summary>
   /// Updates information relating to panel.
   /// </summary>
-  public void RefreshStatus() {
+  public void RefreshAll() {
     this.ResetLabels();
   }
 
@@ -202,7 +202,7 @@ public sealed class ScreenImHist : UserControl, IScanScreen, IScreenHost, IMainW
   /// <summary>
   /// Sets label actions and methods when a scan starts.
   /// </summary>
-  public void OnScanStarted() {
+  public void SubscribeScannerEvents() {
     // These subscriptions are added on every scan start and nothing shown removes them. Keep that
     // in mind before calling this method more than once per scan.
     GetMainWindow().GetPrivacyEngine().ImHistScanCompleted += OnImHistScanCompleted;
@@ -417,7 +417,7 @@ public sealed class ScreenImHist : UserControl, IScanScreen, IScreenHost, IMainW
     UpdateButtons();
   }
 
-  public void ShowOfferBanner(MainWindow window) {
+  public void ShowOffers(MainWindow window) {
     window.SetPhoneLabels(this.lTollFree, this.lbOffer, this.pb24h);
   }
 

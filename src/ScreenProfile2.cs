@@ -63,7 +63,7 @@ public sealed class ScreenProfile2 : UserControl, IScreenHost
 	/// Does nothing unless a main window is set and it has a selected profile. Each call clears
 	/// both tables and refills them from scratch.
 	/// </summary>
-	public void LoadProfile()
+	public void LoadScreen()
 	{
 		if (this.GetMainWindow() != null && this.GetMainWindow().GetSelectedBrowserProfile() != null)
 		{
@@ -308,7 +308,7 @@ public sealed class ScreenProfile2 : UserControl, IScreenHost
 		// current selection.
 		if (base.Visible)
 		{
-			this.LoadProfile();
+			this.LoadScreen();
 		}
 		base.BringToFront();
 	}

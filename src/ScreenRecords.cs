@@ -77,7 +77,7 @@ public sealed class ScreenRecords : UserControl, IScreenHost
 		btnGoBack.SetHoverTextColor(ThemeColors.color_0);
 	}
 
-	public void Initialize()
+	public void LoadScreen()
 	{
 		base.Cursor = Cursors.WaitCursor;
 		FillList(list);
@@ -231,7 +231,7 @@ public sealed class ScreenRecords : UserControl, IScreenHost
 		// The list is rebuilt on every show, so it reflects the current scanner state.
 		if (Visible)
 		{
-			Initialize();
+			LoadScreen();
 		}
 	}
 

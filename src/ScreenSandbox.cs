@@ -141,16 +141,16 @@ public sealed class ScreenSandbox : UserControl, IScreenHost, ILocalizable
 	#region ScreenSandbox_Load
 	private void ScreenSandbox_Load(object sender, EventArgs e)
 	{
-		LoadData();
+		LoadScreen();
 		btnPasswordProtect.Text = PasswordButtonText();
 		RefreshSelectAllState();
 	}
 
 	#endregion
 
-	#region LoadData
+	#region LoadScreen
 
-	private void LoadData()
+	public void LoadScreen()
 	{
 		// The change handler is detached while rows are filled, so loading does not run the
 		// compare against savedUrls, which is being replaced.
@@ -173,7 +173,7 @@ public sealed class ScreenSandbox : UserControl, IScreenHost, ILocalizable
 		list.ItemChangedEvent += List_ItemChanged;
 	}
 
-	#endregion LoadData
+	#endregion LoadScreen
 
 	private string PasswordButtonText()
 	{
@@ -596,7 +596,7 @@ public sealed class ScreenSandbox : UserControl, IScreenHost, ILocalizable
 		}
 	}
 	#endregion btnSave_Click
-	public void ShowSupportBanner(MainWindow window)
+	public void ShowOffers(MainWindow window)
 	{
 		window.SetPhoneLabels(lTollFree, lbOffer, pb24h);
 	}

@@ -144,7 +144,7 @@ public sealed class ScreenScanClean : UserControl, IScanScreen, IScreenHost, IMa
     /// Pulls fresh counts for every category from the engine, keeps the cookie and local selection
     /// in step with which rows are expanded, and rebinds the row scanners.
     /// </summary>
-    public void RefreshScanCounts()
+    public void LoadScreen()
     {
         this.seUserPass.SetIssueCount(this.GetMainWindow().GetPrivacyEngine().GetTotalItemCount(this.GetMainWindow().GetPrivacyEngine().UserPassScanners));
         this.seProfile.SetIssueCount(this.GetMainWindow().GetPrivacyEngine().GetTotalItemCount(this.GetMainWindow().GetPrivacyEngine().ProfileScanners));
@@ -160,7 +160,7 @@ public sealed class ScreenScanClean : UserControl, IScanScreen, IScreenHost, IMa
 
     public void RefreshAll()
     {
-        this.RefreshScanCounts();
+        this.LoadScreen();
         this.pnlCookies.BindScanners(this.GetMainWindow());
         this.pnlLocal.BindToMainWindow(this.GetMainWindow());
     }
@@ -226,7 +226,7 @@ public sealed class ScreenScanClean : UserControl, IScanScreen, IScreenHost, IMa
         {
             this.lTotalIssueCount.Text = Convert.ToString(this.GetMainWindow().GetPrivacyEngine().GetTotalItemCount(this.GetMainWindow().GetPrivacyEngine().AllScanners));
         }
-        // These two handlers are removed in ResetForNewScan so selection changes cannot toggle the
+        // These two handlers are removed in SubscribeScannerEvents so selection changes cannot toggle the
         // scan button mid-scan. They are re-added here.
         this.pnlLocal.AddSelectionChanged(new EventHandler(this.pnlLocal_SelectionChanged));
         this.pnlCookies.AddCheckedChanged(new EventHandler(this.pnlCookies_CheckedChanged));
@@ -939,7 +939,7 @@ public sealed class ScreenScanClean : UserControl, IScanScreen, IScreenHost, IMa
     /// Prepares for a run: clears every detail panel and row, scrolls to the top, and subscribes to
     /// the engine's per-category begin and completed events. Every call adds another subscription.
     /// </summary>
-    public void ResetForNewScan()
+    public void SubscribeScannerEvents()
     {
         this.scanInterrupted = false;
         this.spUserPass.ResetResults();

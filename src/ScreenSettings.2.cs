@@ -218,7 +218,7 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 	/// Scan and log settings load after the general settings; the scheduler tab is loaded only on
 	/// demand.
 	/// </summary>
-	public void LoadAllSettings()
+	public void LoadScreen()
 	{
 		this.LoadGeneralSettings();
 		this.LoadScanSettings();
@@ -506,7 +506,7 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		}
 	}
 
-	public void AttachPromoControls(MainWindow mainWindow)
+	public void ShowOffers(MainWindow mainWindow)
 	{
 		mainWindow.SetPhoneLabels(this.lTollFree, this.lbOffer, this.pb24h);
 	}
