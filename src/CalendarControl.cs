@@ -564,8 +564,13 @@ public sealed class CalendarControl : Control
             DrawBorder(graphics, cell, dayColors.GetBorderColor());
             bool today = date == todayDate;
             Font font = today ? monthStyle.GetTextFont() : monthStyle.GetDateFont();
-            Color color = today ? dayColors.GetTextColor() : dayColors.GetDateTextColor();
-            DrawCentered(graphics, date.Day.ToString(), font, cell, WithTextAlpha(color));
+            DrawCentered(graphics, date.Day.ToString(), font, cell, WithTextAlpha(dayColors.GetDateTextColor()));
+            if (today)
+            {
+                Rectangle frame = cell;
+                frame.Inflate(-1, -1);
+                DrawBorder(graphics, frame, dayColors.GetTextColor());
+            }
         }
 
         if (GetFooterHeight() > 0)

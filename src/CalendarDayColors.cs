@@ -3,7 +3,8 @@ using System.Windows.Forms;
 
 /// <summary>
 /// Colours of a day cell in one state (normal, selected, focused, pressed, trailing, disabled).
-/// An empty BackColor2 fills the cell with BackColor alone.
+/// The date text colour draws the day number, the text colour frames today's cell. An empty
+/// BackColor2 fills the cell with BackColor alone.
 /// </summary>
 public sealed class CalendarDayColors
 {

@@ -3,7 +3,8 @@ using System.Windows.Forms;
 
 /// <summary>
 /// Look of the day area: colours, fonts, cell spacing, transparency and an optional background
-/// image. Day numbers use the date font; today's number uses the text font.
+/// image. Day numbers use the date font; today's number uses the text font and is framed in its
+/// colours' text colour.
 /// </summary>
 public sealed class CalendarMonthStyle
 {

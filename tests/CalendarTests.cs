@@ -35,13 +35,19 @@ public class CalendarTests
     }
 
     [Fact]
-    public void ClickedDayReachesTheHandler()
+    public void DayChosenInTheDropdownReachesThePicker()
     {
-        DateTime chosen = DateTime.MinValue;
-        CalendarControl calendar = CreateCalendar(date => chosen = date);
+        TransparentDateTime picker = new TransparentDateTime();
+        CalendarControl calendar = CreateCalendar(date => { });
+        calendar.AddDaySelectedHandler(new CalendarSelectionHandler((sender, e) =>
+            ((TransparentDateTime)((CalendarControl)sender).Tag).SetDate(DateTime.Parse(e.GetDate()))));
+        picker.SetDropdown(calendar);
+        picker.SetDate(new DateTime(2015, 7, 29));
+        typeof(TransparentDateTime).GetMethod("lDate_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(picker, new object[] { picker, EventArgs.Empty });
         DateTime day = new DateTime(2015, 7, 15);
         Click(calendar, Centre(calendar.GetDayRectangle(day)));
-        Assert.Equal(day, chosen);
+        Assert.Equal(day, picker.GetDate());
+        Assert.False(calendar.Visible);
     }
 
     [Fact]
