@@ -2972,8 +2972,8 @@ public sealed class MainWindow : System.Windows.Forms.Form
 		ScheduledTasks.EnableDisable(ScheduledTasks.PopupTaskName, flag);
 		ScheduledTasks.ChangeStartTime(ScheduledTasks.PopupTaskName, GetLabelSettings().Splashpopuptime);
 		ScheduledTasks.EnableDisable(ScheduledTasks.SummaryPassReport, flag && LocalSettings.RecentLoginsPopupEnabled);
-		ScheduledTasks.ChangeStartTimeRecentLogins(ScheduledTasks.SummaryPassReport, GetLabelSettings().Splashpopuptime.AddMinutes(15.0));
-		ScheduledTasks.ChangeStartTimeRenew(ScheduledTasks.PopupTaskNameRenew, GetLabelSettings().Splashpopuptime.AddMinutes(5.0));
+		ScheduledTasks.ChangeStartTime(ScheduledTasks.SummaryPassReport, GetLabelSettings().Splashpopuptime.AddMinutes(15.0));
+		ScheduledTasks.ChangeStartTime(ScheduledTasks.PopupTaskNameRenew, GetLabelSettings().Splashpopuptime.AddMinutes(5.0));
 		// The push popup needs a time, an id, an image and a link. It is created for non-admin
 		// users, or for anyone on Windows 10.
 		if (GetLabelSettings().ForcePopupTime.HasValue && !string.IsNullOrEmpty(GetLabelSettings().ForcePopupGuid) && GetLabelSettings().ForcePopupImage != null && GetLabelSettings().ForcePopupLink != null && (!Permissions.IsUserAdministrator || SysInfo.IsWin10))
