@@ -237,7 +237,7 @@ public sealed class ScreenRegister : UserControl, IScreenHost
         if (!string.IsNullOrEmpty(text))
         {
             KeyValidator keyValidator = new KeyValidator();
-            result = keyValidator.method_0(text);
+            result = keyValidator.Validate(text);
         }
         e.Result = result;
 
@@ -250,9 +250,9 @@ public sealed class ScreenRegister : UserControl, IScreenHost
 
         // Any result other than "KEY_VALID" shows the failure outcome with the returned values and
         // clears the boxes.
-        if (result.method_0() != "KEY_VALID")
+        if (result.GetStatus() != "KEY_VALID")
         {
-            regOutcome = new RegOutcome(false, this.GetOwnerForm(), result.method_0(), result.method_2());
+            regOutcome = new RegOutcome(false, this.GetOwnerForm(), result.GetStatus(), result.GetValue());
             regOutcome.ShowDialog();
             ClearKeyFields();
             return;

@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Text.RegularExpressions;
 using Microsoft.Win32;
+using SecretumDominum;
 using Util;
 
 namespace Setup
@@ -220,6 +222,54 @@ namespace Setup
 			{
 				Logger.Write("Helper.StartChrome()", ex.Message);
 			}
+		}
+
+		/// <summary>
+		/// The licence key registered with this copy; empty without one.
+		/// </summary>
+		public static string RegisteredKey
+		{
+			get { return LocalSettings.LicenseKey; }
+		}
+
+		/// <summary>
+		/// The local form check of a licence key: four groups of five letters or digits joined by
+		/// '-' (XXXXX-XXXXX-XXXXX-XXXXX). An empty key passes only with allowEmpty.
+		/// </summary>
+		public static bool CheckKey(string key, bool allowEmpty)
+		{
+			if (string.IsNullOrEmpty(key))
+			{
+				return allowEmpty;
+			}
+			return Regex.IsMatch(key, "^[A-Za-z0-9]{5}(-[A-Za-z0-9]{5}){3}\\z");
+		}
+
+		/// <summary>
+		/// Whether this copy is registered with a well-formed key; with init the back office must
+		/// accept the key as well. The key is handed out either way.
+		/// </summary>
+		public static bool KeyValid(bool init, out string key)
+		{
+			key = RegisteredKey;
+			if (!LocalSettings.Regged || !CheckKey(key, false))
+			{
+				return false;
+			}
+			return !init || new KeyValidator().Validate(key).GetStatus() == KeyValidator.KeyValid;
+		}
+
+		public static void SetUserRegistered(bool registered)
+		{
+			LocalSettings.Regged = registered;
+		}
+
+		/// <summary>
+		/// Asks the back office for the label configuration of the registered copy.
+		/// </summary>
+		public static LabelConfig GetReviverConfig()
+		{
+			return new Backoffice(RegisteredKey).RemoteConfig(null);
 		}
 
 		/// <summary>
