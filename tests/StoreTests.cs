@@ -9,6 +9,13 @@ using SecretumDominum;
 using Xunit;
 using Record = Perpetuum.Manager.Record;
 
+/// <summary>Runs apart from the parallel tests, some of which move the application data folder.</summary>
+[CollectionDefinition("Store", DisableParallelization = true)]
+public class StoreCollection
+{
+}
+
+[Collection("Store")]
 public class StoreTests
 {
 	[Fact]
