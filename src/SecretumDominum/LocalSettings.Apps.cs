@@ -42,7 +42,7 @@ namespace SecretumDominum
 			using (MessageDialog dialog = new MessageDialog(owner, message, title, isQuestion, 0, false, okCancel))
 			{
 				dialog.Location = Window.CenterParentLoc(owner, dialog);
-				return dialog.ShowDialog(owner);
+				return dialog.ShowDialog();
 			}
 		}
 	}
