@@ -21,7 +21,6 @@ namespace Setup
 		public LabelConfig RemoteConfig(Action<LabelConfig, Backoffice> onConfig)
 		{
 			config = new LabelConfig();
-			Logger.Write("Back office: label configuration", Helper.ReportString(key, false, "config"));
 			if (onConfig != null)
 			{
 				onConfig(config, this);
@@ -32,7 +31,6 @@ namespace Setup
 		/// <summary>Thread start: sends the trial parameters, then calls the Action&lt;LabelConfig&gt; given.</summary>
 		public void TrialSaveConfigParams(object onSaved)
 		{
-			Logger.Write("Back office: trial parameters", Helper.ReportString(key, false, "trial"));
 			((Action<LabelConfig>)onSaved)(config ?? new LabelConfig());
 		}
 
