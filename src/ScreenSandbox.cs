@@ -141,16 +141,16 @@ public sealed class ScreenSandbox : UserControl, IScreenHost, ILocalizable
 	#region ScreenSandbox_Load
 	private void ScreenSandbox_Load(object sender, EventArgs e)
 	{
-		LoadData();
+		LoadScreen();
 		btnPasswordProtect.Text = PasswordButtonText();
 		RefreshSelectAllState();
 	}
 
 	#endregion
 
-	#region LoadData
+	#region LoadScreen
 
-	private void LoadData()
+	public void LoadScreen()
 	{
 		// The change handler is detached while rows are filled, so loading does not run the
 		// compare against savedUrls, which is being replaced.
@@ -173,7 +173,7 @@ public sealed class ScreenSandbox : UserControl, IScreenHost, ILocalizable
 		list.ItemChangedEvent += List_ItemChanged;
 	}
 
-	#endregion LoadData
+	#endregion LoadScreen
 
 	private string PasswordButtonText()
 	{
@@ -526,7 +526,7 @@ public sealed class ScreenSandbox : UserControl, IScreenHost, ILocalizable
 						case "firefox":
 							BrowserWatcher.RemoveFromHistoryFf();
 							break;
-						case "iexplorer":
+						case "iexplore":
 							BrowserWatcher.RemoveFromHistoryIe();
 							break;
 						case "MicrosoftEdge":
@@ -596,7 +596,7 @@ public sealed class ScreenSandbox : UserControl, IScreenHost, ILocalizable
 		}
 	}
 	#endregion btnSave_Click
-	public void ShowSupportBanner(MainWindow window)
+	public void ShowOffers(MainWindow window)
 	{
 		window.SetPhoneLabels(lTollFree, lbOffer, pb24h);
 	}
@@ -735,12 +735,12 @@ public sealed class ScreenSandbox : UserControl, IScreenHost, ILocalizable
 		txtEntry.MaxLength = 260;
 		txtEntry.Multiline = false;
 		txtEntry.Name = "txtEntry";
-		txtEntry.SetPasswordChar('\0');
+		txtEntry.SetMaskChar('\0');
 		txtEntry.SetHighlightOnFocus(false);
 		txtEntry.Size = new Size(288, 19);
 		txtEntry.TabIndex = 0;
 		txtEntry.Text = string.Empty;
-		txtEntry.AddTextChanged(txtEntry_TextChanged);
+		txtEntry.AddTextChangedHandler(txtEntry_TextChanged);
 		txtEntry.KeyDown += txtEntry_KeyDown;
 		// list
 		list.AllowColumnResize = false;

@@ -63,12 +63,12 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
             LocalSettings.EndUpdate();
 
             // This runs after EndUpdate so the selection is built from the flags just saved.
-            LocalSettings.SelectCookies(GetMainWindow().GetSearchCount());
-            LocalSettings.SelectLocal(GetMainWindow().GetSearchCount());
+            LocalSettings.SelectCookies(GetMainWindow().GetPrivacyEngine());
+            LocalSettings.SelectLocal(GetMainWindow().GetPrivacyEngine());
 
             // The panels are restarted so the next scan uses the new selection.
-            GetMainWindow().scrScanClean.pnlCookies.Begin(GetMainWindow());
-            GetMainWindow().scrScanClean.pnlLocal.Begin(GetMainWindow());
+            GetMainWindow().scrScanClean.pnlCookies.BindScanners(GetMainWindow());
+            GetMainWindow().scrScanClean.pnlLocal.BindToMainWindow(GetMainWindow());
         }
         finally
         {
@@ -526,9 +526,9 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
         // created.
         if (!LocalSettings.Regged)
         {
-            if (GetMainWindow().IsAlertEnabled())
+            if (GetMainWindow().IsTrialExpired())
             {
-                GetMainWindow().ShowScreen(AppScreen.Register);
+                GetMainWindow().NavigateTo(AppScreen.Register);
                 return;
             }
         }
@@ -625,7 +625,7 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
                     return;
                 }
 
-                if (string.IsNullOrEmpty(txtPassword.GetText()))
+                if (string.IsNullOrEmpty(txtPassword.GetPlainText()))
                 {
                     LocalSettings.ShowWarning(Strings.PasswordEmptyMessage(), string.Empty, false, false, GetMainWindow());
                     return;
@@ -693,7 +693,7 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
                 else
                 {
                     ts.RootFolder.RegisterTaskDefinition(fulltaskname, td, TaskCreation.CreateOrUpdate, cbUser.Text,
-                        txtPassword.GetText(), TaskLogonType.Password);
+                        txtPassword.GetPlainText(), TaskLogonType.Password);
                 }
             }
             catch (Exception ex)
