@@ -11,7 +11,7 @@ namespace Setup
 	/// </summary>
 	public static class ScheduledTasks
 	{
-		public static readonly string MasterTaskName = LabelSetup.LabelNameNoSpace + "_Master";
+		private static readonly string MasterTaskName = LabelSetup.LabelNameNoSpace + "_Master";
 
 		public static readonly string PopupTaskName = LabelSetup.LabelNameNoSpace + "_SplashPopup";
 
@@ -19,7 +19,7 @@ namespace Setup
 
 		public static readonly string PopupTaskNameRenew = LabelSetup.LabelNameNoSpace + "_RenewPopup";
 
-		public static readonly string PushPopupTaskName = LabelSetup.LabelNameNoSpace + "_PushPopup";
+		private static readonly string PushPopupTaskName = LabelSetup.LabelNameNoSpace + "_PushPopup";
 
 		public static readonly string SummaryPassReport = LabelSetup.LabelNameNoSpace + "_SummaryPassReport";
 
