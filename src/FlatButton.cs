@@ -87,35 +87,80 @@ public sealed class FlatButton : PictureBox
         this.Invalidate();
     }
 
-    public void SetGreenCheckedHoverImage(Image image) { this.SetImage(ButtonState.Green, 3, image); }
+    public void SetGreenCheckedHoverImage(Image image)
+    {
+        this.SetImage(ButtonState.Green, 3, image);
+    }
 
-    public void SetWhiteCheckedHoverImage(Image image) { this.SetImage(ButtonState.White, 3, image); }
+    public void SetWhiteCheckedHoverImage(Image image)
+    {
+        this.SetImage(ButtonState.White, 3, image);
+    }
 
-    public void SetRedCheckedHoverImage(Image image) { this.SetImage(ButtonState.Red, 3, image); }
+    public void SetRedCheckedHoverImage(Image image)
+    {
+        this.SetImage(ButtonState.Red, 3, image);
+    }
 
-    public void SetGreenUncheckedHoverImage(Image image) { this.SetImage(ButtonState.Green, 4, image); }
+    public void SetGreenUncheckedHoverImage(Image image)
+    {
+        this.SetImage(ButtonState.Green, 4, image);
+    }
 
-    public void SetWhiteUncheckedHoverImage(Image image) { this.SetImage(ButtonState.White, 4, image); }
+    public void SetWhiteUncheckedHoverImage(Image image)
+    {
+        this.SetImage(ButtonState.White, 4, image);
+    }
 
-    public void SetRedUncheckedHoverImage(Image image) { this.SetImage(ButtonState.Red, 4, image); }
+    public void SetRedUncheckedHoverImage(Image image)
+    {
+        this.SetImage(ButtonState.Red, 4, image);
+    }
 
-    public void SetGreenCheckedImage(Image image) { this.SetImage(ButtonState.Green, 0, image); }
+    public void SetGreenCheckedImage(Image image)
+    {
+        this.SetImage(ButtonState.Green, 0, image);
+    }
 
-    public void SetWhiteCheckedImage(Image image) { this.SetImage(ButtonState.White, 0, image); }
+    public void SetWhiteCheckedImage(Image image)
+    {
+        this.SetImage(ButtonState.White, 0, image);
+    }
 
-    public void SetRedCheckedImage(Image image) { this.SetImage(ButtonState.Red, 0, image); }
+    public void SetRedCheckedImage(Image image)
+    {
+        this.SetImage(ButtonState.Red, 0, image);
+    }
 
-    public void SetGreenUncheckedImage(Image image) { this.SetImage(ButtonState.Green, 1, image); }
+    public void SetGreenUncheckedImage(Image image)
+    {
+        this.SetImage(ButtonState.Green, 1, image);
+    }
 
-    public void SetWhiteUncheckedImage(Image image) { this.SetImage(ButtonState.White, 1, image); }
+    public void SetWhiteUncheckedImage(Image image)
+    {
+        this.SetImage(ButtonState.White, 1, image);
+    }
 
-    public void SetRedUncheckedImage(Image image) { this.SetImage(ButtonState.Red, 1, image); }
+    public void SetRedUncheckedImage(Image image)
+    {
+        this.SetImage(ButtonState.Red, 1, image);
+    }
 
-    public void SetGreenPressedImage(Image image) { this.SetImage(ButtonState.Green, 2, image); }
+    public void SetGreenPressedImage(Image image)
+    {
+        this.SetImage(ButtonState.Green, 2, image);
+    }
 
-    public void SetWhitePressedImage(Image image) { this.SetImage(ButtonState.White, 2, image); }
+    public void SetWhitePressedImage(Image image)
+    {
+        this.SetImage(ButtonState.White, 2, image);
+    }
 
-    public void SetRedPressedImage(Image image) { this.SetImage(ButtonState.Red, 2, image); }
+    public void SetRedPressedImage(Image image)
+    {
+        this.SetImage(ButtonState.Red, 2, image);
+    }
 
     public Image GetIcon()
     {
