@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.InteropServices;
+using System.Text;
 using Microsoft.Win32;
 using Util;
 using Util.Browser;
@@ -152,6 +154,24 @@ public class BrowserTests
 		Assert.Contains(new Login { Browser = Browsers.Chrome, Url = "https://bank.com", UserName = "bob", Checked = true }, logins);
 	}
 
+	[Fact]
+	public void FirefoxLoginsAreDecryptedThroughNssAndRemoved()
+	{
+		string profile = NewFirefoxProfile();
+		string[] secrets = NssEncrypt(profile, "ann", "s3cret", "bob", "pw2");
+		File.WriteAllText(Path.Combine(profile, "logins.json"), "{\"nextId\":3,\"logins\":[" +
+			"{\"id\":1,\"hostname\":\"https://bank.com\",\"encryptedUsername\":\"" + secrets[0] + "\",\"encryptedPassword\":\"" + secrets[1] + "\",\"encType\":1,\"timeCreated\":1600000000000}," +
+			"{\"id\":2,\"hostname\":\"https://shop.com\",\"encryptedUsername\":\"" + secrets[2] + "\",\"encryptedPassword\":\"" + secrets[3] + "\",\"encType\":1,\"timeCreated\":1600000000000}],\"version\":3}");
+		Firefox firefox = new Firefox();
+
+		List<Login> logins = firefox.ReadLogins();
+
+		Assert.Equal(2, logins.Count);
+		Assert.Equal("https://bank.com ann s3cret", logins[0].Url + " " + logins[0].UserName + " " + logins[0].Password);
+		Assert.Equal(1, firefox.RemoveLogins(new List<Login> { logins[0] }));
+		Assert.Equal("bob", Assert.Single(firefox.ReadLogins()).UserName);
+	}
+
 	private static void AssertNewCookiesSeenOnceAndRemoved(CookieWatcher watcher, Action addCookie, string value)
 	{
 		Assert.Empty(watcher.GetNewCookies());
@@ -194,6 +214,58 @@ public class BrowserTests
 		}
 		Directory.CreateDirectory(folder);
 	}
+
+	private static string[] NssEncrypt(string profile, params string[] values)
+	{
+		Assert.Equal(0, NSS_InitReadWrite("sql:" + profile));
+		IntPtr slot = PK11_GetInternalKeySlot();
+		PK11_InitPin(slot, null, "");
+		PK11_FreeSlot(slot);
+		string[] encrypted = Array.ConvertAll(values, value =>
+		{
+			byte[] data = Encoding.UTF8.GetBytes(value);
+			GCHandle pinned = GCHandle.Alloc(data, GCHandleType.Pinned);
+			SecItem key = new SecItem();
+			SecItem input = new SecItem { Data = pinned.AddrOfPinnedObject(), Length = data.Length };
+			SecItem output = new SecItem();
+			Assert.Equal(0, PK11SDR_Encrypt(ref key, ref input, ref output, IntPtr.Zero));
+			pinned.Free();
+			byte[] result = new byte[output.Length];
+			Marshal.Copy(output.Data, result, 0, output.Length);
+			SECITEM_ZfreeItem(ref output, 0);
+			return Convert.ToBase64String(result);
+		});
+		Assert.Equal(0, NSS_Shutdown());
+		return encrypted;
+	}
+
+	private struct SecItem
+	{
+		public int Type;
+		public IntPtr Data;
+		public int Length;
+	}
+
+	[DllImport("nss3")]
+	private static extern int NSS_InitReadWrite(string configDir);
+
+	[DllImport("nss3")]
+	private static extern int NSS_Shutdown();
+
+	[DllImport("nss3")]
+	private static extern IntPtr PK11_GetInternalKeySlot();
+
+	[DllImport("nss3")]
+	private static extern void PK11_FreeSlot(IntPtr slot);
+
+	[DllImport("nss3")]
+	private static extern void SECITEM_ZfreeItem(ref SecItem item, int freeItem);
+
+	[DllImport("nss3")]
+	private static extern int PK11_InitPin(IntPtr slot, string ssoPassword, string userPassword);
+
+	[DllImport("nss3")]
+	private static extern int PK11SDR_Encrypt(ref SecItem keyId, ref SecItem data, ref SecItem result, IntPtr context);
 
 	private static List<string> Column(string path, string sql)
 	{

@@ -124,6 +124,100 @@ namespace Util.Browser
 		}
 
 		/// <summary>
+		/// The saved logins of Login Data, with their passwords in plain text ("" when they cannot
+		/// be read). Sites the user told never to save are left out.
+		/// </summary>
+		public List<Login> ReadLogins()
+		{
+			List<Login> logins = new List<Login>();
+			foreach (object[] row in BrowserDatabase.Read(LoginDataPath, "SELECT origin_url, username_value, password_value, date_created FROM logins WHERE blacklisted_by_user = 0"))
+			{
+				logins.Add(new Login
+				{
+					Url = BrowserDatabase.Text(row[0]),
+					UserName = BrowserDatabase.Text(row[1]),
+					Password = DecryptValue(row[2] as byte[]),
+					DateTimeCreated = FromChromeTime(Convert.ToInt64(row[3])),
+					Browser = browser
+				});
+			}
+			return logins;
+		}
+
+		/// <summary>
+		/// Deletes the given logins (matched by address and user name) from Login Data.
+		/// </summary>
+		public int RemoveLogins(List<Login> logins)
+		{
+			List<object[]> keys = new List<object[]>();
+			foreach (Login login in logins)
+			{
+				keys.Add(new object[] { login.Url, login.UserName });
+			}
+			return BrowserDatabase.ExecuteEach(LoginDataPath, "DELETE FROM logins WHERE origin_url = @p0 AND username_value = @p1", keys);
+		}
+
+		/// <summary>
+		/// The autofill addresses and cards of Web Data, one profile a person: addresses are joined
+		/// by full name, and a card goes to the profile of the name on it (or one of its own).
+		/// </summary>
+		public List<BrowserProfile> ReadProfiles()
+		{
+			Dictionary<string, BrowserProfile> byName = new Dictionary<string, BrowserProfile>(StringComparer.OrdinalIgnoreCase);
+			string sql = "SELECT p.guid, IFNULL(n.full_name, ''), p.street_address, p.city, p.state, p.country_code, p.zipcode, " +
+				"(SELECT number FROM autofill_profile_phones WHERE guid = p.guid LIMIT 1), " +
+				"(SELECT email FROM autofill_profile_emails WHERE guid = p.guid LIMIT 1) " +
+				"FROM autofill_profiles p LEFT JOIN autofill_profile_names n ON n.guid = p.guid";
+			foreach (object[] row in BrowserDatabase.Read(WebDataPath, sql))
+			{
+				BrowserProfile profile = GetProfile(byName, BrowserDatabase.Text(row[1]));
+				profile.Ids.Add(BrowserDatabase.Text(row[0]));
+				profile.Addresses.Add(BrowserDatabase.Text(row[2]));
+				profile.Cities.Add(BrowserDatabase.Text(row[3]));
+				profile.States.Add(BrowserDatabase.Text(row[4]));
+				profile.Countries.Add(BrowserDatabase.Text(row[5]));
+				profile.ZipCodes.Add(BrowserDatabase.Text(row[6]));
+				profile.Phones.Add(BrowserDatabase.Text(row[7]));
+				profile.Emails.Add(BrowserDatabase.Text(row[8]));
+			}
+			foreach (object[] row in BrowserDatabase.Read(WebDataPath, "SELECT guid, name_on_card, expiration_month, expiration_year, card_number_encrypted FROM credit_cards"))
+			{
+				BrowserProfile profile = GetProfile(byName, BrowserDatabase.Text(row[1]));
+				profile.Ids.Add(BrowserDatabase.Text(row[0]));
+				profile.CreditCards.Add(new CreditCardInfo
+				{
+					NameOnCard = BrowserDatabase.Text(row[1]),
+					ExpirationMonth = Convert.ToInt32(row[2]),
+					ExpirationYear = Convert.ToInt32(row[3]),
+					Number = DecryptValue(row[4] as byte[])
+				});
+			}
+			return new List<BrowserProfile>(byName.Values);
+		}
+
+		/// <summary>
+		/// Deletes the addresses and cards the profile was built from.
+		/// </summary>
+		public int DeleteProfile(BrowserProfile profile)
+		{
+			List<object[]> ids = profile.Ids.ConvertAll(id => new object[] { id });
+			int removed = 0;
+			foreach (string table in new string[] { "autofill_profile_names", "autofill_profile_emails", "autofill_profile_phones", "autofill_profiles", "credit_cards" })
+			{
+				removed += BrowserDatabase.ExecuteEach(WebDataPath, "DELETE FROM " + table + " WHERE guid = @p0", ids);
+			}
+			return removed;
+		}
+
+		/// <summary>
+		/// A time as the browser keeps it (microseconds since 1601, UTC) in local time.
+		/// </summary>
+		public static DateTime FromChromeTime(long microseconds)
+		{
+			return DateTime.FromFileTimeUtc(microseconds * 10).ToLocalTime();
+		}
+
+		/// <summary>
 		/// Plain text of a protected value: "v10"/"v11" values are AES-GCM under the key kept in
 		/// Local State, older ones ProtectedData blobs. "" when it cannot be read.
 		/// </summary>
@@ -146,6 +240,17 @@ namespace Util.Browser
 			{
 				return string.Empty;
 			}
+		}
+
+		private BrowserProfile GetProfile(Dictionary<string, BrowserProfile> byName, string name)
+		{
+			BrowserProfile profile;
+			if (!byName.TryGetValue(name, out profile))
+			{
+				profile = new BrowserProfile { Name = name, Browser = browser };
+				byName.Add(name, profile);
+			}
+			return profile;
 		}
 
 		private byte[] GetMasterKey()
