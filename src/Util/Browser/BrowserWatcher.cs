@@ -4,8 +4,9 @@ using System.Collections.Generic;
 namespace Util.Browser
 {
 	/// <summary>
-	/// Watches the browsers' processes. When a browser closes, the sandbox sites are removed from
-	/// its history and the cookie monitor takes a look at once.
+	/// Watches the browsers' processes (the sandbox clears only the history of closed ones); when a
+	/// browser closes, the cookie monitor takes a look at once. RemoveFromHistory* remove the sandbox
+	/// list's sites from each browser's history.
 	/// </summary>
 	public partial class BrowserWatcher : IDisposable
 	{
@@ -57,36 +58,9 @@ namespace Util.Browser
 			foreach (string name in new string[] { "chrome", "firefox", "iexplore", "MicrosoftEdge" })
 			{
 				ProcessWatcher watcher = new ProcessWatcher(name, Interval);
-				watcher.Stopped += OnStopped;
+				watcher.Stopped += closed => BrowserClosed(closed);
 				watchers.Add(watcher);
 			}
-		}
-
-		private void OnStopped(ProcessWatcher watcher)
-		{
-			try
-			{
-				switch (watcher.ProcessName)
-				{
-					case "chrome":
-						RemoveFromHistoryCh();
-						break;
-					case "firefox":
-						RemoveFromHistoryFf();
-						break;
-					case "iexplore":
-						RemoveFromHistoryIe();
-						break;
-					case "MicrosoftEdge":
-						RemoveFromHistoryEdge();
-						break;
-				}
-			}
-			catch (Exception e)
-			{
-				Logger.Write("BrowserWatcher: Error in cleaning browser history", e.ToString());
-			}
-			BrowserClosed(watcher);
 		}
 
 		partial void BrowserClosed(ProcessWatcher watcher);

@@ -6,7 +6,7 @@ namespace Util.Browser
 {
 	/// <summary>
 	/// Looks every few seconds whether a program with the given process name runs, and tells when
-	/// it starts or stops.
+	/// it stops.
 	/// </summary>
 	public class ProcessWatcher : IDisposable
 	{
@@ -19,8 +19,6 @@ namespace Util.Browser
 			timer = new Timer(OnTimer, null, interval, interval);
 		}
 
-		public event Action<ProcessWatcher> Started;
-
 		public event Action<ProcessWatcher> Stopped;
 
 		public string ProcessName { get; private set; }
@@ -30,7 +28,6 @@ namespace Util.Browser
 		public void Dispose()
 		{
 			timer.Dispose();
-			Started = null;
 			Stopped = null;
 		}
 
@@ -42,8 +39,8 @@ namespace Util.Browser
 				return;
 			}
 			IsRunning = running;
-			Action<ProcessWatcher> handler = running ? Started : Stopped;
-			if (handler != null)
+			Action<ProcessWatcher> handler = Stopped;
+			if (!running && handler != null)
 			{
 				handler(this);
 			}
