@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace Util.Browser
@@ -23,11 +24,21 @@ namespace Util.Browser
 
 		/// <summary>
 		/// The cookies that were not in the store at the last look. The first look after creation or
-		/// Reset takes the store as it is and reports none.
+		/// Reset takes the store as it is and reports none; a store that cannot be read now (the
+		/// browser holds it) reports none and is looked at again next time.
 		/// </summary>
 		public virtual List<CookieInfo> GetNewCookies()
 		{
-			List<CookieInfo> current = ReadCookies();
+			List<CookieInfo> current;
+			try
+			{
+				current = ReadCookies();
+			}
+			catch (Exception e)
+			{
+				Logger.Write("Cookies: cannot read the " + Browser + " store", e.Message);
+				return new List<CookieInfo>();
+			}
 			List<CookieInfo> found = new List<CookieInfo>();
 			if (known != null)
 			{
