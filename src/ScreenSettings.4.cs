@@ -118,27 +118,27 @@ public sealed partial class ScreenSettings : System.Windows.Forms.UserControl, I
                 // several boxes.
                 var selection = (Selection)int.Parse(action.Arguments);
 
-                if ((selection & Selection.WebProfiles) == Selection.WebProfiles)
+                if ((selection & Selection.Profiles) == Selection.Profiles)
                 {
                     chkSchdProfiles.SetChecked(true);
                 }
-                if ((selection & Selection.WebPasswords) == Selection.WebPasswords)
+                if ((selection & Selection.Passwords) == Selection.Passwords)
                 {
                     chkSchdPasswords.SetChecked(true);
                 }
-                if ((selection & Selection.LocalTraceFiles) == Selection.LocalTraceFiles)
+                if ((selection & Selection.LocalFiles) == Selection.LocalFiles)
                 {
                     chkSchdLocalTraceFiles.SetChecked(true);
                 }
-                if ((selection & Selection.ChatHistory) == Selection.ChatHistory)
+                if ((selection & Selection.InstantMessaging) == Selection.InstantMessaging)
                 {
                     chkSchdImHist.SetChecked(true);
                 }
-                if ((selection & Selection.WebCookies) == Selection.WebCookies)
+                if ((selection & Selection.Cookies) == Selection.Cookies)
                 {
                     chkSchdCookies.SetChecked(true);
                 }
-                if ((selection & Selection.WebHistory) == Selection.WebHistory)
+                if ((selection & Selection.BrowserHistory) == Selection.BrowserHistory)
                 {
                     chkSchdBrowserHist.SetChecked(true);
                 }

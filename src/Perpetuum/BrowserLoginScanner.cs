@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+using Util.Browser;
+
+namespace Perpetuum
+{
+	/// <summary>
+	/// The logins a browser has saved. Found logins start ticked; Clean removes the ticked ones
+	/// from the browser.
+	/// </summary>
+	public abstract class BrowserLoginScanner : Scanner
+	{
+		public List<Login> Logins { get; } = new List<Login>();
+
+		/// <summary>Adds each login the browser keeps.</summary>
+		protected abstract void Collect();
+
+		/// <summary>Deletes the given logins from the browser's store.</summary>
+		protected abstract void Delete(List<Login> logins);
+
+		protected override int Find()
+		{
+			Logins.Clear();
+			Collect();
+			foreach (Login login in Logins)
+			{
+				login.Checked = true;
+			}
+			return Logins.Count;
+		}
+
+		protected override void Remove()
+		{
+			Delete(Logins.FindAll(login => login.Checked));
+		}
+
+		public override void Reset()
+		{
+			base.Reset();
+			Logins.Clear();
+		}
+	}
+}
