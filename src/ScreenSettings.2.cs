@@ -36,8 +36,8 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		}
 		foreach (CalendarControl calendarControl in new CalendarControl[] { this.calendar, this.calendarSchd })
 		{
-			calendarControl.SetBorderColor(ThemeColors.CalendarColors.color_0);
-			calendarControl.SetTextColor(ThemeColors.CalendarColors.color_1);
+			calendarControl.SetTextColor(ThemeColors.CalendarColors.color_0);
+			calendarControl.SetBorderColor(ThemeColors.CalendarColors.color_1);
 			calendarControl.method_172(ThemeColors.CalendarColors.bool_0);
 			calendarControl.method_208(ThemeColors.CalendarColors.bool_1);
 			calendarControl.method_160(ThemeColors.CalendarColors.int_0);
@@ -48,36 +48,36 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 			calendarControl.GetMonthStyle().GetColors().GetSelectedColors().SetBackColor(ThemeColors.CalendarColors.color_3);
 			calendarControl.GetMonthStyle().GetColors().GetSelectedColors().SetBackColor2(ThemeColors.CalendarColors.color_3);
 			calendarControl.GetMonthStyle().GetColors().GetSelectedColors().SetBorderColor(ThemeColors.CalendarColors.color_4);
-			calendarControl.GetMonthStyle().GetColors().GetSelectedColors().SetTextColor(ThemeColors.CalendarColors.color_5);
-			calendarControl.GetMonthStyle().GetColors().GetSelectedColors().SetDateTextColor(ThemeColors.CalendarColors.color_6);
-			calendarControl.GetMonthStyle().GetColors().GetTrailingColors().SetBorderColor(ThemeColors.CalendarColors.color_7);
-			calendarControl.GetMonthStyle().GetColors().GetTrailingColors().SetBackColor(ThemeColors.CalendarColors.color_7);
-			calendarControl.GetMonthStyle().GetColors().GetTrailingColors().SetTextColor(ThemeColors.CalendarColors.color_8);
-			calendarControl.GetMonthStyle().GetColors().GetTrailingColors().SetDateTextColor(ThemeColors.CalendarColors.color_9);
-			calendarControl.GetMonthStyle().GetColors().GetDisabledColors().SetBackColor(ThemeColors.CalendarColors.color_10);
-			calendarControl.GetMonthStyle().GetColors().GetDisabledColors().SetBorderColor(ThemeColors.CalendarColors.color_11);
-			calendarControl.GetMonthStyle().GetColors().GetDisabledColors().SetTextColor(ThemeColors.CalendarColors.color_12);
-			calendarControl.GetMonthStyle().GetColors().GetDisabledColors().SetDateTextColor(ThemeColors.CalendarColors.color_13);
-			calendarControl.GetMonthStyle().GetColors().GetFocusColors().SetBackColor(ThemeColors.CalendarColors.color_14);
-			calendarControl.GetMonthStyle().GetColors().GetFocusColors().SetBorderColor(ThemeColors.CalendarColors.color_15);
-			calendarControl.GetMonthStyle().GetColors().GetFocusColors().SetTextColor(ThemeColors.CalendarColors.color_16);
-			calendarControl.GetMonthStyle().GetColors().GetFocusColors().SetDateTextColor(ThemeColors.CalendarColors.color_17);
-			calendarControl.GetMonthStyle().GetColors().GetDayColors().SetBorderColor(ThemeColors.CalendarColors.color_18);
-			calendarControl.GetMonthStyle().GetColors().GetDayColors().SetBackColor(ThemeColors.CalendarColors.color_18);
-			calendarControl.GetMonthStyle().GetColors().GetDayColors().SetTextColor(ThemeColors.CalendarColors.color_19);
-			calendarControl.GetMonthStyle().GetColors().GetDayColors().SetDateTextColor(ThemeColors.CalendarColors.color_20);
-			calendarControl.GetMonthStyle().GetColors().GetPressedColors().SetBorderColor(ThemeColors.CalendarColors.color_21);
-			calendarControl.GetMonthStyle().GetColors().GetPressedColors().SetBackColor(ThemeColors.CalendarColors.color_21);
-			calendarControl.GetMonthStyle().GetColors().GetPressedColors().SetTextColor(ThemeColors.CalendarColors.color_22);
-			calendarControl.GetMonthStyle().GetColors().GetPressedColors().SetDateTextColor(ThemeColors.CalendarColors.color_23);
+			calendarControl.GetMonthStyle().GetColors().GetSelectedColors().SetDateTextColor(ThemeColors.CalendarColors.color_5);
+			calendarControl.GetMonthStyle().GetColors().GetSelectedColors().SetTextColor(ThemeColors.CalendarColors.color_6);
+			calendarControl.GetMonthStyle().GetColors().GetDisabledColors().SetBorderColor(ThemeColors.CalendarColors.color_7);
+			calendarControl.GetMonthStyle().GetColors().GetDisabledColors().SetBackColor(ThemeColors.CalendarColors.color_7);
+			calendarControl.GetMonthStyle().GetColors().GetDisabledColors().SetDateTextColor(ThemeColors.CalendarColors.color_8);
+			calendarControl.GetMonthStyle().GetColors().GetDisabledColors().SetTextColor(ThemeColors.CalendarColors.color_9);
+			calendarControl.GetMonthStyle().GetColors().GetFocusColors().SetBackColor(ThemeColors.CalendarColors.color_10);
+			calendarControl.GetMonthStyle().GetColors().GetFocusColors().SetBorderColor(ThemeColors.CalendarColors.color_11);
+			calendarControl.GetMonthStyle().GetColors().GetFocusColors().SetDateTextColor(ThemeColors.CalendarColors.color_12);
+			calendarControl.GetMonthStyle().GetColors().GetFocusColors().SetTextColor(ThemeColors.CalendarColors.color_13);
+			calendarControl.GetMonthStyle().GetColors().GetDayColors().SetBackColor(ThemeColors.CalendarColors.color_14);
+			calendarControl.GetMonthStyle().GetColors().GetDayColors().SetBorderColor(ThemeColors.CalendarColors.color_15);
+			calendarControl.GetMonthStyle().GetColors().GetDayColors().SetDateTextColor(ThemeColors.CalendarColors.color_16);
+			calendarControl.GetMonthStyle().GetColors().GetDayColors().SetTextColor(ThemeColors.CalendarColors.color_17);
+			calendarControl.GetMonthStyle().GetColors().GetPressedColors().SetBorderColor(ThemeColors.CalendarColors.color_18);
+			calendarControl.GetMonthStyle().GetColors().GetPressedColors().SetBackColor(ThemeColors.CalendarColors.color_18);
+			calendarControl.GetMonthStyle().GetColors().GetPressedColors().SetDateTextColor(ThemeColors.CalendarColors.color_19);
+			calendarControl.GetMonthStyle().GetColors().GetPressedColors().SetTextColor(ThemeColors.CalendarColors.color_20);
+			calendarControl.GetMonthStyle().GetColors().GetTrailingColors().SetBorderColor(ThemeColors.CalendarColors.color_21);
+			calendarControl.GetMonthStyle().GetColors().GetTrailingColors().SetBackColor(ThemeColors.CalendarColors.color_21);
+			calendarControl.GetMonthStyle().GetColors().GetTrailingColors().SetDateTextColor(ThemeColors.CalendarColors.color_22);
+			calendarControl.GetMonthStyle().GetColors().GetTrailingColors().SetTextColor(ThemeColors.CalendarColors.color_23);
 			calendarControl.GetWeekdays().SetBackColor1(ThemeColors.CalendarColors.color_24);
 			calendarControl.GetWeekdays().SetBackColor2(ThemeColors.CalendarColors.color_24);
-			calendarControl.GetWeekdays().SetTextColor(ThemeColors.CalendarColors.color_26);
-			calendarControl.GetWeekdays().SetBorderColor(ThemeColors.CalendarColors.color_25);
+			calendarControl.GetWeekdays().SetBorderColor(ThemeColors.CalendarColors.color_26);
+			calendarControl.GetWeekdays().SetTextColor(ThemeColors.CalendarColors.color_25);
 			calendarControl.GetWeeknumbers().SetBackColor1(ThemeColors.CalendarColors.color_27);
 			calendarControl.GetWeeknumbers().SetBackColor2(ThemeColors.CalendarColors.color_27);
-			calendarControl.GetWeeknumbers().SetBorderColor(ThemeColors.CalendarColors.color_28);
-			calendarControl.GetWeeknumbers().SetTextColor(ThemeColors.CalendarColors.color_29);
+			calendarControl.GetWeeknumbers().SetTextColor(ThemeColors.CalendarColors.color_28);
+			calendarControl.GetWeeknumbers().SetBorderColor(ThemeColors.CalendarColors.color_29);
 			calendarControl.GetFooter().SetBackColor1(ThemeColors.CalendarColors.color_30);
 			calendarControl.GetFooter().SetBackColor2(ThemeColors.CalendarColors.color_30);
 			calendarControl.GetFooter().SetTextColor(ThemeColors.CalendarColors.color_31);
@@ -218,7 +218,7 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 	/// Scan and log settings load after the general settings; the scheduler tab is loaded only on
 	/// demand.
 	/// </summary>
-	public void LoadAllSettings()
+	public void LoadScreen()
 	{
 		this.LoadGeneralSettings();
 		this.LoadScanSettings();
@@ -506,7 +506,7 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		}
 	}
 
-	public void AttachPromoControls(MainWindow mainWindow)
+	public void ShowOffers(MainWindow mainWindow)
 	{
 		mainWindow.SetPhoneLabels(this.lTollFree, this.lbOffer, this.pb24h);
 	}

@@ -1,36 +1,26 @@
 using System.Collections.Generic;
+using Util.Browser;
 
 namespace Perpetuum
 {
 	/// <summary>
-	/// A browser's cookies, found per store (a database or a cookie file).
+	/// A browser's cookies, read and removed through the browser's cookie readers.
 	/// </summary>
 	public abstract class BrowserCookieScanner : Scanner
 	{
-		private readonly Dictionary<string, List<object>> found = new Dictionary<string, List<object>>();
+		private readonly Dictionary<CookieWatcher, List<CookieInfo>> found = new Dictionary<CookieWatcher, List<CookieInfo>>();
 
-		protected void AddCookie(string store, object key)
-		{
-			if (!found.ContainsKey(store))
-			{
-				found[store] = new List<object>();
-			}
-			found[store].Add(key);
-		}
-
-		/// <summary>Adds each cookie the browser keeps.</summary>
-		protected abstract void Collect();
-
-		/// <summary>Deletes the given cookies of one store.</summary>
-		protected abstract void Delete(string store, List<object> cookies);
+		/// <summary>The readers of the browser's cookie stores.</summary>
+		protected abstract IEnumerable<CookieWatcher> GetStores();
 
 		protected override int Find()
 		{
 			found.Clear();
-			Collect();
 			int count = 0;
-			foreach (List<object> cookies in found.Values)
+			foreach (CookieWatcher store in GetStores())
 			{
+				List<CookieInfo> cookies = store.ReadCookies();
+				found[store] = cookies;
 				count += cookies.Count;
 			}
 			return count;
@@ -38,9 +28,9 @@ namespace Perpetuum
 
 		protected override void Remove()
 		{
-			foreach (KeyValuePair<string, List<object>> pair in found)
+			foreach (KeyValuePair<CookieWatcher, List<CookieInfo>> pair in found)
 			{
-				Delete(pair.Key, pair.Value);
+				pair.Key.RemoveCookies(pair.Value);
 			}
 		}
 

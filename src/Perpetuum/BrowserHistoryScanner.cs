@@ -26,7 +26,7 @@ namespace Perpetuum
 		protected abstract void Collect();
 
 		/// <summary>Deletes the given entries of one store.</summary>
-		protected abstract void Delete(string store, List<object> entries);
+		protected abstract void Delete(string store, List<object[]> entries);
 
 		/// <summary>Sets the address of one entry.</summary>
 		protected abstract void Update(string store, object key, string url);
@@ -40,16 +40,16 @@ namespace Perpetuum
 
 		protected override void Remove()
 		{
-			Dictionary<string, List<object>> byStore = new Dictionary<string, List<object>>();
+			Dictionary<string, List<object[]>> byStore = new Dictionary<string, List<object[]>>();
 			for (int i = 0; i < keys.Count; i++)
 			{
 				if (!byStore.ContainsKey(stores[i]))
 				{
-					byStore[stores[i]] = new List<object>();
+					byStore[stores[i]] = new List<object[]>();
 				}
-				byStore[stores[i]].Add(keys[i]);
+				byStore[stores[i]].Add(new object[] { keys[i] });
 			}
-			foreach (KeyValuePair<string, List<object>> pair in byStore)
+			foreach (KeyValuePair<string, List<object[]>> pair in byStore)
 			{
 				Delete(pair.Key, pair.Value);
 			}

@@ -11,16 +11,16 @@ namespace Perpetuum
 	{
 		public List<Login> Logins { get; } = new List<Login>();
 
-		/// <summary>Adds each login the browser keeps.</summary>
-		protected abstract void Collect();
+		/// <summary>The logins the browser keeps.</summary>
+		protected abstract List<Login> Read();
 
-		/// <summary>Deletes the given logins from the browser's store.</summary>
+		/// <summary>Deletes the given logins from the browser's stores.</summary>
 		protected abstract void Delete(List<Login> logins);
 
 		protected override int Find()
 		{
 			Logins.Clear();
-			Collect();
+			Logins.AddRange(Read());
 			foreach (Login login in Logins)
 			{
 				login.Checked = true;

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using System.IO;
+using Util.Browser;
 
 namespace Perpetuum
 {
@@ -10,24 +10,24 @@ namespace Perpetuum
 	{
 		protected override void Collect()
 		{
-			foreach (string profile in BrowserFolders.ChromeProfiles())
+			foreach (Chrome chrome in BrowserFolders.ChromeProfiles())
 			{
-				string path = Path.Combine(profile, "History");
-				foreach (object[] row in SqliteStore.Query(path, "SELECT id, url FROM urls ORDER BY id"))
+				foreach (object[] row in BrowserDatabase.Read(chrome.HistoryPath, "SELECT id, url FROM urls ORDER BY id"))
 				{
-					AddEntry(path, row[0], (string)row[1]);
+					AddEntry(chrome.HistoryPath, row[0], BrowserDatabase.Text(row[1]));
 				}
 			}
 		}
 
-		protected override void Delete(string store, List<object> entries)
+		protected override void Delete(string store, List<object[]> entries)
 		{
-			SqliteStore.ExecuteForEach(store, new string[] { "DELETE FROM visits WHERE url = @p0", "DELETE FROM urls WHERE id = @p0" }, entries);
+			BrowserDatabase.ExecuteEach(store, "DELETE FROM visits WHERE url = @p0", entries);
+			BrowserDatabase.ExecuteEach(store, "DELETE FROM urls WHERE id = @p0", entries);
 		}
 
 		protected override void Update(string store, object key, string url)
 		{
-			SqliteStore.Execute(store, "UPDATE urls SET url = @p1 WHERE id = @p0", key, url);
+			BrowserDatabase.Execute(store, "UPDATE urls SET url = @p1 WHERE id = @p0", key, url);
 		}
 	}
 }

@@ -1,41 +1,16 @@
-using System;
 using System.Collections.Generic;
-using System.IO;
-using Util;
+using Util.Browser;
 
 namespace Perpetuum
 {
 	/// <summary>
-	/// Internet Explorer's cookie files (Cookies and INetCookies). Each file holds one site's
-	/// cookies, nine lines each, ending with a line "*".
+	/// Internet Explorer's cookie files.
 	/// </summary>
 	public class IeCookiesScanner : BrowserCookieScanner
 	{
-		protected override void Collect()
+		protected override IEnumerable<CookieWatcher> GetStores()
 		{
-			string[] folders = new string[]
-			{
-				Path.Combine(AppData, "Microsoft", "Windows", "Cookies"),
-				Path.Combine(LocalAppData, "Microsoft", "Windows", "INetCookies")
-			};
-			foreach (string folder in folders)
-			{
-				foreach (string file in ListFiles(folder, "*.txt", true))
-				{
-					foreach (string line in File.ReadAllLines(file))
-					{
-						if (line == "*")
-						{
-							AddCookie(file, line);
-						}
-					}
-				}
-			}
-		}
-
-		protected override void Delete(string store, List<object> cookies)
-		{
-			FileOperation.SilentDelete(store);
+			return new CookieWatcher[] { new InternetExplorer() };
 		}
 	}
 }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Microsoft.Win32;
+using Util.Browser;
 
 namespace Perpetuum
 {
@@ -8,11 +9,9 @@ namespace Perpetuum
 	/// </summary>
 	public class IeScanner : BrowserHistoryScanner
 	{
-		private const string TypedUrls = "Software\\Microsoft\\Internet Explorer\\TypedURLs";
-
 		protected override void Collect()
 		{
-			using (RegistryKey key = Registry.CurrentUser.OpenSubKey(TypedUrls))
+			using (RegistryKey key = Registry.CurrentUser.OpenSubKey(InternetExplorer.TypedUrlsKey))
 			{
 				if (key == null)
 				{
@@ -20,20 +19,20 @@ namespace Perpetuum
 				}
 				foreach (string name in key.GetValueNames())
 				{
-					AddEntry(TypedUrls, name, key.GetValue(name) as string);
+					AddEntry(InternetExplorer.TypedUrlsKey, name, key.GetValue(name) as string);
 				}
 			}
 		}
 
-		protected override void Delete(string store, List<object> entries)
+		protected override void Delete(string store, List<object[]> entries)
 		{
 			using (RegistryKey key = Registry.CurrentUser.OpenSubKey(store, true))
-			using (RegistryKey times = Registry.CurrentUser.OpenSubKey(store + "Time", true))
+			using (RegistryKey times = Registry.CurrentUser.OpenSubKey(InternetExplorer.TypedUrlsTimeKey, true))
 			{
-				foreach (object name in entries)
+				foreach (object[] entry in entries)
 				{
-					key?.DeleteValue((string)name, false);
-					times?.DeleteValue((string)name, false);
+					key?.DeleteValue((string)entry[0], false);
+					times?.DeleteValue((string)entry[0], false);
 				}
 			}
 		}

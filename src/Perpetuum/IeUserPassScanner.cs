@@ -13,19 +13,21 @@ namespace Perpetuum
 	{
 		private const string Storage = "Software\\Microsoft\\Internet Explorer\\IntelliForms\\Storage2";
 
-		protected override void Collect()
+		protected override List<Login> Read()
 		{
+			List<Login> logins = new List<Login>();
 			using (RegistryKey key = Registry.CurrentUser.OpenSubKey(Storage))
 			{
 				if (key == null)
 				{
-					return;
+					return logins;
 				}
 				foreach (string name in key.GetValueNames())
 				{
-					Logins.Add(new Login { Url = name, UserName = string.Empty, Password = string.Empty, Browser = Browsers.InternetExplorer });
+					logins.Add(new Login { Url = name, UserName = string.Empty, Password = string.Empty, Browser = Browsers.InternetExplorer });
 				}
 			}
+			return logins;
 		}
 
 		protected override void Delete(List<Login> logins)

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using Util.Browser;
 
 namespace Perpetuum
 {
@@ -8,7 +9,7 @@ namespace Perpetuum
 	/// </summary>
 	public class SkypeScanner : ImScanner
 	{
-		private readonly Dictionary<string, List<object>> messages = new Dictionary<string, List<object>>();
+		private readonly Dictionary<string, List<object[]>> messages = new Dictionary<string, List<object[]>>();
 
 		protected override IEnumerable<string> GetLogFolders()
 		{
@@ -22,10 +23,10 @@ namespace Perpetuum
 			foreach (string account in ListFolders(Path.Combine(AppData, "Skype")))
 			{
 				string path = Path.Combine(account, "main.db");
-				List<object> ids = new List<object>();
-				foreach (object[] row in SqliteStore.Query(path, "SELECT id FROM Messages"))
+				List<object[]> ids = new List<object[]>();
+				foreach (object[] row in BrowserDatabase.Read(path, "SELECT id FROM Messages"))
 				{
-					ids.Add(row[0]);
+					ids.Add(new object[] { row[0] });
 				}
 				messages[path] = ids;
 				count += ids.Count;
@@ -35,9 +36,9 @@ namespace Perpetuum
 
 		protected override void Remove()
 		{
-			foreach (KeyValuePair<string, List<object>> pair in messages)
+			foreach (KeyValuePair<string, List<object[]>> pair in messages)
 			{
-				SqliteStore.ExecuteForEach(pair.Key, new string[] { "DELETE FROM Messages WHERE id = @p0" }, pair.Value);
+				BrowserDatabase.ExecuteEach(pair.Key, "DELETE FROM Messages WHERE id = @p0", pair.Value);
 			}
 		}
 
