@@ -74,15 +74,21 @@ namespace Util.Browser
 			get { return Path.Combine(Path.GetDirectoryName(ProfileFolder), "Local State"); }
 		}
 
+		/// <summary>
+		/// Every cookie of the store; encrypted values are decrypted, without the hash of the host
+		/// that stores from version 24 on put before them.
+		/// </summary>
 		public override List<CookieInfo> ReadCookies()
 		{
 			List<CookieInfo> cookies = new List<CookieInfo>();
+			List<object[]> version = BrowserDatabase.Read(CookiesPath, "SELECT value FROM meta WHERE key = 'version'");
+			int skip = version.Count > 0 && Convert.ToInt32(version[0][0]) >= 24 ? 32 : 0;
 			foreach (object[] row in BrowserDatabase.Read(CookiesPath, "SELECT host_key, name, value, encrypted_value, path FROM cookies"))
 			{
 				string value = BrowserDatabase.Text(row[2]);
 				if (value.Length == 0)
 				{
-					value = DecryptValue(row[3] as byte[]);
+					value = DecryptValue(row[3] as byte[], skip);
 				}
 				cookies.Add(new CookieInfo
 				{
@@ -223,18 +229,32 @@ namespace Util.Browser
 		/// </summary>
 		public string DecryptValue(byte[] blob)
 		{
+			return DecryptValue(blob, 0);
+		}
+
+		private string DecryptValue(byte[] blob, int skip)
+		{
 			if (blob == null || blob.Length == 0)
 			{
 				return string.Empty;
 			}
 			try
 			{
+				byte[] plain;
 				if (blob.Length > 31 && blob[0] == 'v' && blob[1] == '1' && (blob[2] == '0' || blob[2] == '1'))
 				{
 					byte[] key = GetMasterKey();
-					return key == null ? string.Empty : Encoding.UTF8.GetString(DecryptGcm(key, blob));
+					if (key == null)
+					{
+						return string.Empty;
+					}
+					plain = DecryptGcm(key, blob);
 				}
-				return Encoding.UTF8.GetString(ProtectedData.Unprotect(blob, null, DataProtectionScope.CurrentUser));
+				else
+				{
+					plain = ProtectedData.Unprotect(blob, null, DataProtectionScope.CurrentUser);
+				}
+				return plain.Length < skip ? string.Empty : Encoding.UTF8.GetString(plain, skip, plain.Length - skip);
 			}
 			catch (CryptographicException)
 			{
