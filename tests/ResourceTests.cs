@@ -5,6 +5,9 @@ using System.Media;
 using System.Reflection;
 using Xunit;
 
+// Tests change process-wide state (the environment folders, the settings key), so they run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 public class ResourceTests
 {
     private static MethodInfo[] Accessors(Type type)
