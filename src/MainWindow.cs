@@ -2036,7 +2036,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 					}
 					break;
 				case AppScreen.BrowserHistory:
-					if (((Scanner)scrBrowserHist.method_2()).Count > 0)
+					if (((Scanner)scrBrowserHist.GetCurrentScanner()).Count > 0)
 					{
 						PlaySound(GetAlertSound());
 					}
