@@ -71,4 +71,18 @@ public class WidgetTests
         Assert.False(box.GetChecked());
         Assert.Equal(0, raised);
     }
+
+    [Fact]
+    public void StatusTileColourFollowsItsCategoryAndCount()
+    {
+        StatusField field = new StatusField();
+        field.Tag = "Cookies";
+        field.SetIssueCount(50);
+        Assert.Equal(FlatButton.ButtonState.Green, field.GetToggleButton().GetButtonState());
+        field.Tag = "UserPassword";
+        field.SetIssueCount(50);
+        Assert.Equal(FlatButton.ButtonState.Red, field.GetToggleButton().GetButtonState());
+        field.SetIssueCount(-1);
+        Assert.Equal(FlatButton.ButtonState.White, field.GetToggleButton().GetButtonState());
+    }
 }
