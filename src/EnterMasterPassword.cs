@@ -59,7 +59,7 @@ public sealed class EnterMasterPassword : Form
             DialogResult = DialogResult.OK;
             return;
         }
-        new MessageDialog(this, Strings.InvalidPasswordMessage(), Strings.ImportantNoticeCaption(), false, 0, false, false).ShowDialog();
+        new MessageDialog(mainWindow, Strings.InvalidPasswordMessage(), Strings.ImportantNoticeCaption(), false, 0, false, false).ShowDialog();
         txtPassword.SelectAll();
         txtPassword.Focus();
     }
@@ -78,7 +78,7 @@ public sealed class EnterMasterPassword : Form
         mainWindow.LoadMasterCredentials(out password, out email, out question, out answer);
         if (string.IsNullOrEmpty(email))
         {
-            new MessageDialog(this, Strings.NoEmailMessage(), Strings.ImportantNoticeCaption(), false, 0, false, false).ShowDialog();
+            new MessageDialog(mainWindow, Strings.NoEmailMessage(), Strings.ImportantNoticeCaption(), false, 0, false, false).ShowDialog();
             return;
         }
         PopNotice notice = new PopNotice(this, email, password, question, answer);

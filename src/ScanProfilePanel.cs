@@ -80,8 +80,8 @@ public sealed class ScanProfilePanel : UserControl, IProgressHost
         // null.
         this.GetScanElement().SetIssueCountVisible(true);
 
-        ProfileElement profilePanel = new ProfileElement(profile);
-        profilePanel.SetFont(this.Font);
+        ProfileButton profilePanel = new ProfileButton(profile);
+        profilePanel.Font = this.Font;
         profilePanel.BackColor = Color.Transparent;
         profilePanel.Margin = new Padding(0, 0, 0, 5);
 

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using System.Drawing.Html;
 using System.Drawing.Drawing2D;
 using Setup;
 using System.Runtime.InteropServices;

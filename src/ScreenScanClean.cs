@@ -486,7 +486,7 @@ public sealed class ScreenScanClean : UserControl, IScanScreen, IScreenHost, IMa
             counts[3] = this.GetMainWindow().GetPrivacyEngine().OovooScanner.Count;
             int item = MathExtensions.Max(counts);
             this.spImHist.SelectChartBar(item);
-            this.spImHist.GetProgressBar().SetMaximum(count);
+            this.spImHist.GetProgressIndicator().SetMaximum(count);
             float progress = 0f;
             foreach (Perpetuum.Scanner current in this.GetMainWindow().GetPrivacyEngine().ImHistScanners)
             {
@@ -502,7 +502,7 @@ public sealed class ScreenScanClean : UserControl, IScanScreen, IScreenHost, IMa
                     progress += increment;
                     int shown = (int) ((i / ((float) steps)) * imScanner.Count);
                     this.spImHist.UpdateScannerErrors(imScanner, shown + 1);
-                    this.spImHist.GetProgressBar().SetValue((int) progress);
+                    this.spImHist.GetProgressIndicator().SetValue((int) progress);
                     if (this.Visible && !this.scanInterrupted && this.GetMainWindow().WaitMilliseconds(30))
                     {
                         this.scanInterrupted = true;
@@ -512,7 +512,7 @@ public sealed class ScreenScanClean : UserControl, IScanScreen, IScreenHost, IMa
                 this.spImHist.UpdateScannerErrors(imScanner, imScanner.Count);
                 // This is inside the per-scanner loop, so the bar shows full after each scanner,
                 // not only after the last one.
-                this.spImHist.GetProgressBar().SetValue(this.spImHist.GetProgressBar().GetMaximum());
+                this.spImHist.GetProgressIndicator().SetValue(this.spImHist.GetProgressIndicator().GetMaximum());
             }
         }
     }
@@ -634,11 +634,11 @@ public sealed class ScreenScanClean : UserControl, IScanScreen, IScreenHost, IMa
             logins.AddRange(this.GetMainWindow().GetPrivacyEngine().IeUserPassScanner.Logins);
             // Bank logins are sorted to the top so they are listed first.
             PrivacyEngine.SortListBanksFirst(logins);
-            this.spUserPass.GetProgressBar().SetMaximum(this.GetMainWindow().GetPrivacyEngine().GetTotalItemCount(this.GetMainWindow().GetPrivacyEngine().UserPassScanners));
+            this.spUserPass.GetProgressIndicator().SetMaximum(this.GetMainWindow().GetPrivacyEngine().GetTotalItemCount(this.GetMainWindow().GetPrivacyEngine().UserPassScanners));
             this.spUserPass.SetLoadingState(true);
             foreach (Login login in logins)
             {
-                this.spUserPass.GetProgressBar().SetValue(this.spUserPass.GetProgressBar().GetValue() + 1);
+                this.spUserPass.GetProgressIndicator().SetValue(this.spUserPass.GetProgressIndicator().GetValue() + 1);
                 this.spUserPass.RegisterFailedLogin(login);
                 if (this.Visible && this.GetMainWindow().WaitMilliseconds(30))
                 {
@@ -647,7 +647,7 @@ public sealed class ScreenScanClean : UserControl, IScanScreen, IScreenHost, IMa
                 }
             }
             this.spUserPass.HideDescription();
-            this.spUserPass.GetProgressBar().SetValue(this.spUserPass.GetProgressBar().GetMaximum());
+            this.spUserPass.GetProgressIndicator().SetValue(this.spUserPass.GetProgressIndicator().GetMaximum());
         }
     }
 
