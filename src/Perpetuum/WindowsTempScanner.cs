@@ -4,7 +4,7 @@ using System.IO;
 namespace Perpetuum
 {
 	/// <summary>
-	/// The files in the user's temporary folder.
+	/// The files in the user's temporary folder, which Windows keeps in the local application data.
 	/// </summary>
 	public class WindowsTempScanner : LocalScanner
 	{
@@ -15,7 +15,7 @@ namespace Perpetuum
 
 		protected override void Collect(List<LocalRecords> records)
 		{
-			AddFiles(records, Path.GetTempPath(), "*", true);
+			AddFiles(records, Path.Combine(LocalAppData, "Temp"), "*", true);
 		}
 	}
 }
