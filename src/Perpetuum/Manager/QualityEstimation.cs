@@ -13,20 +13,11 @@ namespace Perpetuum.Manager
 				return 0;
 			}
 			int pool = 0;
-			bool lower = false, upper = false, digit = false, other = false, high = false;
-			foreach (char c in password)
-			{
-				if (c >= 'a' && c <= 'z') lower = true;
-				else if (c >= 'A' && c <= 'Z') upper = true;
-				else if (c >= '0' && c <= '9') digit = true;
-				else if (c < 128) other = true;
-				else high = true;
-			}
-			pool += lower ? 26 : 0;
-			pool += upper ? 26 : 0;
-			pool += digit ? 10 : 0;
-			pool += other ? 33 : 0;
-			pool += high ? 100 : 0;
+			pool += Array.Exists(password, c => c >= 'a' && c <= 'z') ? 26 : 0;
+			pool += Array.Exists(password, c => c >= 'A' && c <= 'Z') ? 26 : 0;
+			pool += Array.Exists(password, c => c >= '0' && c <= '9') ? 10 : 0;
+			pool += Array.Exists(password, c => c < 128 && !char.IsLetterOrDigit(c)) ? 33 : 0;
+			pool += Array.Exists(password, c => c >= 128) ? 100 : 0;
 			double perChar = Math.Log(pool, 2);
 			double bits = 0;
 			Dictionary<char, int> seen = new Dictionary<char, int>();
