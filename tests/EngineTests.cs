@@ -88,6 +88,7 @@ public class EngineTests : IDisposable
 		Assert.True(engine.Clean(Groups(engine)));
 
 		Assert.Equal("https://shop.com", BrowserDatabase.Text(Assert.Single(BrowserDatabase.Read(logins, "SELECT origin_url FROM logins"))[0]));
+		Assert.False(Assert.Single(engine.ChromeUserPassScanner.Logins).Checked);
 		Assert.False(File.Exists(temp));
 		Assert.Equal(0, engine.RunHistScanner.Count);
 		Assert.Empty(Registry.CurrentUser.OpenSubKey(RunMru).GetValueNames());

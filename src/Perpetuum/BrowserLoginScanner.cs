@@ -4,8 +4,8 @@ using Util.Browser;
 namespace Perpetuum
 {
 	/// <summary>
-	/// The logins a browser has saved. Found logins start ticked; Clean removes the ticked ones
-	/// from the browser.
+	/// The logins a browser has saved. Found logins start ticked, except those the user unticked
+	/// since the last reset; Clean removes the ticked ones from the browser.
 	/// </summary>
 	public abstract class BrowserLoginScanner : Scanner
 	{
@@ -19,11 +19,12 @@ namespace Perpetuum
 
 		protected override int Find()
 		{
+			List<Login> unticked = Logins.FindAll(login => !login.Checked);
 			Logins.Clear();
 			Logins.AddRange(Read());
 			foreach (Login login in Logins)
 			{
-				login.Checked = true;
+				login.Checked = !unticked.Contains(login);
 			}
 			return Logins.Count;
 		}
