@@ -6,10 +6,6 @@ namespace Perpetuum
 	/// </summary>
 	public class LocalRecords
 	{
-		public LocalRecords()
-		{
-		}
-
 		public LocalRecords(string title, string source, string value)
 		{
 			Title = title;
