@@ -12,7 +12,7 @@ public sealed class CategoryCombo : UserControl
 {
     private bool isActive;
 
-    private string text;
+    private string text = string.Empty;
 
     private EventHandler selectionChanged;
 

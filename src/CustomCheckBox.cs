@@ -144,7 +144,7 @@ public sealed class CustomCheckBox : UserControl
             // This stores the bare text, so any count suffix disappears until SetCount or
             // SetChecked runs again.
             lText.Text = value;
-            _text = value;
+            _text = value ?? string.Empty;
             Invalidate();
         }
     }

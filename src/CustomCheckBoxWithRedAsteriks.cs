@@ -328,7 +328,7 @@ public sealed partial class CustomCheckBoxWithRedAsteriks : UserControl
 
     private bool isChecked;
 
-    private string text;
+    private string text = string.Empty;
 
     private int groupIndex;
 

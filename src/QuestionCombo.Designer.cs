@@ -9,7 +9,7 @@ public sealed class QuestionCombo : UserControl
 {
     private bool dropdownOpen;
 
-    private string text;
+    private string text = string.Empty;
 
     private EventHandler selectionChanged;
 

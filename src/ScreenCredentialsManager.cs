@@ -931,7 +931,7 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
             }
             else
             {
-                this.GetWindow().entryPasswordForm.method_18(this.GetSelectedCategory());
+                this.GetWindow().entryPasswordForm.SelectCategory(this.GetSelectedCategory());
                 this.GetWindow().ShowEntryMasterPassword();
                 if (this.GetSelectedCategory() != null)
                 {
@@ -1101,7 +1101,7 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
 
     private void editWorker_DoWork(object sender, DoWorkEventArgs e)
     {
-        this.GetWindow().entryPasswordForm.method_17(this.GetSelectedRecord());
+        this.GetWindow().entryPasswordForm.EditRecord(this.GetSelectedRecord());
     }
 
     private void list_HoverEvent(object sender, CellEventArgs e)

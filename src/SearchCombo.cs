@@ -10,7 +10,7 @@ using System.Windows.Forms;
 /// </summary>
 public sealed class SearchCombo : UserControl
 {
-    private string text;
+    private string text = string.Empty;
 
     private EventHandler textChangedHandler;
 

@@ -16,7 +16,7 @@ public sealed class TransparentCombo : UserControl
     /// </summary>
     private Boolean isListShown;
 
-    private string text;
+    private string text = string.Empty;
 
     private Pen borderPen = new Pen(ThemeColors.BorderColors.color_0);
 
