@@ -2627,6 +2627,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 				Application.DoEvents();
 			}
 			startScanPending = true;
+			startupTimer.Start();
 			break;
 		}
 		case "splash":
