@@ -1,0 +1,212 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Setup;
+using Util.Browser;
+using Xunit;
+
+/// <summary>
+/// The jobs of the main window, run through MainWindow as the program creates it, on a new install:
+/// fresh settings keys and temporary application-data folders (XDG_CONFIG_HOME, XDG_DATA_HOME) in
+/// which browser, messenger and local traces are planted in their own formats.
+/// </summary>
+public class JobTests : IDisposable
+{
+	private const string ChromeCookies = "CREATE TABLE meta(key LONGVARCHAR NOT NULL UNIQUE PRIMARY KEY, value LONGVARCHAR);" +
+		"CREATE TABLE cookies(creation_utc INTEGER NOT NULL,host_key TEXT NOT NULL,top_frame_site_key TEXT NOT NULL,name TEXT NOT NULL,value TEXT NOT NULL,encrypted_value BLOB NOT NULL,path TEXT NOT NULL,expires_utc INTEGER NOT NULL,is_secure INTEGER NOT NULL,is_httponly INTEGER NOT NULL,last_access_utc INTEGER NOT NULL,has_expires INTEGER NOT NULL,is_persistent INTEGER NOT NULL,priority INTEGER NOT NULL,samesite INTEGER NOT NULL,source_scheme INTEGER NOT NULL,source_port INTEGER NOT NULL,last_update_utc INTEGER NOT NULL,source_type INTEGER NOT NULL,has_cross_site_ancestor INTEGER NOT NULL);";
+
+	private const string ChromeCookie = "INSERT INTO cookies VALUES(13300000000000000,@p0,'',@p1,'1',x'','/',13400000000000000,1,0,13300000000000000,1,1,1,0,2,443,13300000000000000,0,0)";
+
+	private const string ChromeHistory = "CREATE TABLE urls(id INTEGER PRIMARY KEY AUTOINCREMENT,url LONGVARCHAR,title LONGVARCHAR,visit_count INTEGER DEFAULT 0 NOT NULL,typed_count INTEGER DEFAULT 0 NOT NULL,last_visit_time INTEGER NOT NULL,hidden INTEGER DEFAULT 0 NOT NULL);" +
+		"CREATE TABLE visits(id INTEGER PRIMARY KEY AUTOINCREMENT,url INTEGER NOT NULL,visit_time INTEGER NOT NULL,from_visit INTEGER,transition INTEGER DEFAULT 0 NOT NULL,segment_id INTEGER,visit_duration INTEGER DEFAULT 0 NOT NULL,incremented_omnibox_typed_score BOOLEAN DEFAULT FALSE NOT NULL);";
+
+	private static readonly string[] Variables = { "XDG_CONFIG_HOME", "XDG_DATA_HOME" };
+
+	private readonly Dictionary<string, string> saved = new Dictionary<string, string>();
+
+	private readonly string root = Path.Combine(Path.GetTempPath(), "job-tests-" + Guid.NewGuid().ToString("N"));
+
+	private MainWindow window;
+
+	public JobTests()
+	{
+		foreach (string name in Variables)
+		{
+			saved[name] = Environment.GetEnvironmentVariable(name);
+			Environment.SetEnvironmentVariable(name, Directory.CreateDirectory(Path.Combine(root, name)).FullName);
+		}
+		Registry.CurrentUser.DeleteSubKeyTree(LabelSetup.SettingsKeyPath, false);
+		Registry.CurrentUser.DeleteSubKeyTree("SOFTWARE\\" + LabelSetup.LabelNameNoSpace + "Validity", false);
+	}
+
+	public void Dispose()
+	{
+		if (window != null)
+		{
+			Set(window, "closeRequested", true);
+			window.Close();
+			window.Dispose();
+		}
+		foreach (string name in Variables)
+		{
+			Environment.SetEnvironmentVariable(name, saved[name]);
+		}
+		Registry.CurrentUser.DeleteSubKeyTree(LabelSetup.SettingsKeyPath, false);
+		Directory.Delete(root, true);
+	}
+
+	[Fact]
+	public void MainWindowOpensOnTheHomeScreenWithTheTrialDaysLeft()
+	{
+		Open();
+
+		Assert.Equal(AppScreen.Status, window.GetScreenHistory().Current);
+		Label trial = Get<Label>(window, "lbTrial");
+		Assert.True(trial.Visible);
+		Assert.Equal(string.Format(Strings.TrialExpiresInDaysText(), new LabelConfig().TrialDays), trial.Text);
+	}
+
+	[Fact]
+	public void FullScanFromTheScanScreenShowsTheCountsOfThePlantedItems()
+	{
+		PlantTraces();
+		Open();
+
+		Scan();
+
+		ScreenScanClean screen = Get<ScreenScanClean>(window, "scrScanClean");
+		Assert.Equal(2, Get<ScanElement>(screen, "seBrowserHist").GetIssueCount());
+		Assert.Equal(3, Get<ScanElement>(screen, "seCookies").GetIssueCount());
+		Assert.Equal(1, Get<ScanElement>(screen, "seImHist").GetIssueCount());
+		Assert.Equal(2, window.GetPrivacyEngine().WindowsTempScanner.Count);
+		int local = Get<ScanElement>(screen, "seLocal").GetIssueCount();
+		Assert.Equal(window.GetPrivacyEngine().GetTotalItemCount(window.GetPrivacyEngine().LocalScanners), local);
+		Assert.Equal((6 + local).ToString(), Get<Label>(screen, "lTotalIssueCount").Text);
+	}
+
+	[Fact]
+	public void CleaningLocalTracesRemovesThemAndKeepsTheOtherCategories()
+	{
+		List<string> temp = PlantTraces();
+		Open();
+		Scan();
+
+		Answer("PopTrial", "btnAction");
+		Answer("CleaningPopup", "btnClean");
+		Get<ScanElement>(Get<ScreenScanClean>(window, "scrScanClean"), "seLocal").btnAction_Click(null, EventArgs.Empty);
+		Pump(() => window.GetScanState() == ScanState.Idle && window.GetPrivacyEngine().WindowsTempScanner.Scanned);
+
+		Assert.False(File.Exists(temp[0]) || File.Exists(temp[1]));
+		Assert.Equal(2, BrowserDatabase.Read(Path.Combine(Chrome.DefaultProfileFolder, "History"), "SELECT url FROM urls").Count);
+	}
+
+	[Fact]
+	public void StartscanFromALaterLaunchMakesTheRunningProgramScan()
+	{
+		PlantTraces();
+		Open();
+		window.SetWindowVisibility(true, false);
+
+		Assert.True(CommandWatcher.SendToRunningInstance(new[] { "startscan" }));
+		Pump(() => window.GetPrivacyEngine().ChromeScanner.Scanned && window.GetScanState() == ScanState.Idle);
+
+		Assert.Equal(2, window.GetPrivacyEngine().ChromeScanner.Count);
+		Assert.True(SecretumDominum.LocalSettings.IsScanPerformed);
+	}
+
+	private void Open()
+	{
+		window = new MainWindow();
+		window.Show();
+		Pump(() => Get<bool>(window, "loaded") && window.GetTrial() != null);
+	}
+
+	private void Scan()
+	{
+		window.NavigateTo(AppScreen.ScanClean);
+		Get<ScreenScanClean>(window, "scrScanClean").btnScan_Click(null, EventArgs.Empty);
+		Pump(() => window.GetPrivacyEngine().ChromeScanner.Scanned && window.GetScanState() == ScanState.Idle);
+	}
+
+	private static void Pump(Func<bool> done)
+	{
+		DateTime end = DateTime.Now.AddSeconds(60);
+		while (!done())
+		{
+			Assert.True(DateTime.Now < end, "timed out");
+			Application.DoEvents();
+			Thread.Sleep(20);
+		}
+		for (int i = 0; i < 10; i++)
+		{
+			Application.DoEvents();
+		}
+	}
+
+	/// <summary>Clicks the named button of the first open form of that type once it shows (also inside a modal loop).</summary>
+	private static void Answer(string formType, string button)
+	{
+		System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+		timer.Tick += delegate
+		{
+			foreach (Form form in Application.OpenForms)
+			{
+				if (form.GetType().Name == formType && form.Visible)
+				{
+					timer.Stop();
+					timer.Dispose();
+					Control control = form.Controls.Find(button, true)[0];
+					typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+					return;
+				}
+			}
+		};
+		timer.Start();
+	}
+
+	private static List<string> PlantTraces()
+	{
+		string history = NewDatabase(Path.Combine(Chrome.DefaultProfileFolder, "History"), ChromeHistory);
+		foreach (string url in new[] { "https://a.com/", "https://b.com/" })
+		{
+			BrowserDatabase.Execute(history, "INSERT INTO urls (url, title, visit_count, last_visit_time) VALUES (@p0, '', 1, 0)", url);
+		}
+		string cookies = NewDatabase(Path.Combine(Chrome.DefaultProfileFolder, "Network", "Cookies"), ChromeCookies);
+		for (int i = 0; i < 3; i++)
+		{
+			BrowserDatabase.Execute(cookies, ChromeCookie, ".site" + i + ".com", "sid");
+		}
+		Plant(Environment.SpecialFolder.ApplicationData, "Trillian", "users", "ann", "logs", "bob.log");
+		return new List<string> { Plant(Environment.SpecialFolder.LocalApplicationData, "Temp", "a.tmp"), Plant(Environment.SpecialFolder.LocalApplicationData, "Temp", "b.tmp") };
+	}
+
+	private static string Plant(Environment.SpecialFolder folder, params string[] parts)
+	{
+		string path = Path.Combine(Environment.GetFolderPath(folder), Path.Combine(parts));
+		Directory.CreateDirectory(Path.GetDirectoryName(path));
+		File.WriteAllText(path, "x");
+		return path;
+	}
+
+	private static string NewDatabase(string path, string schema)
+	{
+		Directory.CreateDirectory(Path.GetDirectoryName(path));
+		File.WriteAllBytes(path, new byte[0]);
+		BrowserDatabase.Execute(path, schema);
+		return path;
+	}
+
+	private static T Get<T>(object target, string field)
+	{
+		return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+	}
+
+	private static void Set(object target, string field, object value)
+	{
+		target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(target, value);
+	}
+}
