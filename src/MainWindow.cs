@@ -1196,10 +1196,10 @@ public sealed class MainWindow : System.Windows.Forms.Form
 	{
 		try
 		{
-			// The registry key must already exist: OpenSubKey returns null otherwise, and the
-			// resulting exception is reported as a registry write failure.
+			// The key is created on the first save; a failure to write is reported as a registry
+			// write failure.
 			string name = string.Format("SOFTWARE\\{0}Validity", LabelSetup.LabelNameNoSpace);
-			using RegistryKey registryKey = Registry.CurrentUser.OpenSubKey(name, writable: true);
+			using RegistryKey registryKey = Registry.CurrentUser.CreateSubKey(name);
 			string pValue = password;
 			string pValue2 = email;
 			string pValue3 = question;
