@@ -2712,6 +2712,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 			break;
 		case "exportuninstall":
 			openCredentialsPending = true;
+			startupTimer.Start();
 			break;
 		}
 	}
