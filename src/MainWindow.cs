@@ -1196,10 +1196,10 @@ public sealed class MainWindow : System.Windows.Forms.Form
 	{
 		try
 		{
-			// The registry key must already exist: OpenSubKey returns null otherwise, and the
-			// resulting exception is reported as a registry write failure.
+			// The key is created on the first save; a failure to write is reported as a registry
+			// write failure.
 			string name = string.Format("SOFTWARE\\{0}Validity", LabelSetup.LabelNameNoSpace);
-			using RegistryKey registryKey = Registry.CurrentUser.OpenSubKey(name, writable: true);
+			using RegistryKey registryKey = Registry.CurrentUser.CreateSubKey(name);
 			string pValue = password;
 			string pValue2 = email;
 			string pValue3 = question;
@@ -2627,6 +2627,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 				Application.DoEvents();
 			}
 			startScanPending = true;
+			startupTimer.Start();
 			break;
 		}
 		case "splash":
@@ -2711,6 +2712,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 			break;
 		case "exportuninstall":
 			openCredentialsPending = true;
+			startupTimer.Start();
 			break;
 		}
 	}
