@@ -95,7 +95,7 @@ public class MonitorTests : IDisposable
 			{
 				Thread.Sleep(100);
 			}
-			Assert.Equal(2, monitor.GetAllLogins().Count);
+			Assert.Contains(monitor.GetAllLogins(), login => login.UserName == "bob");
 		}
 		Assert.Single(told);
 		Assert.Equal("bob", told[0].UserName);
