@@ -20,6 +20,10 @@ public sealed class TextInput : RichTextBox
     /// </summary>
     private bool masked;
     private bool highlightOnFocus;
+    /// <summary>
+    /// Set while the mask is written to Text, so the TextChanged that assignment raises is ignored.
+    /// </summary>
+    private bool writingMask;
 
     /// <summary>
     /// Constructor
@@ -123,6 +127,10 @@ public sealed class TextInput : RichTextBox
 
     protected override void OnTextChanged(EventArgs e)
     {
+        if (this.writingMask)
+        {
+            return;
+        }
         // Re-applies ForeColor and Font to the whole text, so pasted formatting does not survive;
         // the caret is then restored.
         int selectionStart = this.SelectionStart;
@@ -159,6 +167,7 @@ public sealed class TextInput : RichTextBox
                 this.plainText.Length = 0;
                 this.plainText.Append(this.Text);
             }
+            this.writingMask = true;
             if (this.GetMaskChar() == '\0')
             {
                 this.Text = this.plainText.ToString().MaskString('●');
@@ -167,6 +176,7 @@ public sealed class TextInput : RichTextBox
             {
                 this.Text = this.plainText.ToString().MaskString(this.GetMaskChar());
             }
+            this.writingMask = false;
 
             // The caret goes to the end, matching the append-at-end assumption above.
             this.Select(this.Text.Length, 0);

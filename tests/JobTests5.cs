@@ -139,6 +139,43 @@ public class JobTests5 : IDisposable
 		Assert.True(window.Visible && !window.IsDisposed);
 	}
 
+	[Fact]
+	public void TheSandboxPasswordIsCreatedFromTwoEqualEntriesAndOpensItOnlyWhenTypedAgain()
+	{
+		Open();
+		DialogResult refused = DialogResult.OK;
+		When<PasswordDialog>(dialog =>
+		{
+			Enter(dialog, "txtPassword", "Sandy2024");
+			Enter(dialog, "txtRepeatPassword", "Sandy2025");
+			Click(dialog, "btnOk");
+			refused = dialog.DialogResult;
+			Enter(dialog, "txtRepeatPassword", "Sandy2024");
+			Click(dialog, "btnOk");
+		});
+		Click(window, "btnSandbox");
+		Assert.Equal(DialogResult.None, refused);
+		Assert.Equal(AppScreen.Sandbox, window.GetScreenHistory().Current);
+
+		window.GetType().GetField("closeRequested", AnyInstance).SetValue(window, true);
+		window.Close();
+		window.Dispose();
+		Open();
+		refused = DialogResult.OK;
+		When<PasswordDialog>(dialog =>
+		{
+			When<MessageDialog>(message => Click(message, "btnOk"));
+			Enter(dialog, "txtPassword", "Wrongpas9");
+			Click(dialog, "btnOk");
+			refused = dialog.DialogResult;
+			Enter(dialog, "txtPassword", "Sandy2024");
+			Click(dialog, "btnOk");
+		});
+		Click(window, "btnSandbox");
+		Assert.Equal(DialogResult.None, refused);
+		Assert.Equal(AppScreen.Sandbox, window.GetScreenHistory().Current);
+	}
+
 	private void Open()
 	{
 		window = new MainWindow();
@@ -245,6 +282,17 @@ public class JobTests5 : IDisposable
 		Control control = Get<Control>(owner, name);
 		Assert.True(control.Enabled, name + " is disabled");
 		typeof(Control).GetMethod("OnClick", AnyInstance).Invoke(control, new object[] { EventArgs.Empty });
+	}
+
+	/// <summary>Empties a masked box and types the text into it a key at a time.</summary>
+	private static void Enter(Form dialog, string box, string text)
+	{
+		TextInput input = Get<TextInput>(dialog, box);
+		input.ClearText();
+		foreach (char key in text)
+		{
+			input.Text += key;
+		}
 	}
 
 	private static T Get<T>(object owner, string name)
