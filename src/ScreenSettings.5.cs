@@ -628,7 +628,7 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.calendarSchd.GetHeader().SetTextColor(System.Drawing.Color.White);
 		this.calendarSchd.SetImageList(null);
 		this.calendarSchd.Location = new System.Drawing.Point(52, 269);
-		this.calendarSchd.SetMaxDate(new System.DateTime(2025, 7, 2, 22, 17, 49, 695));
+		this.calendarSchd.SetMaxDate(System.DateTime.MaxValue);
 		this.calendarSchd.SetMinDate(new System.DateTime(2005, 7, 2, 22, 17, 49, 695));
 		this.calendarSchd.GetMonthStyle().SetBackgroundImage(null);
 		this.calendarSchd.GetMonthStyle().GetColors().SetBackColor1(System.Drawing.Color.FromArgb(((int)(((byte)(40)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240))))));
@@ -2933,7 +2933,7 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.calendar.GetHeader().SetTextColor(System.Drawing.Color.White);
 		this.calendar.SetImageList(null);
 		this.calendar.Location = new System.Drawing.Point(0, 0);
-		this.calendar.SetMaxDate(new System.DateTime(2025, 7, 2, 22, 17, 49, 695));
+		this.calendar.SetMaxDate(System.DateTime.MaxValue);
 		this.calendar.SetMinDate(new System.DateTime(2005, 7, 2, 22, 17, 49, 695));
 		this.calendar.GetMonthStyle().SetBackgroundImage(null);
 		this.calendar.GetMonthStyle().GetColors().SetBackColor1(System.Drawing.Color.FromArgb(((int)(((byte)(40)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240))))));

@@ -138,6 +138,13 @@ public class JobTests2 : IDisposable
 		Cdtpicker at = Get<Cdtpicker>(settings, "dtSchdAt");
 		Click(at, "lbHours");
 		Click(at, "btnUp");
+		DateTime day = new DateTime(DateTime.Today.Year, DateTime.Today.Month, DateTime.DaysInMonth(DateTime.Today.Year, DateTime.Today.Month));
+		Click(Get<TransparentDateTime>(settings, "dtSchdOn"), "btnDropdown");
+		CalendarControl calendar = Get<CalendarControl>(settings, "calendarSchd");
+		Rectangle cell = calendar.GetDayRectangle(day);
+		MouseEventArgs press = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+		typeof(Control).GetMethod("OnMouseDown", AnyInstance).Invoke(calendar, new object[] { press });
+		typeof(Control).GetMethod("OnMouseUp", AnyInstance).Invoke(calendar, new object[] { press });
 		Click(settings, "btnApplySchd");
 
 		string name = LabelSetup.LabelNameNoSpace + "_Nightly";
@@ -149,6 +156,7 @@ public class JobTests2 : IDisposable
 			WeeklyTrigger trigger = (WeeklyTrigger)definition.Triggers[0];
 			Assert.Equal(DaysOfTheWeek.Monday | DaysOfTheWeek.Thursday, trigger.DaysOfWeek);
 			Assert.Equal(at.GetCurrentTime().ToString("HH:mm:ss"), trigger.StartBoundary.ToString("HH:mm:ss"));
+			Assert.Equal(day, trigger.StartBoundary.Date);
 			Assert.Equal(((int)(Selection.BrowserHistory | Selection.Cookies)).ToString(), ((ExecAction)definition.Actions[0]).Arguments);
 		}
 
