@@ -81,6 +81,7 @@ public sealed class ScanProfilePanel : UserControl, IProgressHost
         this.GetScanElement().SetIssueCountVisible(true);
 
         ProfileButton profilePanel = new ProfileButton(profile);
+        profilePanel.SetText(profile.Name);
         profilePanel.Font = this.Font;
         profilePanel.BackColor = Color.Transparent;
         profilePanel.Margin = new Padding(0, 0, 0, 5);

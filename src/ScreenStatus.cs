@@ -103,6 +103,7 @@ public sealed class ScreenStatus : UserControl, IScreenHost
             }
         }
         SetIssueCount(total);
+        SetLastScanDate(GetMainWindow().GetLastScanResult().ScanDate);
     }
 
     /// <summary>

@@ -74,18 +74,33 @@ public class JobTests : IDisposable
 	public void FullScanFromTheScanScreenShowsTheCountsOfThePlantedItems()
 	{
 		PlantTraces();
+		string webData = NewDatabase(Path.Combine(Chrome.DefaultProfileFolder, "Web Data"), "CREATE TABLE autofill_profiles (guid, street_address, city, state, country_code, zipcode);" +
+			"CREATE TABLE autofill_profile_names (guid, full_name); CREATE TABLE autofill_profile_emails (guid, email); CREATE TABLE autofill_profile_phones (guid, number);" +
+			"CREATE TABLE credit_cards (guid, name_on_card, expiration_month, expiration_year, card_number_encrypted);");
+		foreach (string name in new[] { "Alice", "Bob", "Carol" })
+		{
+			BrowserDatabase.Execute(webData, "INSERT INTO autofill_profiles VALUES (@p0, '', '', '', '', ''); INSERT INTO autofill_profile_names VALUES (@p0, @p0)", name);
+		}
 		Open();
 
 		Scan();
 
 		ScreenScanClean screen = Get<ScreenScanClean>(window, "scrScanClean");
+		List<string> tiles = new List<string>();
+		foreach (ProfileButton tile in Get<FlowLayoutPanel>(Get<ScanProfilePanel>(screen, "spProfile"), "fpProfiles").Controls)
+		{
+			tiles.Add(tile.GetText());
+		}
+		Assert.Equal(new[] { "Alice", "Bob", "Carol" }, tiles);
 		Assert.Equal(2, Get<ScanElement>(screen, "seBrowserHist").GetIssueCount());
 		Assert.Equal(3, Get<ScanElement>(screen, "seCookies").GetIssueCount());
 		Assert.Equal(1, Get<ScanElement>(screen, "seImHist").GetIssueCount());
 		Assert.Equal(2, window.GetPrivacyEngine().WindowsTempScanner.Count);
 		int local = Get<ScanElement>(screen, "seLocal").GetIssueCount();
 		Assert.Equal(window.GetPrivacyEngine().GetTotalItemCount(window.GetPrivacyEngine().LocalScanners), local);
-		Assert.Equal((6 + local).ToString(), Get<Label>(screen, "lTotalIssueCount").Text);
+		Assert.Equal((9 + local).ToString(), Get<Label>(screen, "lTotalIssueCount").Text);
+		window.NavigateTo(AppScreen.Status);
+		Assert.DoesNotContain(Strings.NeverLabel(), Get<Label>(Get<ScreenStatus>(window, "scrStatus"), "lbLastScan").Text);
 	}
 
 	[Fact]

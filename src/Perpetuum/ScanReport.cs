@@ -87,6 +87,12 @@ namespace Perpetuum
 			get { return !scanned; }
 		}
 
+		/// <summary>When the report was last saved after a scan; a zero date when nothing was scanned.</summary>
+		public DateTime ScanDate
+		{
+			get { return scanned ? File.GetLastWriteTime(FilePath) : new DateTime(0L); }
+		}
+
 		private int GetTotal()
 		{
 			int total = 0;
