@@ -139,6 +139,76 @@ public class JobTests5 : IDisposable
 		Assert.True(window.Visible && !window.IsDisposed);
 	}
 
+	[Fact]
+	public void CleaningFromTheScanScreenPastTheTrialMeetsTheTrialExpiredOverlay()
+	{
+		string temp = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Temp", "a.tmp");
+		Directory.CreateDirectory(Path.GetDirectoryName(temp));
+		File.WriteAllText(temp, "x");
+		SecretumDominum.LocalSettings.FirstRunDate = DateTime.Now.AddDays(-new LabelConfig().TrialDays);
+		Open();
+		window.NavigateTo(AppScreen.ScanClean);
+
+		bool gated = false;
+		When<Form>(form =>
+		{
+			gated = form is OverlayWindow && Get<Control>(form, "scrRegister").Visible;
+			form.Close();
+		}, form => form is OverlayWindow || form is PopTrial);
+		Get<ScanElement>(Get<ScreenScanClean>(window, "scrScanClean"), "seLocal").btnAction_Click(null, EventArgs.Empty);
+
+		Assert.True(gated);
+		Assert.True(File.Exists(temp));
+	}
+
+	[Fact]
+	public void TheCrashReporterShowsTheExceptionAndLogsItsFailedSend()
+	{
+		Open();
+		Exception thrown;
+		try
+		{
+			throw new InvalidOperationException("Broken on purpose");
+		}
+		catch (Exception e)
+		{
+			thrown = e;
+		}
+		string report = null;
+		When<CrashReporter>(form =>
+		{
+			report = Get<Control>(form, "txtExcMsg").Text;
+			form.Close();
+		});
+		new CrashReporter(thrown).ShowDialog();
+
+		Assert.Contains("Type #0 System.InvalidOperationException", report);
+		Assert.Contains("Message #0: Broken on purpose", report);
+		Assert.Equal(2, File.ReadAllLines(Helper.MainLogPath).Count(line => line.Contains("CrashReporter.SendBugReport()")));
+	}
+
+	[Fact]
+	public void TheTrayMenuSwitchesTheSessionAndStartsAScanInTheWindow()
+	{
+		PlantHistory("https://a.example.org/", "https://b.example.org/");
+		string session = Path.Combine(Chrome.DefaultProfileFolder, "Current Session");
+		File.WriteAllText(session, "tabs");
+		Open();
+		window.SetWindowVisibility(true, false);
+
+		When<MessageDialog>(dialog => Click(dialog, "btnOk"), dialog => !Get<Control>(dialog, "progressGif").Visible);
+		Get<ToolStripMenuItem>(window, "cmiSwitchSession").PerformClick();
+		Pump(() => window.GetPrivacyEngine().IsAnySessionActive && Application.OpenForms.OfType<MessageDialog>().All(dialog => !dialog.Visible));
+		Assert.False(File.Exists(session));
+		Assert.Equal("tabs", File.ReadAllText(Path.Combine(Helper.DocumentsFolder, "Sessions", "Chrome", "0")));
+
+		Get<ToolStripMenuItem>(window, "cmiStartScan").PerformClick();
+		Pump(() => window.GetPrivacyEngine().ChromeScanner.Scanned && window.GetScanState() == ScanState.Idle);
+		Assert.True(window.Visible);
+		Assert.Equal(AppScreen.ScanClean, window.GetScreenHistory().Current);
+		Assert.Equal(2, Get<ScanElement>(Get<ScreenScanClean>(window, "scrScanClean"), "seBrowserHist").GetIssueCount());
+	}
+
 	private void Open()
 	{
 		window = new MainWindow();
