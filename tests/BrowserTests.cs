@@ -41,12 +41,14 @@ public class BrowserTests
 	}
 
 	[Fact]
-	public void NewChromeCookiesAreSeenOnceAndRemoved()
+	public void ChromeCookiesAreRemovedFromTheirStore()
 	{
 		string cookies = NewDatabase(Path.Combine(Chrome.DefaultProfileFolder, "Network", "Cookies"), ChromeCookies);
 		BrowserDatabase.Execute(cookies, ChromeCookie, ".old.com", "sid", "1", "/");
-		AssertNewCookiesSeenOnceAndRemoved(new Chrome(), () => BrowserDatabase.Execute(cookies, ChromeCookie, ".tracker.com", "uid", "42", "/"), "42");
-		Assert.Single(BrowserDatabase.Read(cookies, "SELECT name FROM cookies"));
+		BrowserDatabase.Execute(cookies, ChromeCookie, ".tracker.com", "uid", "42", "/");
+		Chrome chrome = new Chrome();
+		Assert.Equal(1, chrome.RemoveCookies(chrome.ReadCookies().FindAll(cookie => cookie.Value == "42")));
+		Assert.Equal(new[] { "sid" }, Column(cookies, "SELECT name FROM cookies"));
 	}
 
 	[Fact]

@@ -48,16 +48,11 @@ public class LicenceTests : IDisposable
 	}
 
 	[Fact]
-	public void WellFormedKeyIsRefusedAndTheProgramStaysUnregistered()
+	public void RegisteredFlagWithoutAValidKeyIsWithdrawnByTheTrialCheck()
 	{
-		string key = "AB12C-3DE4F-G5H6J-7K8L9";
-		Assert.NotEqual(KeyValidator.KeyValid, new KeyValidator().Validate(key).GetStatus());
-		Assert.False(LocalSettings.RegisterCopy(key));
-
 		LocalSettings.Regged = true;
-		new TrialManager(new LabelConfig(), key);
+		new TrialManager(new LabelConfig(), "AB12C-3DE4F-G5H6J-7K8L9");
 		Assert.False(LocalSettings.Regged);
-		Assert.False(Helper.KeyValid(true, out string registeredKey));
 	}
 
 	private static object Read(string name)

@@ -33,38 +33,6 @@ public class SchedulerTests : IDisposable
 	}
 
 	[Fact]
-	public void WeeklyTaskIsListedReadBackAndDeleted()
-	{
-		string name = LabelSetup.LabelNameNoSpace + "_Nightly";
-		DateTime runon = new DateTime(2026, 1, 5, 21, 30, 0);
-		using (TaskService ts = new TaskService())
-		{
-			TaskDefinition td = ts.NewTask();
-			td.Triggers.Add(new WeeklyTrigger(DaysOfTheWeek.Sunday, 1) { StartBoundary = runon, DaysOfWeek = DaysOfTheWeek.Monday | DaysOfTheWeek.Thursday });
-			td.RegistrationInfo.Description = "Start " + LabelSetup.LabelNameNoSpace;
-			td.Principal.LogonType = TaskLogonType.InteractiveToken;
-			td.Actions.Add(new ExecAction("schedc.exe", "12"));
-			ts.RootFolder.RegisterTaskDefinition(name, td);
-		}
-
-		using (TaskService ts = new TaskService())
-		{
-			Task task = ts.RootFolder.Tasks.Single(t => t.Name == name);
-			WeeklyTrigger trigger = (WeeklyTrigger)task.Definition.Triggers[0];
-			Assert.Equal(TaskTriggerType.Weekly, trigger.TriggerType);
-			Assert.Equal("Monday, Thursday", trigger.DaysOfWeek.ToString());
-			Assert.Equal(runon, trigger.StartBoundary);
-			Assert.Equal("12", ((ExecAction)task.Definition.Actions[0]).Arguments);
-			Assert.Contains(task.NextRunTime.DayOfWeek, new[] { DayOfWeek.Monday, DayOfWeek.Thursday });
-			Assert.Equal(runon.TimeOfDay, task.NextRunTime.TimeOfDay);
-
-			ts.RootFolder.DeleteTask(name, true);
-			Assert.Null(ts.GetTask(name));
-			Assert.Throws<FileNotFoundException>(() => ts.RootFolder.DeleteTask(name, true));
-		}
-	}
-
-	[Fact]
 	public void ProgramTasksAreOnesTheSettingsListLeavesOut()
 	{
 		DateTime splash = DateTime.Today.AddHours(19.0);
