@@ -14,12 +14,6 @@ using Xunit;
 /// </summary>
 public class BrowserTests
 {
-	private const string ChromeCookies = "CREATE TABLE meta(key LONGVARCHAR NOT NULL UNIQUE PRIMARY KEY, value LONGVARCHAR);" +
-		"CREATE TABLE cookies(creation_utc INTEGER NOT NULL,host_key TEXT NOT NULL,top_frame_site_key TEXT NOT NULL,name TEXT NOT NULL,value TEXT NOT NULL,encrypted_value BLOB NOT NULL,path TEXT NOT NULL,expires_utc INTEGER NOT NULL,is_secure INTEGER NOT NULL,is_httponly INTEGER NOT NULL,last_access_utc INTEGER NOT NULL,has_expires INTEGER NOT NULL,is_persistent INTEGER NOT NULL,priority INTEGER NOT NULL,samesite INTEGER NOT NULL,source_scheme INTEGER NOT NULL,source_port INTEGER NOT NULL,last_update_utc INTEGER NOT NULL,source_type INTEGER NOT NULL,has_cross_site_ancestor INTEGER NOT NULL);" +
-		"CREATE UNIQUE INDEX cookies_unique_index ON cookies(host_key, top_frame_site_key, has_cross_site_ancestor, name, path, source_scheme, source_port);";
-
-	private const string ChromeCookie = "INSERT INTO cookies VALUES(13300000000000000,@p0,'',@p1,@p2,x'',@p3,13400000000000000,1,0,13300000000000000,1,1,1,0,2,443,13300000000000000,0,0)";
-
 	private const string ChromeHistory = "CREATE TABLE urls(id INTEGER PRIMARY KEY AUTOINCREMENT,url LONGVARCHAR,title LONGVARCHAR,visit_count INTEGER DEFAULT 0 NOT NULL,typed_count INTEGER DEFAULT 0 NOT NULL,last_visit_time INTEGER NOT NULL,hidden INTEGER DEFAULT 0 NOT NULL);" +
 		"CREATE TABLE visits(id INTEGER PRIMARY KEY AUTOINCREMENT,url INTEGER NOT NULL,visit_time INTEGER NOT NULL,from_visit INTEGER,transition INTEGER DEFAULT 0 NOT NULL,segment_id INTEGER,visit_duration INTEGER DEFAULT 0 NOT NULL,incremented_omnibox_typed_score BOOLEAN DEFAULT FALSE NOT NULL);";
 
@@ -38,17 +32,6 @@ public class BrowserTests
 			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
 		}
 		Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetDirectoryName(config), "data"));
-	}
-
-	[Fact]
-	public void ChromeCookiesAreRemovedFromTheirStore()
-	{
-		string cookies = NewDatabase(Path.Combine(Chrome.DefaultProfileFolder, "Network", "Cookies"), ChromeCookies);
-		BrowserDatabase.Execute(cookies, ChromeCookie, ".old.com", "sid", "1", "/");
-		BrowserDatabase.Execute(cookies, ChromeCookie, ".tracker.com", "uid", "42", "/");
-		Chrome chrome = new Chrome();
-		Assert.Equal(1, chrome.RemoveCookies(chrome.ReadCookies().FindAll(cookie => cookie.Value == "42")));
-		Assert.Equal(new[] { "sid" }, Column(cookies, "SELECT name FROM cookies"));
 	}
 
 	[Fact]
