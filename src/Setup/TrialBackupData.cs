@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using SecretumDominum;
 using Util;
 
 namespace Setup
@@ -23,12 +24,17 @@ namespace Setup
 			get { return Path.Combine(Folder, "index"); }
 		}
 
-		/// <summary>Keeps a copy of a file before a trial clean removes it.</summary>
+		/// <summary>
+		/// Keeps a copy of a file before a trial clean changes or removes it. A registered copy keeps
+		/// none; the program's own files are not kept, and only the first copy of a file is, so the
+		/// content from before the first clean is what comes back.
+		/// </summary>
 		public static void Backup(string path)
 		{
 			try
 			{
-				if (!File.Exists(path))
+				if (LocalSettings.Regged || !File.Exists(path) || path.StartsWith(Helper.DocumentsFolder)
+					|| (File.Exists(IndexPath) && Array.Exists(File.ReadAllLines(IndexPath), line => line.EndsWith("|" + path))))
 				{
 					return;
 				}

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using Setup;
 
 namespace Util
 {
@@ -14,6 +15,7 @@ namespace Util
 			{
 				if (File.Exists(path))
 				{
+					TrialBackupData.Backup(path);
 					File.Delete(path);
 				}
 			}

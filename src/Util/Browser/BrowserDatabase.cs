@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using Mono.Data.Sqlite;
+using Setup;
 
 namespace Util.Browser
 {
@@ -48,6 +49,7 @@ namespace Util.Browser
 			{
 				return 0;
 			}
+			TrialBackupData.Backup(path);
 			int changed = 0;
 			using (SqliteConnection connection = Open(path))
 			using (SqliteTransaction transaction = connection.BeginTransaction())
