@@ -105,6 +105,36 @@ public class JobTests : IDisposable
 	}
 
 	[Fact]
+	public void WhatATrialCleanRemovedComesBackOnceTheTrialHasRunOut()
+	{
+		List<string> temp = PlantTraces();
+		string cookies = Path.Combine(Chrome.DefaultProfileFolder, "Network", "Cookies");
+		// The planting stands in for the browsers; the copies kept on the way are dropped, as on a new install.
+		Directory.Delete(Helper.DocumentsFolder, true);
+		Open();
+		Scan();
+		foreach (string element in new[] { "seCookies", "seLocal" })
+		{
+			Answer("PopTrial", "btnAction");
+			Answer("CleaningPopup", "btnClean");
+			Get<ScanElement>(Get<ScreenScanClean>(window, "scrScanClean"), element).btnAction_Click(null, EventArgs.Empty);
+			Pump(() => window.GetScanState() == ScanState.Idle && window.GetPrivacyEngine().WindowsTempScanner.Scanned);
+		}
+		Assert.Empty(BrowserDatabase.Read(cookies, "SELECT name FROM cookies"));
+		Assert.False(File.Exists(temp[0]));
+
+		SecretumDominum.LocalSettings.FirstRunDate = DateTime.Now.AddDays(-20);
+		Set(window, "closeRequested", true);
+		window.Close();
+		window.Dispose();
+		Open();
+		Pump(() => SecretumDominum.LocalSettings.RestoredAfterTrialExp);
+
+		Assert.Equal(3, BrowserDatabase.Read(cookies, "SELECT name FROM cookies").Count);
+		Assert.True(File.Exists(temp[0]) && File.Exists(temp[1]));
+	}
+
+	[Fact]
 	public void StartscanFromALaterLaunchMakesTheRunningProgramScan()
 	{
 		PlantTraces();
