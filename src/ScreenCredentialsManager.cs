@@ -244,16 +244,15 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
     /// BaseStream.Position runs ahead because the reader buffers, so this subtracts the bytes of
     /// characters decoded but not yet returned, and any trailing bytes of a split multi-byte
     /// character. It reads the private fields charBuffer, charPos, charLen, byteBuffer and byteLen
-    /// of the .NET Framework StreamReader by name, and InvokeMember throws if any of them is
-    /// absent.
+    /// of the StreamReader by name.
     /// </summary>
     private static long GetReaderPosition(StreamReader reader)
     {
-        char[] array = (char[])reader.GetType().InvokeMember("charBuffer", BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.GetField, null, reader, null);
-        int num = (int)reader.GetType().InvokeMember("charPos", BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.GetField, null, reader, null);
-        int num2 = (int)reader.GetType().InvokeMember("charLen", BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.GetField, null, reader, null);
-        byte[] array2 = (byte[])reader.GetType().InvokeMember("byteBuffer", BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.GetField, null, reader, null);
-        int num3 = (int)reader.GetType().InvokeMember("byteLen", BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.GetField, null, reader, null);
+        char[] array = (char[])reader.GetType().InvokeMember(ScreenCredentialsManager.GetReaderFieldName(reader, "charBuffer"), BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.GetField, null, reader, null);
+        int num = (int)reader.GetType().InvokeMember(ScreenCredentialsManager.GetReaderFieldName(reader, "charPos"), BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.GetField, null, reader, null);
+        int num2 = (int)reader.GetType().InvokeMember(ScreenCredentialsManager.GetReaderFieldName(reader, "charLen"), BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.GetField, null, reader, null);
+        byte[] array2 = (byte[])reader.GetType().InvokeMember(ScreenCredentialsManager.GetReaderFieldName(reader, "byteBuffer"), BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.GetField, null, reader, null);
+        int num3 = (int)reader.GetType().InvokeMember(ScreenCredentialsManager.GetReaderFieldName(reader, "byteLen"), BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.GetField, null, reader, null);
         // Re-encodes the unread characters (from charPos up to charLen) to count the bytes they
         // came from. For example, with position 4096 and 300 unread ASCII characters in UTF-8, the
         // logical position is 3796.
@@ -301,6 +300,15 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
             }
         }
         return reader.BaseStream.Position - (long)byteCount - (long)num4;
+    }
+
+    /// <summary>
+    /// The .NET Framework StreamReader names its private fields charBuffer, charPos and so on;
+    /// Mono's names them with a leading underscore.
+    /// </summary>
+    private static string GetReaderFieldName(StreamReader reader, string name)
+    {
+        return reader.GetType().GetField(name, BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.NonPublic) != null ? name : "_" + name;
     }
 
     /// <summary>
