@@ -38,9 +38,13 @@ public sealed class EnterMasterPassword : Form
         BackColor = ThemeColors.color_6;
     }
 
-    protected override void OnShown(EventArgs e)
+    protected override void OnVisibleChanged(EventArgs e)
     {
-        base.OnShown(e);
+        base.OnVisibleChanged(e);
+        if (!Visible)
+        {
+            return;
+        }
         txtPassword.Clear();
         // Without a master password there is nothing to unlock: the vault is created instead.
         if (!mainWindow.HasMasterPassword())
