@@ -212,8 +212,8 @@ public static class ThemeColors
 	{
 		public static readonly Color color_0 = Dark;
 		public static readonly Color color_1 = Dark;
-		public static readonly Color color_2 = Back;
-		public static readonly Color Background = Back;
+		public static readonly Color color_2 = Mid;
+		public static readonly Color Background = Mid;
 		public static readonly Color Text = Dark;
 		public static readonly Color TextColor = Dark;
 	}
