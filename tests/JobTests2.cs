@@ -10,6 +10,7 @@ using DalleTec.UI.ListView;
 using Microsoft.Win32;
 using Microsoft.Win32.TaskScheduler;
 using Perpetuum;
+using Perpetuum.Manager;
 using SecretumDominum;
 using Setup;
 using Xunit;
@@ -104,6 +105,52 @@ public class JobTests2 : IDisposable
 		Click(screen, "btnDelete");
 		Assert.Equal(new[] { "robert" }, Logins());
 		Assert.Equal(new[] { "robert" }, Column(Get<GlacialList>(screen, "list"), 1));
+	}
+
+	[Fact]
+	public void CancellingTheFirstCreateOffersItAgainOnTheNextViewVault()
+	{
+		int offered = 0;
+		for (int i = 0; i < 2; i++)
+		{
+			When<CreateMasterPassword>(form =>
+			{
+				offered++;
+				Click(form, "btnCancel");
+			});
+			Click(window.scrUserPass, "lViewVault");
+		}
+		Assert.Equal(2, offered);
+	}
+
+	[Fact]
+	public void ImportPutsEveryRowOfTheFileInItsCategory()
+	{
+		Assert.True(DatabaseDriver.CreateDatabase("Vault2026x") && window.database.Open("Vault2026x", false));
+		window.database.AddCategory("Bank", string.Empty, 0);
+		window.NavigateTo(AppScreen.CredentialsManager);
+		ScreenCredentialsManager screen = window.scrCredentialsManager;
+		string file = Path.Combine(folder, "logins.csv");
+		File.WriteAllLines(file, new[]
+		{
+			"Title,Login,Password,About,Url,Extra,Modified,UserField,PassField,Category",
+			"Mail,alice,Secret42,,https://mail.example.org,,2026-01-01 10:00:00,,,General",
+			"Bank,bob,Money77,,https://bank.example.org,,2026-01-01 10:00:00,,,Bank",
+			"Shop,carol,Shop99,,https://shop.example.org,,2026-01-01 10:00:00,,,General"
+		});
+
+		// The file is picked in the open dialog: its Open button is pressed once it shows.
+		OpenFileDialog picker = Get<OpenFileDialog>(screen, "openFileDialog");
+		picker.FileName = file;
+		Get<Form>(picker, "form").Shown += (sender, e) => Click(picker, "openSaveButton");
+		Click(screen, "btnImport");
+		Pump(() => !Get<System.ComponentModel.BackgroundWorker>(screen, "animationWorker").IsBusy);
+
+		GlacialList categories = Get<GlacialList>(screen, "listCategory");
+		PickRow(categories, 0);
+		Assert.Equal(new[] { "alice", "carol" }, Column(Get<GlacialList>(screen, "list"), 1));
+		PickRow(categories, 1);
+		Assert.Equal(new[] { "bob" }, Column(Get<GlacialList>(screen, "list"), 1));
 	}
 
 	[Fact]
