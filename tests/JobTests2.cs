@@ -113,11 +113,11 @@ public class JobTests2 : IDisposable
 		int offered = 0;
 		for (int i = 0; i < 2; i++)
 		{
-			When<CreateMasterPassword>(form =>
+			When<Form>(form =>
 			{
-				offered++;
+				offered += form is CreateMasterPassword ? 1 : 0;
 				Click(form, "btnCancel");
-			});
+			}, form => form is CreateMasterPassword || form is EnterMasterPassword);
 			Click(window.scrUserPass, "lViewVault");
 		}
 		Assert.Equal(2, offered);
@@ -296,14 +296,14 @@ public class JobTests2 : IDisposable
 		return texts;
 	}
 
-	/// <summary>Answers the next modal form of type T once it shows (a modal loop still runs timers).</summary>
-	private static void When<T>(Action<T> answer) where T : Form
+	/// <summary>Answers the next modal form of type T that fits once it shows (a modal loop still runs timers).</summary>
+	private static void When<T>(Action<T> answer, Func<T, bool> fits = null) where T : Form
 	{
 		Timer timer = new Timer { Interval = 100 };
 		Stopwatch clock = Stopwatch.StartNew();
 		timer.Tick += (sender, e) =>
 		{
-			T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+			T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (fits == null || fits(f)));
 			if (form != null || clock.Elapsed.TotalSeconds > 20)
 			{
 				timer.Stop();
