@@ -248,11 +248,11 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
     /// </summary>
     private static long GetReaderPosition(StreamReader reader)
     {
-        char[] array = (char[])reader.GetType().InvokeMember(ScreenCredentialsManager.GetReaderFieldName(reader, "charBuffer"), BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.GetField, null, reader, null);
-        int num = (int)reader.GetType().InvokeMember(ScreenCredentialsManager.GetReaderFieldName(reader, "charPos"), BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.GetField, null, reader, null);
-        int num2 = (int)reader.GetType().InvokeMember(ScreenCredentialsManager.GetReaderFieldName(reader, "charLen"), BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.GetField, null, reader, null);
-        byte[] array2 = (byte[])reader.GetType().InvokeMember(ScreenCredentialsManager.GetReaderFieldName(reader, "byteBuffer"), BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.GetField, null, reader, null);
-        int num3 = (int)reader.GetType().InvokeMember(ScreenCredentialsManager.GetReaderFieldName(reader, "byteLen"), BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.GetField, null, reader, null);
+        char[] array = (char[])ScreenCredentialsManager.GetReaderField(reader, "charBuffer");
+        int num = (int)ScreenCredentialsManager.GetReaderField(reader, "charPos");
+        int num2 = (int)ScreenCredentialsManager.GetReaderField(reader, "charLen");
+        byte[] array2 = (byte[])ScreenCredentialsManager.GetReaderField(reader, "byteBuffer");
+        int num3 = (int)ScreenCredentialsManager.GetReaderField(reader, "byteLen");
         // Re-encodes the unread characters (from charPos up to charLen) to count the bytes they
         // came from. For example, with position 4096 and 300 unread ASCII characters in UTF-8, the
         // logical position is 3796.
@@ -303,12 +303,13 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
     }
 
     /// <summary>
-    /// The .NET Framework StreamReader names its private fields charBuffer, charPos and so on;
-    /// Mono's names them with a leading underscore.
+    /// Reads a private field of the reader: the .NET Framework StreamReader names them charBuffer,
+    /// charPos and so on; Mono's names them with a leading underscore.
     /// </summary>
-    private static string GetReaderFieldName(StreamReader reader, string name)
+    private static object GetReaderField(StreamReader reader, string name)
     {
-        return reader.GetType().GetField(name, BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.NonPublic) != null ? name : "_" + name;
+        BindingFlags flags = BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.NonPublic;
+        return (reader.GetType().GetField(name, flags) ?? reader.GetType().GetField("_" + name, flags)).GetValue(reader);
     }
 
     /// <summary>
