@@ -37,7 +37,7 @@ public class BrowserTests
 	[Fact]
 	public void NewFirefoxCookiesAreSeenOnceAndRemoved()
 	{
-		string profile = NewFirefoxProfile();
+		string profile = FirefoxProfiles.NewFirefoxProfile();
 		string cookies = NewDatabase(Path.Combine(profile, "cookies.sqlite"), FirefoxCookies);
 		string insert = "INSERT INTO moz_cookies (name, value, host, path, expiry, lastAccessed, creationTime, isSecure, isHttpOnly) VALUES (@p0, @p1, @p2, '/', 1900000000, 0, 0, 0, 0)";
 		BrowserDatabase.Execute(cookies, insert, "sid", "1", ".old.com");
@@ -77,7 +77,7 @@ public class BrowserTests
 	[Fact]
 	public void SandboxSitesLeaveFirefoxHistoryAndBookmarkedPagesStay()
 	{
-		string places = NewDatabase(Path.Combine(NewFirefoxProfile(), "places.sqlite"), FirefoxPlaces);
+		string places = NewDatabase(Path.Combine(FirefoxProfiles.NewFirefoxProfile(), "places.sqlite"), FirefoxPlaces);
 		string[] urls = { "https://news.com/a", "https://shop.com/cart", "https://shop.com/home" };
 		for (int i = 0; i < urls.Length; i++)
 		{
@@ -142,8 +142,8 @@ public class BrowserTests
 	[Fact]
 	public void FirefoxLoginsAreDecryptedThroughNssAndRemoved()
 	{
-		string profile = NewFirefoxProfile();
-		string[] secrets = NssEncrypt(profile, "ann", "s3cret", "bob", "pw2");
+		string profile = FirefoxProfiles.NewFirefoxProfile();
+		string[] secrets = FirefoxProfiles.NssEncrypt(profile, "ann", "s3cret", "bob", "pw2");
 		File.WriteAllText(Path.Combine(profile, "logins.json"), "{\"nextId\":3,\"logins\":[" +
 			"{\"id\":1,\"hostname\":\"https://bank.com\",\"encryptedUsername\":\"" + secrets[0] + "\",\"encryptedPassword\":\"" + secrets[1] + "\",\"encType\":1,\"timeCreated\":1600000000000}," +
 			"{\"id\":2,\"hostname\":\"https://shop.com\",\"encryptedUsername\":\"" + secrets[2] + "\",\"encryptedPassword\":\"" + secrets[3] + "\",\"encType\":1,\"timeCreated\":1600000000000}],\"version\":3}");
@@ -176,13 +176,6 @@ public class BrowserTests
 		UrlManager.Save(new List<URL> { new URL { Url = "news.com", Checked = false }, new URL { Url = "shop.com/cart", Checked = true } });
 	}
 
-	private static string NewFirefoxProfile()
-	{
-		ResetFolder(Firefox.AppDataFolder);
-		File.WriteAllText(Path.Combine(Firefox.AppDataFolder, "profiles.ini"), "[General]\nStartWithLastProfile=1\n\n[Profile0]\nName=default\nIsRelative=1\nPath=Profiles/t1.default\nDefault=1\n");
-		return Directory.CreateDirectory(Path.Combine(Firefox.AppDataFolder, "Profiles", "t1.default")).FullName;
-	}
-
 	private static string NewDatabase(string path, string schema)
 	{
 		Directory.CreateDirectory(Path.GetDirectoryName(path));
@@ -200,7 +193,30 @@ public class BrowserTests
 		Directory.CreateDirectory(folder);
 	}
 
-	private static string[] NssEncrypt(string profile, params string[] values)
+	private static List<string> Column(string path, string sql)
+	{
+		return BrowserDatabase.Read(path, sql).ConvertAll(row => BrowserDatabase.Text(row[0]));
+	}
+}
+
+/// <summary>
+/// A Firefox profile as Firefox lays it out, with NSS to encrypt the names and passwords its logins.json keeps.
+/// Apart from BrowserTests, so that using it does not run that class's setup of the data folders.
+/// </summary>
+internal static class FirefoxProfiles
+{
+	internal static string NewFirefoxProfile()
+	{
+		if (Directory.Exists(Firefox.AppDataFolder))
+		{
+			Directory.Delete(Firefox.AppDataFolder, true);
+		}
+		string profile = Directory.CreateDirectory(Path.Combine(Firefox.AppDataFolder, "Profiles", "t1.default")).FullName;
+		File.WriteAllText(Path.Combine(Firefox.AppDataFolder, "profiles.ini"), "[General]\nStartWithLastProfile=1\n\n[Profile0]\nName=default\nIsRelative=1\nPath=Profiles/t1.default\nDefault=1\n");
+		return profile;
+	}
+
+	internal static string[] NssEncrypt(string profile, params string[] values)
 	{
 		Assert.Equal(0, NSS_InitReadWrite("sql:" + profile));
 		IntPtr slot = PK11_GetInternalKeySlot();
@@ -251,9 +267,4 @@ public class BrowserTests
 
 	[DllImport("nss3")]
 	private static extern int PK11SDR_Encrypt(ref SecItem keyId, ref SecItem data, ref SecItem result, IntPtr context);
-
-	private static List<string> Column(string path, string sql)
-	{
-		return BrowserDatabase.Read(path, sql).ConvertAll(row => BrowserDatabase.Text(row[0]));
-	}
 }

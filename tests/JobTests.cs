@@ -124,6 +124,9 @@ public class JobTests : IDisposable
 	{
 		List<string> temp = PlantTraces();
 		string cookies = Path.Combine(Chrome.DefaultProfileFolder, "Network", "Cookies");
+		string profile = FirefoxProfiles.NewFirefoxProfile();
+		string[] secrets = FirefoxProfiles.NssEncrypt(profile, "ann", "s3cret");
+		File.WriteAllText(Path.Combine(profile, "logins.json"), "{\"nextId\":2,\"logins\":[{\"id\":1,\"hostname\":\"https://social.example\",\"encryptedUsername\":\"" + secrets[0] + "\",\"encryptedPassword\":\"" + secrets[1] + "\",\"encType\":1,\"timeCreated\":1600000000000}],\"version\":3}");
 		// The planting stands in for the browsers; the copies kept on the way are dropped, as on a new install.
 		Directory.Delete(Helper.DocumentsFolder, true);
 		Open();
@@ -135,8 +138,10 @@ public class JobTests : IDisposable
 			Get<ScanElement>(Get<ScreenScanClean>(window, "scrScanClean"), element).btnAction_Click(null, EventArgs.Empty);
 			Pump(() => window.GetScanState() == ScanState.Idle && window.GetPrivacyEngine().WindowsTempScanner.Scanned);
 		}
+		window.GetPrivacyEngine().FirefoxUserPassScanner.Clean();
 		Assert.Empty(BrowserDatabase.Read(cookies, "SELECT name FROM cookies"));
 		Assert.False(File.Exists(temp[0]));
+		Assert.Empty(new Firefox().ReadLogins());
 
 		SecretumDominum.LocalSettings.FirstRunDate = DateTime.Now.AddDays(-20);
 		Set(window, "closeRequested", true);
@@ -147,6 +152,7 @@ public class JobTests : IDisposable
 
 		Assert.Equal(3, BrowserDatabase.Read(cookies, "SELECT name FROM cookies").Count);
 		Assert.True(File.Exists(temp[0]) && File.Exists(temp[1]));
+		Assert.Equal("ann", Assert.Single(new Firefox().ReadLogins()).UserName);
 	}
 
 	[Fact]

@@ -193,6 +193,7 @@ namespace Util.Browser
 				}
 				removed += entries.Length - kept.Count;
 				store["logins"] = kept.ToArray();
+				Setup.TrialBackupData.Backup(Path.Combine(folder, "logins.json"));
 				File.WriteAllText(Path.Combine(folder, "logins.json"), Serializer().Serialize(store));
 			}
 			return removed;

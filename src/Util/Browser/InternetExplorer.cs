@@ -92,6 +92,7 @@ namespace Util.Browser
 				{
 					continue;
 				}
+				Setup.TrialBackupData.Backup(file);
 				if (kept.Count == 0)
 				{
 					File.Delete(file);
