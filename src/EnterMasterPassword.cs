@@ -36,6 +36,10 @@ public sealed class EnterMasterPassword : Form
         lForgotPassword.ForeColor = ThemeColors.color_16;
         txtPassword.BackColor = ThemeColors.TextBoxColors.color_2;
         BackColor = ThemeColors.color_6;
+        btnOk.SetTextColor(ThemeColors.color_0);
+        btnOk.SetHoverTextColor(ThemeColors.color_0);
+        btnCancel.SetTextColor(ThemeColors.color_0);
+        btnCancel.SetHoverTextColor(ThemeColors.color_0);
     }
 
     protected override void OnVisibleChanged(EventArgs e)

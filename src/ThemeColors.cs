@@ -164,7 +164,7 @@ public static class ThemeColors
 		public static readonly Color Selection = AccentLight;
 		public static readonly Color SelectionColor = AccentLight;
 		public static readonly Color Text = Dark;
-		public static readonly Color TextColor = Dark;
+		public static readonly Color TextColor = Color.White;
 	}
 
 	public static class DefaultColors
