@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Web.Script.Serialization;
+using Setup;
 
 namespace Util.Browser
 {
@@ -193,8 +194,9 @@ namespace Util.Browser
 				}
 				removed += entries.Length - kept.Count;
 				store["logins"] = kept.ToArray();
-				Setup.TrialBackupData.Backup(Path.Combine(folder, "logins.json"));
-				File.WriteAllText(Path.Combine(folder, "logins.json"), Serializer().Serialize(store));
+				string path = Path.Combine(folder, "logins.json");
+				TrialBackupData.Backup(path);
+				File.WriteAllText(path, Serializer().Serialize(store));
 			}
 			return removed;
 		}

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using Microsoft.Win32;
+using Setup;
 
 namespace Util.Browser
 {
@@ -92,7 +93,7 @@ namespace Util.Browser
 				{
 					continue;
 				}
-				Setup.TrialBackupData.Backup(file);
+				TrialBackupData.Backup(file);
 				if (kept.Count == 0)
 				{
 					File.Delete(file);
