@@ -31,8 +31,8 @@ public sealed class CleaningPopup : Form
         lbHeadLine.Text = Strings.BeforeCleanThreats();
         btnClean.Text = Strings.CleanButton();
         btnCancel.Text = Strings.CancelButton();
-        lbHeadLine.ForeColor = lbMessage.ForeColor = ThemeColors.color_0;
-        BackColor = ThemeColors.color_6;
+        lbHeadLine.ForeColor = lbMessage.ForeColor = Color.White;
+        BackColor = Color.FromArgb(73, 85, 99);
     }
 
     private List<Login> GetTickedLogins()

@@ -23,7 +23,8 @@ public sealed class OverlayWindow : Form
         scrClosing.SetParentForm(this);
         scrRegister.SetMainWindow(owner);
         scrRegister.SetOwnerForm(this);
-        BackColor = ThemeColors.color_6;
+        BackColor = Color.FromArgb(73, 85, 99);
+        ForeColor = Color.White;
     }
 
     /// <summary>
