@@ -116,6 +116,7 @@ public partial class CHScrollbar : Control
 				if (this.thumbOffset + num3 > num2)
 				{
 					this.thumbOffset = num2;
+					this.scrollValue = this.GetMaximum() - this.GetLargeChange();
 				}
 				else
 				{
@@ -129,6 +130,7 @@ public partial class CHScrollbar : Control
 			if (this.thumbOffset - num3 < 0)
 			{
 				this.thumbOffset = 0;
+				this.scrollValue = this.GetMinimum();
 			}
 			else
 			{
