@@ -63,18 +63,18 @@ internal sealed class FocusableHorizontalScrollbar : CHScrollbar {
         }
     }
     public void SetScrollMinimum(int value) {
-        if (GetSmallChange() != value) {
-            SetSmallChange(value);
+        if (GetMinimum() != value) {
+            SetMinimum(value);
         }
     }
     public void SetScrollMaximum(int value) {
-        if (GetLargeChange() != value) {
-            SetLargeChange(value);
+        if (GetMaximum() != value) {
+            SetMaximum(value);
         }
     }
     public void SetScrollValue(int value) {
-        if (GetMaximum() != value) {
-            SetMaximum(value);
+        if (GetValue() != value) {
+            SetValue(value);
         }
     }
 }
@@ -134,18 +134,18 @@ internal sealed class FocusableVerticalScrollbar : CVScrollbar {
         }
     }
     public void SetScrollMinimum(int value) {
-        if (GetSmallChange() != value) {
-            SetSmallChange(value);
+        if (GetMinimum() != value) {
+            SetMinimum(value);
         }
     }
     public void SetScrollMaximum(int value) {
-        if (GetLargeChange() != value) {
-            SetLargeChange(value);
+        if (GetMaximum() != value) {
+            SetMaximum(value);
         }
     }
     public void SetScrollValue(int value) {
-        if (GetMaximum() != value) {
-            SetMaximum(value);
+        if (GetValue() != value) {
+            SetValue(value);
         }
     }
 }
@@ -172,6 +172,6 @@ internal struct IntRect {
         Bottom = rectangle.Bottom;
     }
     public Rectangle ToRectangle() {
-        return new Rectangle(Left, Top, Right, Bottom - 1);
+        return new Rectangle(Left, Top, Right - Left, Bottom - Top);
     }
 }
