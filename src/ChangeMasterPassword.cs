@@ -289,10 +289,11 @@ public sealed class ChangeMasterPassword : Form
 
 	private void txtPassword_TextChanged(object sender, EventArgs e)
 	{
-		// Running validation after CanApply means isPasswordValid still holds the previous text's
-		// result when Apply is evaluated.
+		// Apply is evaluated again after validation so that isPasswordValid reflects the current
+		// text.
 		this.txtAnswer_TextChanged(sender, e);
 		this.txtPassword_Validating(this, new CancelEventArgs(false));
+		this.btnCreate.Enabled = this.CanApply();
 	}
 
 	private void btnGenerate_Click(object sender, EventArgs e)
