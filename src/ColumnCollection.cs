@@ -114,6 +114,8 @@ public sealed class ColumnCollection : CollectionBase
     {
         int hsposition = IndexOfName(name);
         int columnnumber = 0;
+        if (hsposition == -1)
+            return columnnumber;
         if ((count + hsposition) > Count)
             count = Count - hsposition;
         for (int i = hsposition; i < (hsposition + count); i++)
@@ -166,7 +168,7 @@ public sealed class ColumnCollection : CollectionBase
         GLColumn.Name = text;
         GLColumn.Width = width;
         GLColumn.State = ColumnStates.csNone;
-        GLColumn.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+        GLColumn.TextAlignment = alignment == System.Windows.Forms.HorizontalAlignment.Right ? System.Drawing.ContentAlignment.MiddleRight : alignment == System.Windows.Forms.HorizontalAlignment.Center ? System.Drawing.ContentAlignment.MiddleCenter : System.Drawing.ContentAlignment.MiddleLeft;
         AddColumn(GLColumn);
 
         return GLColumn;
