@@ -60,6 +60,7 @@ internal sealed class ComboCellEditor : ComboBox, IListItemSource
         item = currentItem;
         subItem = currentSubItem;
         grid = list;
+        this.Items.Clear();
         this.Text = currentSubItem.Text;
         this.Items.Add("i1");
         this.Items.Add("i2");
