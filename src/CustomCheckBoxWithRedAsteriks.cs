@@ -285,10 +285,15 @@ public sealed partial class CustomCheckBoxWithRedAsteriks : UserControl
     }
 
     /// <summary>
-    /// Releasing the mouse always toggles, whether on the glyph or the label.
+    /// Releasing the mouse toggles, whether on the glyph or the label, unless the control is read-only.
     /// </summary>
     private void imgGlyph_MouseUp(object sender, MouseEventArgs e)
     {
+        if (this.IsReadOnly())
+        {
+            this.imgGlyph.Image = (this.IsChecked() ? this.GetCheckedImage() : this.GetUncheckedImage());
+            return;
+        }
         this.SetChecked(!this.IsChecked());
     }
 
