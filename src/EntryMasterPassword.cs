@@ -171,15 +171,15 @@ public sealed class EntryMasterPassword : Form
     private void txtRepeatPassword_Validating(object sender, CancelEventArgs e)
     {
         string errMsg = null;
-        // An empty first password never counts as a mismatch, so the error is cleared and Ok is
-        // enabled here even when the repeat box holds text.
+        // An empty first password never counts as a mismatch, so the error is cleared here even
+        // when the repeat box holds text; Ok then follows the full data check.
         if ((txtPassword.Text != (txtRepeatPassword.Text)) && (txtPassword.TextLength > 0))
         {
             errMsg = Strings.PasswordNotMatchMessage();
             btnOk.Enabled = false;
         }
         else
-            btnOk.Enabled = true;
+            btnOk.Enabled = AllDataIsValid();
 
         errorProvider1.SetError(txtRepeatPassword, errMsg);
 
@@ -234,11 +234,11 @@ public sealed class EntryMasterPassword : Form
                 txtTitle.Text = trimmedTitle;
             }   
         }
-        else
+        else if (sender != txtPassword && sender != txtRepeatPassword)
         {
             var txt = (TextBox)sender;
-            // Every field but the title is trimmed on each keystroke, so inner leading or trailing
-            // spaces can never be kept in a password or user name; the caret is moved back to the
+            // Every field but the title and the passwords is trimmed on each keystroke, so leading
+            // or trailing spaces can never be kept in a user name; the caret is moved back to the
             // end because replacing Text resets it to the start.
             txt.Text = txt.Text.Trim();
             txt.Select(txt.Text.Length, 0);
