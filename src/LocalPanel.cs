@@ -304,7 +304,7 @@ public sealed class LocalPanel : UserControl, IAnimatedPanel
 
 	private void SlideStep()
 	{
-		this.slideOffset += this.slideStep;
+		this.slideOffset = Math.Min(this.slideOffset + this.slideStep, this.slideTarget);
 		// The container starts one panel height above its place and moves down toward y = 0.
 		this.tpContainer.Location = new Point(this.tpContainer.Location.X, (int)(this.slideOffset - this.slideTarget));
 		this.Refresh();
