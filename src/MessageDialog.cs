@@ -36,14 +36,13 @@ public sealed class MessageDialog : Form
 
 	public MessageDialog(MainWindow owner, string message, string title, bool isQuestion, int countdown, bool showProgress = false, bool okCancel = false)
 	{
-		// With a null owner the constructor returns before InitializeComponent, leaving every
-		// control null.
+		InitializeComponent();
+		// With a null owner there is no parent to centre on, so the dialog centres on the screen.
 		if (owner == null)
 		{
-			return;
+			StartPosition = FormStartPosition.CenterScreen;
 		}
 
-		InitializeComponent();
 		TopMost = true;
 		if (!isQuestion)
 		{
