@@ -136,7 +136,7 @@ public sealed class ProfileButton : UserControl
         if (!btnCard.Enabled) return;
 
         cardToggled = !cardToggled;
-        btnCard.Image = cardToggled ? ImageResources.UserCard1() : ImageResources.UserCard2();
+        btnCard.Image = cardToggled ? ImageResources.UserCard2() : ImageResources.UserCard1();
         Invalidate();
     }
 
