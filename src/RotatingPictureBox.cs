@@ -9,12 +9,14 @@ public sealed class RotatingPictureBox : PictureBox
     private float angle;
     private float angleStep;
     private Image originalImage;
+    private Bitmap rotatedImage;
 
     public RotatingPictureBox()
     {
         framesPerSecond = 30f;
         timer = new Timer();
         timer.Tick += timer_Tick;
+        SetFramesPerSecond(framesPerSecond);
     }
 
     /// <summary>
@@ -38,16 +40,22 @@ public sealed class RotatingPictureBox : PictureBox
 
     private void timer_Tick(object sender, EventArgs e)
     {
-        // angleStep stays zero until SetFramesPerSecond is called, so the image does not turn
-        // before then.
+        // angleStep follows the frame rate, which the constructor sets to 30 until
+        // SetFramesPerSecond changes it.
         angle += angleStep;
         if (angle > 360f)
         {
             angle = 0f;
         }
 
-        // Each tick sets a new Bitmap and does not dispose the one it replaces.
-        Image = (Image)RotateImage(originalImage, new PointF(Image.Width * 0.5f, Image.Height * 0.5f), angle);
+        // Each tick sets a new Bitmap and disposes the earlier rotated one it replaces.
+        var previous = rotatedImage;
+        rotatedImage = RotateImage(originalImage, new PointF(Image.Width * 0.5f, Image.Height * 0.5f), angle);
+        Image = rotatedImage;
+        if (previous != null)
+        {
+            previous.Dispose();
+        }
     }
 
     public static Bitmap RotateImage(Image image, PointF center, float rotation)
