@@ -234,8 +234,12 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
         }
         catch (Exception ex)
         {
-            MessageDialog messageDialog = new MessageDialog(this.GetWindow(), Strings.ImportFailedMessage() + " " + ex.InnerException, string.Empty, false, 10, false, false);
-            messageDialog.ShowDialog();
+            this.Invoke(new MethodInvoker(delegate
+            {
+                MessageDialog messageDialog = new MessageDialog(this.GetWindow(), Strings.ImportFailedMessage() + " " + ex.Message, string.Empty, false, 10, false, false);
+                messageDialog.ShowDialog();
+            }));
+            throw;
         }
     }
 
@@ -314,7 +318,8 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
 
     /// <summary>
     /// When the export was started by RequestUninstallExport, this step deletes all records,
-    /// launches the uninstaller and exits, in that order, once the export worker has finished.
+    /// launches the uninstaller and exits, in that order, once the export worker has finished
+    /// without error or cancellation.
     /// </summary>
     private void exportWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
@@ -334,6 +339,10 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
             this.lbAsScanGif.Invoke(new MethodInvoker(this.ShowExportDone));
         }
         this.animationWorker.CancelAsync();
+        if (this.uninstallAfterExport && (status.completedArgs.Cancelled || status.completedArgs.Error != null))
+        {
+            this.uninstallAfterExport = false;
+        }
         if (this.uninstallAfterExport)
         {
             this.GetWindow().database.DeleteAllRecords();
@@ -405,6 +414,7 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
         catch (Exception ex)
         {
             Logger.Write(Strings.ExportFailedMessage() + ": " + ex.StackTrace, false);
+            throw;
         }
     }
 
@@ -926,6 +936,10 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
             {
                 this.StartAnimation();
                 this.exportWorker.RunWorkerAsync();
+            }
+            else
+            {
+                this.uninstallAfterExport = false;
             }
         }
     }

@@ -154,6 +154,31 @@ public class JobTests2 : IDisposable
 	}
 
 	[Fact]
+	public void AnExportAfterACancelledUninstallExportKeepsTheVault()
+	{
+		Assert.True(DatabaseDriver.CreateDatabase("Vault2026x") && window.database.Open("Vault2026x", false));
+		window.NavigateTo(AppScreen.CredentialsManager);
+		ScreenCredentialsManager screen = window.scrCredentialsManager;
+		AddEntry(screen, "Mail", "https://mail.example.org", "alice", "Secret42");
+		SaveFileDialog picker = Get<SaveFileDialog>(screen, "saveFileDialog");
+		When<Form>(form => Click(picker, "cancelButton"), form => form == Get<Form>(picker, "form"));
+		screen.RequestUninstallExport();
+
+		string file = Path.Combine(folder, "logins.csv");
+		picker.InitialDirectory = folder;
+		When<Form>(form =>
+		{
+			Fill(picker, "fileNameComboBox", file);
+			Click(picker, "openSaveButton");
+		}, form => form == Get<Form>(picker, "form"));
+		Click(screen, "btnExport");
+		Pump(() => !Get<System.ComponentModel.BackgroundWorker>(screen, "animationWorker").IsBusy);
+
+		Assert.Equal(new[] { "alice" }, Logins());
+		Assert.Contains("alice", File.ReadAllText(file));
+	}
+
+	[Fact]
 	public void GeneralTabAppliesAnOptionThatIsKeptInTheRegistry()
 	{
 		Click(window, "btnSettings");
