@@ -122,12 +122,14 @@ public sealed class ScreenSandbox : UserControl, IScreenHost, ILocalizable
 
 	#region RefreshSelectAllState
 	/// <summary>
-	/// If any row is marked, the select-all box is checked and then every row is marked. The box is
+	/// The select-all box is checked only when every row is marked. The box is
 	/// hidden when the list is empty.
 	/// </summary>
 	public void RefreshSelectAllState()
 	{
-		chkSelectAll.SetChecked(CountChecked() > 0);
+		chkSelectAll.RemoveCheckedChanged(chkSelectAll_Clicked);
+		chkSelectAll.SetChecked(list.Items.Count != 0 && CountChecked() == list.Items.Count);
+		chkSelectAll.AddCheckedChanged(chkSelectAll_Clicked);
 
 		if (chkSelectAll.GetChecked())
 		{
@@ -457,9 +459,6 @@ public sealed class ScreenSandbox : UserControl, IScreenHost, ILocalizable
 		}
 		chkSelectAll.AddCheckedChanged(chkSelectAll_Clicked);
 		var url = (URL)e.GetItem().Tag;
-		// This reads column 2 before the partner column is flipped below. The clicked cell already
-		// holds its new state.
-		url.Checked = e.GetItem().SubItems.GetSubItem(2).Checked;
 		if (e.GetSubItem() == e.GetItem().SubItems.GetSubItem(1))
 		{
 			e.GetItem().SubItems.GetSubItem(2).Checked = !e.GetSubItem().Checked;
@@ -468,6 +467,8 @@ public sealed class ScreenSandbox : UserControl, IScreenHost, ILocalizable
 		{
 			e.GetItem().SubItems.GetSubItem(1).Checked = !e.GetSubItem().Checked;
 		}
+		// This reads column 2 after the partner column has been flipped above.
+		url.Checked = e.GetItem().SubItems.GetSubItem(2).Checked;
 
 		//check if actual list is different than initial one
 		bool itemsHasChanged = !(list.Items.Count == savedUrls.Count);

@@ -178,6 +178,23 @@ public class JobTests5 : IDisposable
 	}
 
 	[Fact]
+	public void TheSandboxDeletesOnlyTheMarkedSiteAfterAnotherIsAdded()
+	{
+		UrlManager.Save(new System.Collections.Generic.List<URL> { new URL { Url = "news.com" }, new URL { Url = "shop.com" } });
+		SecretumDominum.LocalSettings.IsPasswordCreated = true;
+		Open();
+		Click(window, "btnSandbox");
+		ScreenSandbox sandbox = Get<ScreenSandbox>(window, "scrSandbox");
+		GlacialList list = Get<GlacialList>(sandbox, "list");
+		typeof(GlacialList).GetMethod("ToggleCheck", AnyInstance).Invoke(list, new object[] { list.Items.ItemAt(0), 0 });
+		Get<TextInput>(sandbox, "txtEntry").Text = "mail.com";
+		Click(sandbox, "btnAdd");
+		Click(sandbox, "btnDelete");
+
+		Assert.Equal(new[] { "mail.com", "shop.com" }, UrlManager.Load().Select(url => url.Url).OrderBy(url => url));
+	}
+
+	[Fact]
 	public void CleaningFromTheScanScreenPastTheTrialMeetsTheTrialExpiredOverlay()
 	{
 		string temp = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Temp", "a.tmp");
