@@ -299,6 +299,10 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
         {
             ListScheduledTasks();
         }
+        catch (Exception ex)
+        {
+            Logger.Write(ex.ToString(), false);
+        }
         finally
         {
             txtName.Text = string.Empty;
@@ -753,7 +757,6 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
     /// </summary>
     private void btnAddSchd_Click(object sender, EventArgs e)
     {
-        btnApplySchd.Enabled = CanApplySchedule();
         SetHandlersAttached(false);
         txtName.Clear();
         chkSchdProfiles.SetChecked(false);
@@ -769,6 +772,7 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
         chkWeekly.SetChecked(false);
         chkDaily.SetChecked(false);
         SetHandlersAttached(true);
+        btnApplySchd.Enabled = CanApplySchedule();
         pnlScheduler2.BringToFront();
     }
 
