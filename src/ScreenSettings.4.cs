@@ -56,6 +56,8 @@ public sealed partial class ScreenSettings : System.Windows.Forms.UserControl, I
                 foreach (Microsoft.Win32.TaskScheduler.Trigger trigger in task.Definition.Triggers)
                 {
                     var triggerTask = trigger as Microsoft.Win32.TaskScheduler.WeeklyTrigger;
+                    if (triggerTask == null)
+                        continue;
                     // DaysOfWeek is a flags enum, so ToString gives names joined by commas, e.g.
                     // "Monday, Wednesday". The case of all seven days comes out as the single name
                     // "AllDays", not as a list.
