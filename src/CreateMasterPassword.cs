@@ -204,9 +204,9 @@ public sealed class CreateMasterPassword : Form
     }
 
     /// <summary>
-    /// Shared TextChanged handler for the dialog's text boxes. It trims the sender's text and
-    /// re-evaluates the email and password state. The final assignment to btnCreate.Enabled
-    /// overrides both assignments made inside the email branch.
+    /// Shared TextChanged handler for the dialog's text boxes. It trims the sender's text, unless
+    /// it is a password, and re-evaluates the email and password state. The final assignment to
+    /// btnCreate.Enabled overrides both assignments made inside the email branch.
     /// </summary>
     private void OnFieldChanged(object sender, EventArgs e)
     {
@@ -214,8 +214,11 @@ public sealed class CreateMasterPassword : Form
         // Assigning the trimmed text moves the caret to the start, so the next line puts it back
         // at the end. When trimming changes nothing, the assignment does not raise TextChanged
         // again.
-        box.Text = box.Text.Trim();
-        box.Select(box.Text.Length, 0);
+        if (box != this.txtPassword && box != this.txtRepeatPassword)
+        {
+            box.Text = box.Text.Trim();
+            box.Select(box.Text.Length, 0);
+        }
         if (this.txtEmail.Text.Length != 0)
         {
             // With no email stored yet, any non-empty email counts as changed.
