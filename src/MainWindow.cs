@@ -771,9 +771,9 @@ public sealed class MainWindow : System.Windows.Forms.Form
 			messageDialog.ShowDialog();
 			return;
 		}
-		string message2 = string.Format(Strings.UpdateFoundPrompt(), LabelSetup.LabelName);
-		MessageDialog messageDialog2 = new MessageDialog(this, message2, Strings.UpdateButtonText(), true, 0, false, false);
-		if (messageDialog2.ShowDialog() != System.Windows.Forms.DialogResult.Yes)
+		string updateMessage = string.Format(Strings.UpdateFoundPrompt(), LabelSetup.LabelName);
+		MessageDialog updateDialog = new MessageDialog(this, updateMessage, Strings.UpdateButtonText(), true, 0, false, false);
+		if (updateDialog.ShowDialog() != System.Windows.Forms.DialogResult.Yes)
 		{
 			return;
 		}
@@ -795,8 +795,8 @@ public sealed class MainWindow : System.Windows.Forms.Form
 		forceUpdate = (GetLabelSettings().ForceUpdate && LocalSettings.UpdateAvailable());
 		// The number of whole days since the last push prompt. For example, a prompt on the 1st
 		// gives 7 on the 8th, which does not pass the > 7 test, and 8 on the 9th, which does.
-		int num = (int)(DateTime.Now.Date - LocalSettings.PushUpdateDateTime).TotalDays;
-		pushUpdate = (GetLabelSettings().PushUpdate && LocalSettings.UpdateAvailable() && num > 7);
+		int daysSincePushPrompt = (int)(DateTime.Now.Date - LocalSettings.PushUpdateDateTime).TotalDays;
+		pushUpdate = (GetLabelSettings().PushUpdate && LocalSettings.UpdateAvailable() && daysSincePushPrompt > 7);
 		// The silent check is armed only once (updateTimer == null), only after a first scan and
 		// never when a forced update is pending. It fires a single time after 15 s, because the
 		// period is -1.
@@ -892,18 +892,18 @@ public sealed class MainWindow : System.Windows.Forms.Form
 		closeRequested = true;
 		// Up to 20 attempts 100 ms apart, so about 2 s, are made to remove an old lock file before
 		// a new one is created for the restarted process.
-		string text = Path.Combine(Helper.DocumentsFolder, "lock");
-		int num = 20;
-		while (File.Exists(text) && num > 0 && !FileOperation.SilentDelete(text))
+		string lockFilePath = Path.Combine(Helper.DocumentsFolder, "lock");
+		int attemptsLeft = 20;
+		while (File.Exists(lockFilePath) && attemptsLeft > 0 && !FileOperation.SilentDelete(lockFilePath))
 		{
-			num--;
+			attemptsLeft--;
 			Thread.Sleep(100);
 		}
 		try
 		{
 			// The stream from File.Create is not closed here, so the file stays open until this
 			// process exits.
-			File.Create(text);
+			File.Create(lockFilePath);
 		}
 		catch (Exception ex)
 		{
@@ -1042,10 +1042,10 @@ public sealed class MainWindow : System.Windows.Forms.Form
 			GetScreenHistory().Add(AppScreen.Sandbox);
 			// Last is the screen shown before the sandbox. If the password is rejected, the method
 			// returns to it and re-lights its button.
-			int num = (int)GetScreenHistory().Last;
-			if (num >= 0 && num < GetNavButtons().Count)
+			int previousIndex = (int)GetScreenHistory().Last;
+			if (previousIndex >= 0 && previousIndex < GetNavButtons().Count)
 			{
-				GetNavButtons()[num].SetChecked(false);
+				GetNavButtons()[previousIndex].SetChecked(false);
 			}
 			// A created vault with an empty stored password opens without a prompt.
 			if (LocalSettings.IsPasswordCreated && string.IsNullOrEmpty(LocalSettings.Password))
@@ -1064,11 +1064,11 @@ public sealed class MainWindow : System.Windows.Forms.Form
 			else
 			{
 				btnSandbox.SetChecked(false);
-				if (num < GetNavButtons().Count && num != 6)
+				if (previousIndex < GetNavButtons().Count && previousIndex != 6)
 				{
-					GetNavButtons()[num].SetChecked(true);
+					GetNavButtons()[previousIndex].SetChecked(true);
 				}
-				GetScreenHistory().Add((AppScreen)num);
+				GetScreenHistory().Add((AppScreen)previousIndex);
 			}
 			HideDimmer();
 		}
@@ -1539,43 +1539,43 @@ public sealed class MainWindow : System.Windows.Forms.Form
 			monitoredLogins.AddRange(passwordWatch.GetAllLogins());
 		}
 		newLogins = new List<Login>();
-		string text = Path.Combine(Helper.DocumentsFolder, "lupa");
-		LoadNewLogins(text);
-		if (File.Exists(text))
+		string newLoginsPath = Path.Combine(Helper.DocumentsFolder, "lupa");
+		LoadNewLogins(newLoginsPath);
+		if (File.Exists(newLoginsPath))
 		{
-			Helper.DeleteFile(text);
+			Helper.DeleteFile(newLoginsPath);
 		}
-		List<Login> list = new List<Login>();
+		List<Login> staleLogins = new List<Login>();
 		foreach (Login item in newLogins)
 		{
 			// Matching depends on Login equality, as used by List.Contains.
 			if (!monitoredLogins.Contains(item))
 			{
-				list.Add(item);
+				staleLogins.Add(item);
 			}
 		}
-		foreach (Login item2 in list)
+		foreach (Login staleLogin in staleLogins)
 		{
-			newLogins.Remove(item2);
+			newLogins.Remove(staleLogin);
 		}
-		List<Login> list2 = SortNewestFirst(newLogins);
-		using (StreamWriter streamWriter = new StreamWriter(text))
+		List<Login> sortedLogins = SortNewestFirst(newLogins);
+		using (StreamWriter streamWriter = new StreamWriter(newLoginsPath))
 		{
-			int num = 0;
-			foreach (Login item3 in list2)
+			int count = 0;
+			foreach (Login login in sortedLogins)
 			{
-				num++;
+				count++;
 				// At most the 10 newest logins are written, and older entries are dropped from the
 				// file. The loop keeps counting past 10 but writes nothing more.
-				if (num > 10)
+				if (count > 10)
 				{
 					continue;
 				}
 				// The record format is five fields joined by "__del__": creation time, user name,
 				// password, browser, url. LoadNewLogins splits on the same token in the same
 				// order, so a field that itself contains "__del__" breaks parsing.
-				string text2 = $"{item3.DateTimeCreated}__del__{item3.UserName}__del__{item3.Password}__del__{item3.Browser}__del__{item3.Url}";
-				string value = Crypto.EncryptStringAes(text2);
+				string record = $"{login.DateTimeCreated}__del__{login.UserName}__del__{login.Password}__del__{login.Browser}__del__{login.Url}";
+				string value = Crypto.EncryptStringAes(record);
 				streamWriter.WriteLine(value);
 			}
 		}
@@ -1587,28 +1587,28 @@ public sealed class MainWindow : System.Windows.Forms.Form
 		launcher.pendingLogin = login;
 		launcher.owner = this;
 		newLogins = new List<Login>();
-		string text = Path.Combine(Helper.DocumentsFolder, "lupa");
-		LoadNewLogins(text);
-		if (File.Exists(text))
+		string newLoginsPath = Path.Combine(Helper.DocumentsFolder, "lupa");
+		LoadNewLogins(newLoginsPath);
+		if (File.Exists(newLoginsPath))
 		{
-			Helper.DeleteFile(text);
+			Helper.DeleteFile(newLoginsPath);
 		}
 		// The login is time-stamped now so that it sorts first and survives the 10-entry limit.
 		launcher.pendingLogin.DateTimeCreated = DateTime.Now;
 		newLogins.AddUnique(launcher.pendingLogin);
-		List<Login> list2 = SortNewestFirst(newLogins);
-		using (StreamWriter streamWriter = new StreamWriter(text))
+		List<Login> sortedLogins = SortNewestFirst(newLogins);
+		using (StreamWriter streamWriter = new StreamWriter(newLoginsPath))
 		{
-			int num = 0;
-			foreach (Login item in list2)
+			int count = 0;
+			foreach (Login item in sortedLogins)
 			{
-				num++;
-				if (num > 10)
+				count++;
+				if (count > 10)
 				{
 					continue;
 				}
-				string text2 = $"{item.DateTimeCreated}__del__{item.UserName}__del__{item.Password}__del__{item.Browser}__del__{item.Url}";
-				string value = Crypto.EncryptStringAes(text2);
+				string record = $"{item.DateTimeCreated}__del__{item.UserName}__del__{item.Password}__del__{item.Browser}__del__{item.Url}";
+				string value = Crypto.EncryptStringAes(record);
 				streamWriter.WriteLine(value);
 			}
 		}
@@ -1644,19 +1644,19 @@ public sealed class MainWindow : System.Windows.Forms.Form
 		using StreamReader streamReader = new StreamReader(path);
 		while (streamReader.Peek() >= 0)
 		{
-			string text = streamReader.ReadLine();
+			string line = streamReader.ReadLine();
 			// Each line is decrypted separately. A line that fails to decrypt, or that has fewer
 			// than five fields, throws out of this method.
-			string[] array = Crypto.DecryptStringAes(text).Split(new string[1]
+			string[] fields = Crypto.DecryptStringAes(line).Split(new string[1]
 			{
 				"__del__"
 			}, StringSplitOptions.None);
 			Login login = new Login();
-			login.DateTimeCreated = Convert.ToDateTime(array[0]);
-			login.UserName = array[1];
-			login.Password = array[2];
-			login.Browser = (Browsers)Enum.Parse(typeof(Browsers), array[3]);
-			login.Url = array[4];
+			login.DateTimeCreated = Convert.ToDateTime(fields[0]);
+			login.UserName = fields[1];
+			login.Password = fields[2];
+			login.Browser = (Browsers)Enum.Parse(typeof(Browsers), fields[3]);
+			login.Url = fields[4];
 			Login loginIn = login;
 			newLogins.AddUnique(loginIn);
 		}
@@ -1761,17 +1761,17 @@ public sealed class MainWindow : System.Windows.Forms.Form
 		// is gone, and if the user refuses to close it the scanner is unchecked.
 		if (((Scanner)GetPrivacyEngine().IcqScanner).Checked && GetPrivacyEngine().IcqScanner.HasToBeClosed())
 		{
-			bool num;
+			bool icqClosed;
 			// The assignment inside the condition keeps the KillApps result, which decides whether
 			// ICQ stays checked.
-			if (num = LocalSettings.KillApps("icq", "ICQ", this))
+			if (icqClosed = LocalSettings.KillApps("icq", "ICQ", this))
 			{
 				while (GetPrivacyEngine().IcqScanner.HasToBeClosed())
 				{
 					Thread.Sleep(500);
 				}
 			}
-			((Scanner)GetPrivacyEngine().IcqScanner).Checked = num;
+			((Scanner)GetPrivacyEngine().IcqScanner).Checked = icqClosed;
 		}
 		startScanPending = false;
 		scanWorker.RunWorkerAsync();
@@ -1988,7 +1988,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 		{
 			// The order of the scanner groups is passed as it is to Scan and Clean. Both workers
 			// use the same order.
-			Scanner[][] array = new Scanner[6][]
+			Scanner[][] scannerGroups = new Scanner[6][]
 			{
 				GetPrivacyEngine().UserPassScanners,
 				GetPrivacyEngine().ProfileScanners,
@@ -1997,7 +1997,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 				GetPrivacyEngine().CookieScanners,
 				GetPrivacyEngine().LocalScanners
 			};
-			bool num = GetPrivacyEngine().Scan(array);
+			bool scanCompleted = GetPrivacyEngine().Scan(scannerGroups);
 			// A failed save of the report or the records is only logged and never fails the scan.
 			if (!GetLastScanResult().Save(GetPrivacyEngine()))
 			{
@@ -2012,7 +2012,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 			RescheduleTasksAfterScan();
 			// The alert plays only when the scan completed and the current screen's own scope has
 			// findings. The sound player exists only for the "en" culture.
-			if (num)
+			if (scanCompleted)
 			{
 				switch (GetScreenHistory().Current)
 				{
@@ -2049,7 +2049,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 					break;
 				}
 			}
-			e.Result = num;
+			e.Result = scanCompleted;
 		}
 		else
 		{
@@ -2060,7 +2060,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 	private void cleanWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
 	{
 		SetScanState(ScanState.Working);
-		Scanner[][] array = new Scanner[6][]
+		Scanner[][] scannerGroups = new Scanner[6][]
 		{
 			GetPrivacyEngine().UserPassScanners,
 			GetPrivacyEngine().ProfileScanners,
@@ -2069,7 +2069,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 			GetPrivacyEngine().CookieScanners,
 			GetPrivacyEngine().LocalScanners
 		};
-		e.Result = GetPrivacyEngine().Clean(array);
+		e.Result = GetPrivacyEngine().Clean(scannerGroups);
 		// Cookie watchers are reset for each browser whose cookie scanner took part, so cookies
 		// that were just deleted are not reported again as new.
 		if (cookieMonitor != null)
@@ -2845,21 +2845,21 @@ public sealed class MainWindow : System.Windows.Forms.Form
 		// 222" gives "111" and "222". Without a "*", the whole value goes to the primary label.
 		if (!string.IsNullOrEmpty(phoneNum) && phoneNum.Contains("*"))
 		{
-			string[] array = phoneNum.Split(new string[1]
+			string[] parts = phoneNum.Split(new string[1]
 			{
 				"*"
 			}, StringSplitOptions.None);
-			string text = array[0].Trim();
-			string text2 = array[1].Trim();
-			if (!string.IsNullOrEmpty(text2) && !string.IsNullOrEmpty(text))
+			string primary = parts[0].Trim();
+			string secondary = parts[1].Trim();
+			if (!string.IsNullOrEmpty(secondary) && !string.IsNullOrEmpty(primary))
 			{
-				primaryLabel.Text = text;
-				secondaryLabel.Text = text2;
+				primaryLabel.Text = primary;
+				secondaryLabel.Text = secondary;
 				secondaryLabel.Visible = true;
 			}
-			else if (!string.IsNullOrEmpty(text))
+			else if (!string.IsNullOrEmpty(primary))
 			{
-				primaryLabel.Text = text.Trim();
+				primaryLabel.Text = primary.Trim();
 				secondaryLabel.Visible = false;
 			}
 		}
@@ -3196,8 +3196,8 @@ public sealed class MainWindow : System.Windows.Forms.Form
 		notifier.owner = this;
 		// The delegate travels in AsyncState so that EndInvoke can be called on the same instance.
 		BoolTask task = (BoolTask)asyncResult.AsyncState;
-		bool flag = task.EndInvoke(asyncResult);
-		notifier.balloonText = (flag ? Strings.SessionSavedMessage() : Strings.SessionSavedWithErrorsMessage());
+		bool saved = task.EndInvoke(asyncResult);
+		notifier.balloonText = (saved ? Strings.SessionSavedMessage() : Strings.SessionSavedWithErrorsMessage());
 		// The result is shown on the UI thread and only while the window still exists.
 		if (IsHandleCreated && !IsDisposed)
 		{
@@ -3469,10 +3469,10 @@ public sealed class MainWindow : System.Windows.Forms.Form
 			timer.Enabled = true;
 			tooltipTimer = timer;
 			tooltipTimer.Tick += tooltipTimer_Tick;
-			System.Windows.Forms.Timer timer2 = new System.Windows.Forms.Timer();
-			timer2.Interval = 15;
-			timer2.Enabled = true;
-			tooltipFadeTimer = timer2;
+			System.Windows.Forms.Timer fadeTimer = new System.Windows.Forms.Timer();
+			fadeTimer.Interval = 15;
+			fadeTimer.Enabled = true;
+			tooltipFadeTimer = fadeTimer;
 			tooltipFadeTimer.Tick += tooltipFadeTimer_Tick;
 			tooltip.Opacity = 0.0;
 			tooltip.lbText.Text = text;
@@ -3598,12 +3598,12 @@ public sealed class MainWindow : System.Windows.Forms.Form
 		// The notifier gets the opposite switch of the current NotifierTask setting and runs
 		// elevated. The call waits at most 3 s for it.
 		string arguments = (LocalSettings.NotifierTask ? "-disable_schedules" : "-enable_schedules");
-		string text = string.Empty;
+		string notifierPath = string.Empty;
 		if (LabelSetup.ProgramDataExtractedBundledFiles != null && File.Exists(Path.Combine(LabelSetup.ProgramDataExtractedBundledFiles, "notifier.exe")))
 		{
-			text = Path.Combine(LabelSetup.ProgramDataExtractedBundledFiles, "notifier.exe");
+			notifierPath = Path.Combine(LabelSetup.ProgramDataExtractedBundledFiles, "notifier.exe");
 		}
-		if (string.IsNullOrEmpty(text))
+		if (string.IsNullOrEmpty(notifierPath))
 		{
 			return;
 		}
@@ -3615,7 +3615,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 				Arguments = arguments,
 				WindowStyle = ProcessWindowStyle.Hidden,
 				CreateNoWindow = true,
-				FileName = text
+				FileName = notifierPath
 			});
 			if (process != null)
 			{
