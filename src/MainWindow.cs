@@ -1492,12 +1492,11 @@ public sealed class MainWindow : System.Windows.Forms.Form
 	/// </summary>
 	private static List<Login> SortNewestFirst(List<Login> logins)
 	{
-		List<Login> obj = logins;
 		if (newestFirst == null)
 		{
 			newestFirst = CompareByNewest;
 		}
-		obj.Sort(newestFirst);
+		logins.Sort(newestFirst);
 		return logins;
 	}
 
@@ -1657,8 +1656,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 			login.Password = fields[2];
 			login.Browser = (Browsers)Enum.Parse(typeof(Browsers), fields[3]);
 			login.Url = fields[4];
-			Login loginIn = login;
-			newLogins.AddUnique(loginIn);
+			newLogins.AddUnique(login);
 		}
 	}
 
@@ -1941,8 +1939,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 			Process[] processesByName;
 			while ((processesByName = Process.GetProcessesByName("TaskTools")).Length > 0)
 			{
-				Process[] array = processesByName;
-				foreach (Process process in array)
+				foreach (Process process in processesByName)
 				{
 					// A process may exit between enumeration and Kill, so the exception is ignored
 					// and the handle is still closed.
