@@ -1757,7 +1757,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 		SetSessionControls(GetPrivacyEngine().IsAnySessionActive, false);
 		// A checked ICQ scanner needs ICQ closed. The method waits, with no time limit, until ICQ
 		// is gone, and if the user refuses to close it the scanner is unchecked.
-		if (((Scanner)GetPrivacyEngine().IcqScanner).Checked && GetPrivacyEngine().IcqScanner.HasToBeClosed())
+		if (GetPrivacyEngine().IcqScanner.Checked && GetPrivacyEngine().IcqScanner.HasToBeClosed())
 		{
 			bool icqClosed;
 			// The assignment inside the condition keeps the KillApps result, which decides whether
@@ -1769,7 +1769,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 					Thread.Sleep(500);
 				}
 			}
-			((Scanner)GetPrivacyEngine().IcqScanner).Checked = icqClosed;
+			GetPrivacyEngine().IcqScanner.Checked = icqClosed;
 		}
 		startScanPending = false;
 		scanWorker.RunWorkerAsync();
@@ -2033,7 +2033,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 					}
 					break;
 				case AppScreen.BrowserHistory:
-					if (((Scanner)scrBrowserHist.GetCurrentScanner()).Count > 0)
+					if (scrBrowserHist.GetCurrentScanner().Count > 0)
 					{
 						PlaySound(GetAlertSound());
 					}
@@ -2071,15 +2071,15 @@ public sealed class MainWindow : System.Windows.Forms.Form
 		// that were just deleted are not reported again as new.
 		if (cookieMonitor != null)
 		{
-			if (((Scanner)GetPrivacyEngine().IeCookiesScanner).Checked)
+			if (GetPrivacyEngine().IeCookiesScanner.Checked)
 			{
 				cookieMonitor.ResetWatcher(Browsers.InternetExplorer);
 			}
-			if (((Scanner)GetPrivacyEngine().ChromeCookiesScanner).Checked)
+			if (GetPrivacyEngine().ChromeCookiesScanner.Checked)
 			{
 				cookieMonitor.ResetWatcher(Browsers.Chrome);
 			}
-			if (((Scanner)GetPrivacyEngine().FirefoxCookiesScanner).Checked)
+			if (GetPrivacyEngine().FirefoxCookiesScanner.Checked)
 			{
 				cookieMonitor.ResetWatcher(Browsers.Firefox);
 			}
@@ -2822,7 +2822,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 		{
 			if (InvokeRequired && base.IsHandleCreated && !IsDisposed)
 			{
-				Invoke((System.Delegate)new UiAction(update.ShowPhoneLabels));
+				Invoke(new UiAction(update.ShowPhoneLabels));
 			}
 			else
 			{
@@ -3198,7 +3198,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 		// The result is shown on the UI thread and only while the window still exists.
 		if (IsHandleCreated && !IsDisposed)
 		{
-			Invoke((System.Delegate)new UiAction(notifier.NotifyScanResult));
+			Invoke(new UiAction(notifier.NotifyScanResult));
 		}
 	}
 
@@ -3395,7 +3395,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 			// UI thread. The one-shot timer is then disposed and cleared.
 			if (IsHandleCreated && !IsDisposed)
 			{
-				Invoke((System.Delegate)new EventHandler(OnUpdateCheck));
+				Invoke(new EventHandler(OnUpdateCheck));
 				if (updateTimer != null)
 				{
 					updateTimer.Dispose();
@@ -4259,7 +4259,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 	{
 		if (InvokeRequired && base.IsHandleCreated && !IsDisposed)
 		{
-			Invoke((System.Delegate)new UiAction(ShowRecentLoginsOnUi));
+			Invoke(new UiAction(ShowRecentLoginsOnUi));
 		}
 		else
 		{
@@ -4465,8 +4465,8 @@ public sealed class MainWindow : System.Windows.Forms.Form
 			owner.passwordPopup = new PasswordPopup(owner);
 			if (owner.InvokeRequired && owner.IsHandleCreated && !owner.IsDisposed)
 			{
-				owner.Invoke((System.Delegate)new UiAction(SetPopupLogin));
-				owner.Invoke((System.Delegate)new UiAction(ShowPopupWindow));
+				owner.Invoke(new UiAction(SetPopupLogin));
+				owner.Invoke(new UiAction(ShowPopupWindow));
 			}
 			else
 			{
