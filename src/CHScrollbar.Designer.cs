@@ -65,47 +65,47 @@ public partial class CHScrollbar : Control
 	private void CHScrollbar_MouseDown(object sender, MouseEventArgs e)
 	{
 		Point point = base.PointToClient(Cursor.Position);
-		int num = base.Width - (this.GetLeftImage().Width + this.GetRightImage().Width);
-		float num2 = (float)this.GetLargeChange() / (float)this.GetMaximum() * (float)num;
-		int num3 = (int)num2;
-		if (num3 > num)
+		int trackWidth = base.Width - (this.GetLeftImage().Width + this.GetRightImage().Width);
+		float exactThumbWidth = (float)this.GetLargeChange() / (float)this.GetMaximum() * (float)trackWidth;
+		int thumbWidth = (int)exactThumbWidth;
+		if (thumbWidth > trackWidth)
 		{
-			num3 = num;
+			thumbWidth = trackWidth;
 		}
-		if (num3 < 20)
+		if (thumbWidth < 20)
 		{
-			num3 = 20;
+			thumbWidth = 20;
 		}
-		int num4 = this.thumbOffset + this.GetLeftImage().Width;
-		Rectangle rectangle = new Rectangle(num4, 1, num3, this.GetLeftImage().Height);
-		if (rectangle.Contains(point))
+		int thumbLeft = this.thumbOffset + this.GetLeftImage().Width;
+		Rectangle thumbRect = new Rectangle(thumbLeft, 1, thumbWidth, this.GetLeftImage().Height);
+		if (thumbRect.Contains(point))
 		{
-			this.dragOffset = point.X - num4;
+			this.dragOffset = point.X - thumbLeft;
 			this.thumbPressed = true;
 		}
-		Rectangle rectangle2 = new Rectangle(0, 0, this.GetLeftImage().Width, this.GetLeftImage().Height);
-		if (rectangle2.Contains(point))
+		Rectangle leftArrowRect = new Rectangle(0, 0, this.GetLeftImage().Width, this.GetLeftImage().Height);
+		if (leftArrowRect.Contains(point))
 		{
-			this.ScrollBy(num, num3, CHScrollbar.ScrollDirection.Left, this.GetSmallChange());
+			this.ScrollBy(trackWidth, thumbWidth, CHScrollbar.ScrollDirection.Left, this.GetSmallChange());
 		}
-		Rectangle rectangle3 = new Rectangle(new Point(this.GetLeftImage().Width + num, 0), new Size(this.GetLeftImage().Width, this.GetLeftImage().Height));
-		if (rectangle3.Contains(point))
+		Rectangle rightArrowRect = new Rectangle(new Point(this.GetLeftImage().Width + trackWidth, 0), new Size(this.GetLeftImage().Width, this.GetLeftImage().Height));
+		if (rightArrowRect.Contains(point))
 		{
-			this.ScrollBy(num, num3, CHScrollbar.ScrollDirection.Right, this.GetSmallChange());
+			this.ScrollBy(trackWidth, thumbWidth, CHScrollbar.ScrollDirection.Right, this.GetSmallChange());
 		}
-		Rectangle rectangle4 = new Rectangle(this.GetLeftImage().Width, 1, num, this.GetLeftImage().Height);
-		if (!rectangle.Contains(point) && rectangle4.Contains(point))
+		Rectangle trackRect = new Rectangle(this.GetLeftImage().Width, 1, trackWidth, this.GetLeftImage().Height);
+		if (!thumbRect.Contains(point) && trackRect.Contains(point))
 		{
-			this.ScrollBy(num, num3, point.X < rectangle.X ? CHScrollbar.ScrollDirection.Left : CHScrollbar.ScrollDirection.Right, this.GetLargeChange());
+			this.ScrollBy(trackWidth, thumbWidth, point.X < thumbRect.X ? CHScrollbar.ScrollDirection.Left : CHScrollbar.ScrollDirection.Right, this.GetLargeChange());
 		}
 	}
 
 	private void ScrollBy(int trackWidth, int thumbWidth, ScrollDirection direction, int step)
 	{
-		int num = this.GetMaximum() - this.GetMinimum() - this.GetLargeChange();
-		int num2 = trackWidth - thumbWidth;
-		int num3 = (int)((float)num2 * (float)step / (float)this.maximum);
-		if (num <= 0 || num2 <= 0)
+		int scrollRange = this.GetMaximum() - this.GetMinimum() - this.GetLargeChange();
+		int travel = trackWidth - thumbWidth;
+		int stepPixels = (int)((float)travel * (float)step / (float)this.maximum);
+		if (scrollRange <= 0 || travel <= 0)
 		{
 			return;
 		}
@@ -113,28 +113,28 @@ public partial class CHScrollbar : Control
 		{
 			if (direction == ScrollDirection.Right)
 			{
-				if (this.thumbOffset + num3 > num2)
+				if (this.thumbOffset + stepPixels > travel)
 				{
-					this.thumbOffset = num2;
+					this.thumbOffset = travel;
 					this.scrollValue = this.GetMaximum() - this.GetLargeChange();
 				}
 				else
 				{
-					this.thumbOffset += num3;
+					this.thumbOffset += stepPixels;
 					this.SetValue(this.GetValue() + step);
 				}
 			}
 		}
 		else
 		{
-			if (this.thumbOffset - num3 < 0)
+			if (this.thumbOffset - stepPixels < 0)
 			{
 				this.thumbOffset = 0;
 				this.scrollValue = this.GetMinimum();
 			}
 			else
 			{
-				this.thumbOffset -= num3;
+				this.thumbOffset -= stepPixels;
 				this.SetValue(this.GetValue() - step);
 			}
 		}
@@ -181,40 +181,40 @@ public partial class CHScrollbar : Control
 
 	private void DragThumbTo(int x)
 	{
-		int num = this.GetMaximum() - this.GetMinimum();
-		int num2 = base.Width - (this.GetLeftImage().Width + this.GetRightImage().Width);
-		float num3 = (float)this.GetLargeChange() / (float)this.GetMaximum() * (float)num2;
-		int num4 = (int)num3;
-		if (num4 > num2)
+		int valueRange = this.GetMaximum() - this.GetMinimum();
+		int trackWidth = base.Width - (this.GetLeftImage().Width + this.GetRightImage().Width);
+		float exactThumbWidth = (float)this.GetLargeChange() / (float)this.GetMaximum() * (float)trackWidth;
+		int thumbWidth = (int)exactThumbWidth;
+		if (thumbWidth > trackWidth)
 		{
-			num4 = num2;
+			thumbWidth = trackWidth;
 		}
-		if (num4 < 20)
+		if (thumbWidth < 20)
 		{
-			num4 = 20;
+			thumbWidth = 20;
 		}
-		int num5 = this.dragOffset;
-		int num6 = num2 - num4;
-		if (!this.thumbPressed || num <= 0 || num6 <= 0)
+		int grabOffset = this.dragOffset;
+		int travel = trackWidth - thumbWidth;
+		if (!this.thumbPressed || valueRange <= 0 || travel <= 0)
 		{
 			return;
 		}
-		int num7 = x - (this.GetLeftImage().Width + num5);
-		if (num7 < 0)
+		int offset = x - (this.GetLeftImage().Width + grabOffset);
+		if (offset < 0)
 		{
 			this.thumbOffset = 0;
 		}
-		else if (num7 > num6)
+		else if (offset > travel)
 		{
-			this.thumbOffset = num6;
+			this.thumbOffset = travel;
 		}
 		else
 		{
-			this.thumbOffset = num7;
+			this.thumbOffset = offset;
 		}
-		float num8 = (float)this.thumbOffset / (float)num6;
-		float num9 = num8 * (float)(this.GetMaximum() - this.GetLargeChange());
-		this.scrollValue = (int)num9;
+		float fraction = (float)this.thumbOffset / (float)travel;
+		float exactValue = fraction * (float)(this.GetMaximum() - this.GetLargeChange());
+		this.scrollValue = (int)exactValue;
 		Application.DoEvents();
 		this.Invalidate();
 	}
@@ -273,18 +273,18 @@ public partial class CHScrollbar : Control
 
 	private int GetThumbWidth()
 	{
-		int num = base.Width - (this.GetLeftImage().Width + this.GetRightImage().Width);
-		float num2 = (float)this.GetLargeChange() / (float)this.GetMaximum() * (float)num;
-		int num3 = (int)num2;
-		if (num3 > num)
+		int trackWidth = base.Width - (this.GetLeftImage().Width + this.GetRightImage().Width);
+		float exactThumbWidth = (float)this.GetLargeChange() / (float)this.GetMaximum() * (float)trackWidth;
+		int thumbWidth = (int)exactThumbWidth;
+		if (thumbWidth > trackWidth)
 		{
-			num3 = num;
+			thumbWidth = trackWidth;
 		}
-		if (num3 < 20)
+		if (thumbWidth < 20)
 		{
-			num3 = 20;
+			thumbWidth = 20;
 		}
-		return num3;
+		return thumbWidth;
 	}
 
 	public int GetLargeChange()
@@ -350,26 +350,26 @@ public partial class CHScrollbar : Control
 		{
 			this.scrollValue = value;
 		}
-		int num = base.Width - (this.GetLeftImage().Width + this.GetRightImage().Width);
-		float num2 = (float)this.GetLargeChange() / (float)this.GetMaximum() * (float)num;
-		int num3 = (int)num2;
-		if (num3 > num)
+		int trackWidth = base.Width - (this.GetLeftImage().Width + this.GetRightImage().Width);
+		float exactThumbWidth = (float)this.GetLargeChange() / (float)this.GetMaximum() * (float)trackWidth;
+		int thumbWidth = (int)exactThumbWidth;
+		if (thumbWidth > trackWidth)
 		{
-			num3 = num;
+			thumbWidth = trackWidth;
 		}
-		if (num3 < 20)
+		if (thumbWidth < 20)
 		{
-			num3 = 20;
+			thumbWidth = 20;
 		}
-		int num4 = num - num3;
-		int num5 = this.GetMaximum() - this.GetMinimum() - this.GetLargeChange();
-		float num6 = 0f;
-		if (num5 != 0)
+		int travel = trackWidth - thumbWidth;
+		int scrollRange = this.GetMaximum() - this.GetMinimum() - this.GetLargeChange();
+		float fraction = 0f;
+		if (scrollRange != 0)
 		{
-			num6 = (float)this.scrollValue / (float)num5;
+			fraction = (float)this.scrollValue / (float)scrollRange;
 		}
-		float num7 = num6 * (float)num4;
-		this.thumbOffset = (int)num7;
+		float exactOffset = fraction * (float)travel;
+		this.thumbOffset = (int)exactOffset;
 		this.Invalidate();
 	}
 
@@ -393,32 +393,32 @@ public partial class CHScrollbar : Control
 		this.rightImage = image;
 	}
 
-	protected override void OnPaint(PaintEventArgs paintEventArgs_0)
+	protected override void OnPaint(PaintEventArgs e)
 	{
-		paintEventArgs_0.Graphics.InterpolationMode = InterpolationMode.NearestNeighbor;
+		e.Graphics.InterpolationMode = InterpolationMode.NearestNeighbor;
 		if (this.GetLeftImage() != null)
 		{
-			paintEventArgs_0.Graphics.DrawImage(this.GetLeftImage(), 0, 0, this.GetLeftImage().Width, base.Height);
+			e.Graphics.DrawImage(this.GetLeftImage(), 0, 0, this.GetLeftImage().Width, base.Height);
 		}
-		paintEventArgs_0.Graphics.FillRectangle(this.trackBrush, new Rectangle(this.GetLeftImage().Width, 0, base.Width - this.GetRightImage().Width, base.Height));
-		int num = base.Width - (this.GetLeftImage().Width + this.GetRightImage().Width);
-		float num2 = (float)this.GetLargeChange() / (float)this.GetMaximum() * (float)num;
-		int num3 = (int)num2;
-		if (num3 > num)
+		e.Graphics.FillRectangle(this.trackBrush, new Rectangle(this.GetLeftImage().Width, 0, base.Width - this.GetRightImage().Width, base.Height));
+		int trackWidth = base.Width - (this.GetLeftImage().Width + this.GetRightImage().Width);
+		float exactThumbWidth = (float)this.GetLargeChange() / (float)this.GetMaximum() * (float)trackWidth;
+		int thumbWidth = (int)exactThumbWidth;
+		if (thumbWidth > trackWidth)
 		{
-			num3 = num;
+			thumbWidth = trackWidth;
 		}
-		if (num3 < 20)
+		if (thumbWidth < 20)
 		{
-			num3 = 20;
+			thumbWidth = 20;
 		}
 		int x = this.thumbOffset + this.GetLeftImage().Width;
-		paintEventArgs_0.Graphics.FillRectangle(this.thumbBrush, new Rectangle(x, 0, num3, base.Height));
+		e.Graphics.FillRectangle(this.thumbBrush, new Rectangle(x, 0, thumbWidth, base.Height));
 		if (this.GetRightImage() != null)
 		{
-			paintEventArgs_0.Graphics.DrawImage(this.GetRightImage(), base.Width - this.GetLeftImage().Width, 0, this.GetRightImage().Width, base.Height);
+			e.Graphics.DrawImage(this.GetRightImage(), base.Width - this.GetLeftImage().Width, 0, this.GetRightImage().Width, base.Height);
 		}
-		paintEventArgs_0.Graphics.DrawRectangle(this.borderPen, new Rectangle(0, 0, base.Width - 1, base.Height - 1));
+		e.Graphics.DrawRectangle(this.borderPen, new Rectangle(0, 0, base.Width - 1, base.Height - 1));
 	}
 
 	public override bool AutoSize
