@@ -193,13 +193,12 @@ public partial class CHScrollbar : Control
 		{
 			thumbWidth = 20;
 		}
-		int grabOffset = this.dragOffset;
 		int travel = trackWidth - thumbWidth;
 		if (!this.thumbPressed || valueRange <= 0 || travel <= 0)
 		{
 			return;
 		}
-		int offset = x - (this.GetLeftImage().Width + grabOffset);
+		int offset = x - (this.GetLeftImage().Width + this.dragOffset);
 		if (offset < 0)
 		{
 			this.thumbOffset = 0;
