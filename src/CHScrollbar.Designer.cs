@@ -220,54 +220,54 @@ public partial class CHScrollbar : Control
 
 	public void AddScrollHandler(ScrollEventHandler handler)
 	{
-		ScrollEventHandler scrollEventHandler = this.scrollHandler;
-		ScrollEventHandler scrollEventHandler2;
+		ScrollEventHandler current = this.scrollHandler;
+		ScrollEventHandler expected;
 		do
 		{
-			scrollEventHandler2 = scrollEventHandler;
-			ScrollEventHandler value = (ScrollEventHandler)Delegate.Combine(scrollEventHandler2, handler);
-			scrollEventHandler = Interlocked.CompareExchange<ScrollEventHandler>(ref this.scrollHandler, value, scrollEventHandler2);
+			expected = current;
+			ScrollEventHandler value = (ScrollEventHandler)Delegate.Combine(expected, handler);
+			current = Interlocked.CompareExchange<ScrollEventHandler>(ref this.scrollHandler, value, expected);
 		}
-		while (scrollEventHandler != scrollEventHandler2);
+		while (current != expected);
 	}
 
 	public void RemoveScrollHandler(ScrollEventHandler handler)
 	{
-		ScrollEventHandler scrollEventHandler = this.scrollHandler;
-		ScrollEventHandler scrollEventHandler2;
+		ScrollEventHandler current = this.scrollHandler;
+		ScrollEventHandler expected;
 		do
 		{
-			scrollEventHandler2 = scrollEventHandler;
-			ScrollEventHandler value = (ScrollEventHandler)Delegate.Remove(scrollEventHandler2, handler);
-			scrollEventHandler = Interlocked.CompareExchange<ScrollEventHandler>(ref this.scrollHandler, value, scrollEventHandler2);
+			expected = current;
+			ScrollEventHandler value = (ScrollEventHandler)Delegate.Remove(expected, handler);
+			current = Interlocked.CompareExchange<ScrollEventHandler>(ref this.scrollHandler, value, expected);
 		}
-		while (scrollEventHandler != scrollEventHandler2);
+		while (current != expected);
 	}
 
-	public void AddValueChangedHandler(EventHandler eventHandler)
+	public void AddValueChangedHandler(EventHandler handler)
 	{
-		EventHandler eventHandler2 = this.valueChangedHandler;
-		EventHandler eventHandler3;
+		EventHandler current = this.valueChangedHandler;
+		EventHandler expected;
 		do
 		{
-			eventHandler3 = eventHandler2;
-			EventHandler value = (EventHandler)Delegate.Combine(eventHandler3, eventHandler);
-			eventHandler2 = Interlocked.CompareExchange<EventHandler>(ref this.valueChangedHandler, value, eventHandler3);
+			expected = current;
+			EventHandler value = (EventHandler)Delegate.Combine(expected, handler);
+			current = Interlocked.CompareExchange<EventHandler>(ref this.valueChangedHandler, value, expected);
 		}
-		while (eventHandler2 != eventHandler3);
+		while (current != expected);
 	}
 
-	public void RemoveValueChangedHandler(EventHandler eventHandler)
+	public void RemoveValueChangedHandler(EventHandler handler)
 	{
-		EventHandler eventHandler2 = this.valueChangedHandler;
-		EventHandler eventHandler3;
+		EventHandler current = this.valueChangedHandler;
+		EventHandler expected;
 		do
 		{
-			eventHandler3 = eventHandler2;
-			EventHandler value = (EventHandler)Delegate.Remove(eventHandler3, eventHandler);
-			eventHandler2 = Interlocked.CompareExchange<EventHandler>(ref this.valueChangedHandler, value, eventHandler3);
+			expected = current;
+			EventHandler value = (EventHandler)Delegate.Remove(expected, handler);
+			current = Interlocked.CompareExchange<EventHandler>(ref this.valueChangedHandler, value, expected);
 		}
-		while (eventHandler2 != eventHandler3);
+		while (current != expected);
 	}
 
 	private int GetThumbWidth()
