@@ -57,14 +57,14 @@ public class StatusField : UserControl
     public void AddImageMouseClickHandler(MouseEventHandler handler)
     {
         MouseEventHandler current = this.imageMouseClick;
-        MouseEventHandler mouseEventHandler;
+        MouseEventHandler expected;
         do
         {
-            mouseEventHandler = current;
-            MouseEventHandler value = (MouseEventHandler)Delegate.Combine(mouseEventHandler, handler);
-            current = Interlocked.CompareExchange<MouseEventHandler>(ref this.imageMouseClick, value, mouseEventHandler);
+            expected = current;
+            MouseEventHandler value = (MouseEventHandler)Delegate.Combine(expected, handler);
+            current = Interlocked.CompareExchange<MouseEventHandler>(ref this.imageMouseClick, value, expected);
         }
-        while (current != mouseEventHandler);
+        while (current != expected);
     }
 
     /// <summary>
@@ -74,14 +74,14 @@ public class StatusField : UserControl
     public void RemoveImageMouseClickHandler(MouseEventHandler handler)
     {
         MouseEventHandler current = this.imageMouseClick;
-        MouseEventHandler mouseEventHandler;
+        MouseEventHandler expected;
         do
         {
-            mouseEventHandler = current;
-            MouseEventHandler value = (MouseEventHandler)Delegate.Remove(mouseEventHandler, handler);
-            current = Interlocked.CompareExchange<MouseEventHandler>(ref this.imageMouseClick, value, mouseEventHandler);
+            expected = current;
+            MouseEventHandler value = (MouseEventHandler)Delegate.Remove(expected, handler);
+            current = Interlocked.CompareExchange<MouseEventHandler>(ref this.imageMouseClick, value, expected);
         }
-        while (current != mouseEventHandler);
+        while (current != expected);
     }
 
     public bool IsButtonChecked()
