@@ -192,19 +192,19 @@ public class StatusField : UserControl
     /// </summary>
     public int CalculateTotalCount()
     {
-        int num = 0;
-        int num2 = 0;
+        int total = 0;
+        int unscannedCount = 0;
         foreach (Scanner scanner in this.GetScanners())
         {
             if (!scanner.Scanned)
             {
-                num2++;
+                unscannedCount++;
             }
-            num += scanner.Count;
+            total += scanner.Count;
         }
-        if (num2 != this.GetScanners().Length)
+        if (unscannedCount != this.GetScanners().Length)
         {
-            return num;
+            return total;
         }
         return -1;
     }
@@ -257,11 +257,11 @@ public class StatusField : UserControl
             }
             // If the message and count don't fit side by side in the table, the count moves to the
             // second row's label.
-            bool flag = (this.lStatusMessage.Width + this.lIssuesFound.Width) > this.table.Width;
+            bool countOnSecondRow = (this.lStatusMessage.Width + this.lIssuesFound.Width) > this.table.Width;
             this.lStatusMessage2.Visible = false;
             this.lStatusMessage.Visible = true;
-            this.lIssuesFound.Visible = !flag;
-            this.lIssuesFound2.Visible = flag;
+            this.lIssuesFound.Visible = !countOnSecondRow;
+            this.lIssuesFound2.Visible = countOnSecondRow;
         }
         this.Invalidate();
     }
@@ -297,16 +297,16 @@ public class StatusField : UserControl
     private void OnToggleButtonClick(object sender, EventArgs e)
     {
         object tag = this.Tag;
-        int num = 0;
-        bool flag = false;
+        int total = 0;
+        bool anyScanned = false;
         if (this.GetScanners() != null)
         {
             foreach (Scanner scanner in this.GetScanners())
             {
                 if (scanner.Scanned)
                 {
-                    flag = true;
-                    num += scanner.Count;
+                    anyScanned = true;
+                    total += scanner.Count;
                 }
             }
         }
@@ -316,47 +316,47 @@ public class StatusField : UserControl
         {
             if ((string)tag == "UserPassword")
             {
-                bool flag2 = this.IsScanEnabled();
-                LocalSettings.ScanIeUserPass = flag2;
-                LocalSettings.ScanChromeUserPass = flag2;
-                LocalSettings.ScanFirefoxUserPass = flag2;
+                bool enabled = this.IsScanEnabled();
+                LocalSettings.ScanIeUserPass = enabled;
+                LocalSettings.ScanChromeUserPass = enabled;
+                LocalSettings.ScanFirefoxUserPass = enabled;
             }
             if ((string)tag == "Profile")
             {
-                bool flag3 = this.IsScanEnabled();
-                LocalSettings.ScanIeProfiles = flag3;
-                LocalSettings.ScanChromeProfiles = flag3;
-                LocalSettings.ScanFirefoxProfiles = flag3;
+                bool enabled = this.IsScanEnabled();
+                LocalSettings.ScanIeProfiles = enabled;
+                LocalSettings.ScanChromeProfiles = enabled;
+                LocalSettings.ScanFirefoxProfiles = enabled;
             }
             if ((string)tag == "BrowserHistory")
             {
-                bool flag4 = this.IsScanEnabled();
-                LocalSettings.ScanIe = flag4;
-                LocalSettings.ScanChrome = flag4;
-                LocalSettings.ScanFirefox = flag4;
+                bool enabled = this.IsScanEnabled();
+                LocalSettings.ScanIe = enabled;
+                LocalSettings.ScanChrome = enabled;
+                LocalSettings.ScanFirefox = enabled;
             }
             if ((string)tag == "IMHistory")
             {
-                bool flag5 = this.IsScanEnabled();
-                LocalSettings.ScanOoVoo = flag5;
-                LocalSettings.ScanTrillian = flag5;
-                LocalSettings.ScanIcq = flag5;
-                LocalSettings.ScanSkype = flag5;
-                LocalSettings.ScanYahoo = flag5;
+                bool enabled = this.IsScanEnabled();
+                LocalSettings.ScanOoVoo = enabled;
+                LocalSettings.ScanTrillian = enabled;
+                LocalSettings.ScanIcq = enabled;
+                LocalSettings.ScanSkype = enabled;
+                LocalSettings.ScanYahoo = enabled;
             }
             if ((string)tag == "Cookies")
             {
-                bool flag6 = this.IsScanEnabled();
-                LocalSettings.ScanIeCookies = flag6;
-                LocalSettings.ScanChromeCookies = flag6;
-                LocalSettings.ScanFirefoxCookies = flag6;
+                bool enabled = this.IsScanEnabled();
+                LocalSettings.ScanIeCookies = enabled;
+                LocalSettings.ScanChromeCookies = enabled;
+                LocalSettings.ScanFirefoxCookies = enabled;
             }
             if ((string)tag == "LocalTraceFiles")
             {
                 LocalSettings.SetLocal(this.IsScanEnabled());
             }
         }
-        this.SetIssueCount(!flag || !this._imageCheckBox.GetChecked() ? -1 : num);
+        this.SetIssueCount(!anyScanned || !this._imageCheckBox.GetChecked() ? -1 : total);
         // Raised last, so Click listeners see the saved settings and the new count.
         this.OnClick(e);
     }
