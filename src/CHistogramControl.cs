@@ -41,15 +41,15 @@ internal sealed class CHistogramControl : Control
         {
             return 0;
         }
-        int num = list[0];
-        foreach (int num2 in list)
+        int max = list[0];
+        foreach (int item in list)
         {
-            if (num2 > num)
+            if (item > max)
             {
-                num = num2;
+                max = item;
             }
         }
-        return num;
+        return max;
     }
 
     /// <summary>
@@ -131,36 +131,36 @@ internal sealed class CHistogramControl : Control
         }
     }
 
-    protected override void OnPaint(PaintEventArgs paintEventArgs_0)
+    protected override void OnPaint(PaintEventArgs e)
     {
-        base.OnPaint(paintEventArgs_0);
+        base.OnPaint(e);
         int index = this.scaleSteps.Length - 1;
-        string s = this.scaleSteps[index].ToString();
-        Size size = TextRenderer.MeasureText(paintEventArgs_0.Graphics, s, this.Font);
+        string widestLabel = this.scaleSteps[index].ToString();
+        Size widestLabelSize = TextRenderer.MeasureText(e.Graphics, widestLabel, this.Font);
         Padding padding = this.Padding;
         // The left margin fits the widest label, taken from the last scale step.
-        Rectangle rectangle = Rectangle.FromLTRB(padding.Left + size.Width, this.Padding.Top, this.Width - this.Padding.Right, this.Height - this.Padding.Bottom);
-        int num6 = rectangle.Height / index;
+        Rectangle plotArea = Rectangle.FromLTRB(padding.Left + widestLabelSize.Width, this.Padding.Top, this.Width - this.Padding.Right, this.Height - this.Padding.Bottom);
+        int bandHeight = plotArea.Height / index;
         for (int i = 0; i < index; i++)
         {
-            string text = this.scaleSteps[i].ToString();
+            string label = this.scaleSteps[i].ToString();
             // Bands stack upward from the bottom, each raised by the label gap times its index.
-            int y = (rectangle.Bottom - (num6 * (i + 1))) - (this.GetLabelSpacing() * i);
-            Rectangle rectangle2 = new Rectangle(rectangle.Left, y, rectangle.Width, num6);
-            Size size2 = TextRenderer.MeasureText(text, this.Font);
-            int num9 = (y - (size2.Height / 2)) + num6;
+            int y = (plotArea.Bottom - (bandHeight * (i + 1))) - (this.GetLabelSpacing() * i);
+            Rectangle band = new Rectangle(plotArea.Left, y, plotArea.Width, bandHeight);
+            Size labelSize = TextRenderer.MeasureText(label, this.Font);
+            int labelY = (y - (labelSize.Height / 2)) + bandHeight;
             // Keeps the lowest label from running past the bottom edge.
-            if ((num9 + size2.Height) > this.Height)
+            if ((labelY + labelSize.Height) > this.Height)
             {
-                num9 = this.Height - size2.Height;
+                labelY = this.Height - labelSize.Height;
             }
-            TextRenderer.DrawText(paintEventArgs_0.Graphics, text, this.Font, new Point(rectangle2.X - size2.Width, num9), this.ForeColor);
-            if (rectangle2.Top < rectangle.Top)
+            TextRenderer.DrawText(e.Graphics, label, this.Font, new Point(band.X - labelSize.Width, labelY), this.ForeColor);
+            if (band.Top < plotArea.Top)
             {
                 // A band pushed above the plot area is clipped to start at the top of the control.
-                rectangle2 = new Rectangle(rectangle.Left, 0, rectangle.Width, num6 - (rectangle.Top - rectangle2.Top));
+                band = new Rectangle(plotArea.Left, 0, plotArea.Width, bandHeight - (plotArea.Top - band.Top));
             }
-            paintEventArgs_0.Graphics.FillRectangle(this.gridBrush, rectangle2);
+            e.Graphics.FillRectangle(this.gridBrush, band);
         }
         if (this.barColors == null)
         {
@@ -175,33 +175,33 @@ internal sealed class CHistogramControl : Control
         // The width is split into 2n+1 equal slots with bars in odd slots, so bars and gaps
         // alternate and a gap sits at each edge. Example: 210 pixels and 3 values give slots of
         // 30.
-        int width = rectangle.Width / ((2 * this.values.Count) + 1);
+        int slotWidth = plotArea.Width / ((2 * this.values.Count) + 1);
         for (int j = 0; j < this.values.Count; j++)
         {
-            int num12;
-            int num13;
-            int num16;
-            int num17 = this.values[j];
-            int num11 = this.GetScaleIndex(num17);
-            num12 = num11 - 1;
-            if (num12 < 0)
+            int lowerIndex;
+            int stepSpan;
+            int barHeight;
+            int value = this.values[j];
+            int upperIndex = this.GetScaleIndex(value);
+            lowerIndex = upperIndex - 1;
+            if (lowerIndex < 0)
             {
-                num12 = 0;
+                lowerIndex = 0;
             }
-            // Values in the lowest band still draw, since index starts at 1 and num12 is 0, but
+            // Values in the lowest band still draw, since index starts at 1 and lowerIndex is 0, but
             // the two indexes can only be equal if the scale has one step.
-            if (num12 != num11)
+            if (lowerIndex != upperIndex)
             {
-                num13 = this.scaleSteps[num11] - this.scaleSteps[num12];
-                int num14 = num17 - this.scaleSteps[num12];
+                stepSpan = this.scaleSteps[upperIndex] - this.scaleSteps[lowerIndex];
+                int valueInBand = value - this.scaleSteps[lowerIndex];
                 // Each band spans one band height plus the label gap, so a value is scaled within
                 // its band. Example: steps 500 to 5000, value 2750 is halfway, giving half a band
                 // on top of one full band.
-                float num15 = ((float)(num6 + this.GetLabelSpacing())) / ((float)num13) * num14;
+                float partialHeight = ((float)(bandHeight + this.GetLabelSpacing())) / ((float)stepSpan) * valueInBand;
                 // Bars are at least 2 pixels tall so tiny values stay visible.
-                num16 = Math.Max((num12 * (num6 + this.GetLabelSpacing())) + ((int)num15), 2);
-                Rectangle rectangle3 = new Rectangle(rectangle.X + (width * ((j * 2) + 1)), (rectangle.Y + rectangle.Height) - num16, width, num16);
-                paintEventArgs_0.Graphics.FillRectangle(new SolidBrush(this.barColors[j]), rectangle3);
+                barHeight = Math.Max((lowerIndex * (bandHeight + this.GetLabelSpacing())) + ((int)partialHeight), 2);
+                Rectangle bar = new Rectangle(plotArea.X + (slotWidth * ((j * 2) + 1)), (plotArea.Y + plotArea.Height) - barHeight, slotWidth, barHeight);
+                e.Graphics.FillRectangle(new SolidBrush(this.barColors[j]), bar);
             }
         }
     }
