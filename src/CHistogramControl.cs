@@ -137,9 +137,8 @@ internal sealed class CHistogramControl : Control
         int index = this.scaleSteps.Length - 1;
         string widestLabel = this.scaleSteps[index].ToString();
         Size widestLabelSize = TextRenderer.MeasureText(e.Graphics, widestLabel, this.Font);
-        Padding padding = this.Padding;
         // The left margin fits the widest label, taken from the last scale step.
-        Rectangle plotArea = Rectangle.FromLTRB(padding.Left + widestLabelSize.Width, this.Padding.Top, this.Width - this.Padding.Right, this.Height - this.Padding.Bottom);
+        Rectangle plotArea = Rectangle.FromLTRB(this.Padding.Left + widestLabelSize.Width, this.Padding.Top, this.Width - this.Padding.Right, this.Height - this.Padding.Bottom);
         int bandHeight = plotArea.Height / index;
         for (int i = 0; i < index; i++)
         {
