@@ -137,10 +137,10 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
         {
             // Captures the old count width before shrinking, so the button's shift equals the
             // amount removed.
-            int num = this.listCategory.Columns.ColumnAt(1).Width;
+            int oldCountWidth = this.listCategory.Columns.ColumnAt(1).Width;
             this.listCategory.Columns.ColumnAt(0).Width = (int)((float)this.GetCategoryNameWidth() - 8f * MainWindow.dpiScale);
             this.listCategory.Columns.ColumnAt(1).Width = (int)((float)this.GetCategoryCountWidth() - 8f * MainWindow.dpiScale);
-            this.transpRemoveCat.Location = new Point(this.transpRemoveCat.Location.X - this.transpRemoveCat.Width / 2 - (num - this.listCategory.Columns.ColumnAt(1).Width), this.transpRemoveCat.Location.Y);
+            this.transpRemoveCat.Location = new Point(this.transpRemoveCat.Location.X - this.transpRemoveCat.Width / 2 - (oldCountWidth - this.listCategory.Columns.ColumnAt(1).Width), this.transpRemoveCat.Location.Y);
         }
         else
         {
@@ -201,9 +201,9 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
         {
             using (StreamReader streamReader = File.OpenText(this.openFileDialog.FileName))
             {
-                string text = streamReader.ReadLine();
-                string[] array = text.Split(new char[] { ',' });
-                if (array.Length == 0)
+                string headerLine = streamReader.ReadLine();
+                string[] header = headerLine.Split(new char[] { ',' });
+                if (header.Length == 0)
                 {
                     throw new Exception("Malformatted content found");
                 }
@@ -211,24 +211,24 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
                 // The file length in bytes is the denominator for import progress. Progress is
                 // reported as a byte position, not a row count.
                 this.importLength = streamReader.BaseStream.Length;
-                string text2;
-                while ((text2 = streamReader.ReadLine()) != null)
+                string line;
+                while ((line = streamReader.ReadLine()) != null)
                 {
-                    string[] array2 = text2.Split(new char[] { ',' });
-                    int num = this.IndexOfColumn(array, Strings.CategoryText());
+                    string[] fields = line.Split(new char[] { ',' });
+                    int categoryIndex = this.IndexOfColumn(header, Strings.CategoryText());
                     // A category name not found in the database sends the row to the first
                     // category in the list.
-                    int num2 = this.FindCategoryId(array2[num]);
-                    if (num2 == -1)
+                    int categoryId = this.FindCategoryId(fields[categoryIndex]);
+                    if (categoryId == -1)
                     {
-                        num2 = this.GetWindow().database.Categories[0].Id;
+                        categoryId = this.GetWindow().database.Categories[0].Id;
                     }
                     // The argument order does not follow the Columns order (index 3 before 2), and
                     // columns 5 and 6 are not read from the file. Any reorder must match
                     // AddRecord's parameters.
-                    this.GetWindow().database.AddRecord(num2, array2[this.IndexOfColumn(array, columns[0])], array2[this.IndexOfColumn(array, columns[1])], array2[this.IndexOfColumn(array, columns[3])], array2[this.IndexOfColumn(array, columns[2])], array2[this.IndexOfColumn(array, columns[4])], string.Empty, array2[this.IndexOfColumn(array, columns[7])], array2[this.IndexOfColumn(array, columns[8])]);
-                    long num3 = ScreenCredentialsManager.GetReaderPosition(streamReader);
-                    this.importWorker.ReportProgress((int)num3);
+                    this.GetWindow().database.AddRecord(categoryId, fields[this.IndexOfColumn(header, columns[0])], fields[this.IndexOfColumn(header, columns[1])], fields[this.IndexOfColumn(header, columns[3])], fields[this.IndexOfColumn(header, columns[2])], fields[this.IndexOfColumn(header, columns[4])], string.Empty, fields[this.IndexOfColumn(header, columns[7])], fields[this.IndexOfColumn(header, columns[8])]);
+                    long position = ScreenCredentialsManager.GetReaderPosition(streamReader);
+                    this.importWorker.ReportProgress((int)position);
                 }
             }
         }
@@ -252,40 +252,40 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
     /// </summary>
     private static long GetReaderPosition(StreamReader reader)
     {
-        char[] array = (char[])ScreenCredentialsManager.GetReaderField(reader, "charBuffer");
-        int num = (int)ScreenCredentialsManager.GetReaderField(reader, "charPos");
-        int num2 = (int)ScreenCredentialsManager.GetReaderField(reader, "charLen");
-        byte[] array2 = (byte[])ScreenCredentialsManager.GetReaderField(reader, "byteBuffer");
-        int num3 = (int)ScreenCredentialsManager.GetReaderField(reader, "byteLen");
+        char[] charBuffer = (char[])ScreenCredentialsManager.GetReaderField(reader, "charBuffer");
+        int charPos = (int)ScreenCredentialsManager.GetReaderField(reader, "charPos");
+        int charLen = (int)ScreenCredentialsManager.GetReaderField(reader, "charLen");
+        byte[] byteBuffer = (byte[])ScreenCredentialsManager.GetReaderField(reader, "byteBuffer");
+        int byteLen = (int)ScreenCredentialsManager.GetReaderField(reader, "byteLen");
         // Re-encodes the unread characters (from charPos up to charLen) to count the bytes they
         // came from. For example, with position 4096 and 300 unread ASCII characters in UTF-8, the
         // logical position is 3796.
-        int byteCount = reader.CurrentEncoding.GetByteCount(array, num, num2 - num);
-        int num4 = 0;
+        int byteCount = reader.CurrentEncoding.GetByteCount(charBuffer, charPos, charLen - charPos);
+        int splitCharBytes = 0;
         // Only multi-byte encodings can leave a partial character at the end of byteBuffer. Code
         // page 65001 is UTF-8, 1200 is UTF-16 little-endian and 1201 is UTF-16 big-endian.
-        if (num3 > 0 && !reader.CurrentEncoding.IsSingleByte)
+        if (byteLen > 0 && !reader.CurrentEncoding.IsSingleByte)
         {
             if (reader.CurrentEncoding.CodePage == 65001)
             {
                 byte b = 0;
                 // Counts trailing UTF-8 continuation bytes (top bits 10) and then a lead byte (top
                 // bits 11), building in b the lead-byte prefix such a sequence would need.
-                while (array2[num3 - num4 - 1] >> 6 == 2)
+                while (byteBuffer[byteLen - splitCharBytes - 1] >> 6 == 2)
                 {
-                    b |= (byte)(1 << (num4 += 1));
+                    b |= (byte)(1 << (splitCharBytes += 1));
                 }
-                if (array2[num3 - num4 - 1] >> 6 == 3)
+                if (byteBuffer[byteLen - splitCharBytes - 1] >> 6 == 3)
                 {
-                    b |= (byte)(1 << (num4 += 1));
+                    b |= (byte)(1 << (splitCharBytes += 1));
                 }
                 // If the lead byte's prefix matches the count, the sequence is whole and nothing
-                // is subtracted. For example, buffer ending C3 A9: num4 = 2, b = 6, and C3 >> 5 =
-                // 6, so the sequence is complete. A buffer ending in a lone C3 gives num4 = 1 and
+                // is subtracted. For example, buffer ending C3 A9: splitCharBytes = 2, b = 6, and C3 >> 5 =
+                // 6, so the sequence is complete. A buffer ending in a lone C3 gives splitCharBytes = 1 and
                 // backs off one byte.
-                if (num4 > 1 && array2[num3 - num4] >> 7 - num4 == b)
+                if (splitCharBytes > 1 && byteBuffer[byteLen - splitCharBytes] >> 7 - splitCharBytes == b)
                 {
-                    num4 = 0;
+                    splitCharBytes = 0;
                 }
             }
             else if (reader.CurrentEncoding.CodePage == 1200)
@@ -293,17 +293,17 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
                 // In little-endian UTF-16 the high byte of the final code unit is the last byte. A
                 // value of 216 or more is treated as half of a surrogate pair, so its 2 bytes are
                 // backed off.
-                if (array2[num3 - 1] >= 216)
+                if (byteBuffer[byteLen - 1] >= 216)
                 {
-                    num4 = 2;
+                    splitCharBytes = 2;
                 }
             }
-            else if (reader.CurrentEncoding.CodePage == 1201 && array2[num3 - 2] >= 216)
+            else if (reader.CurrentEncoding.CodePage == 1201 && byteBuffer[byteLen - 2] >= 216)
             {
-                num4 = 2;
+                splitCharBytes = 2;
             }
         }
-        return reader.BaseStream.Position - (long)byteCount - (long)num4;
+        return reader.BaseStream.Position - byteCount - splitCharBytes;
     }
 
     /// <summary>
@@ -368,33 +368,33 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
     {
         try
         {
-            int num = 0;
-            int num2 = this.CountChecked();
+            int written = 0;
+            int checkedCount = this.CountChecked();
             List<Category> categoryList = this.GetWindow().database.GetCategoryList();
             StreamWriter streamWriter = new StreamWriter(this.saveFileDialog.FileName, false, Encoding.UTF8);
             StringBuilder stringBuilder = new StringBuilder();
             string[] columns = this.GetWindow().database.Columns;
             // The header is each column name followed by a comma, then the category column last,
             // which matches what ToCsvString writes per row. Import relies on these header names.
-            foreach (string text in columns)
+            foreach (string column in columns)
             {
-                stringBuilder.Append(text + ",");
+                stringBuilder.Append(column + ",");
             }
             stringBuilder.Append(Strings.CategoryText());
             streamWriter.WriteLine(stringBuilder.ToString());
-            if (num2 > 0)
+            if (checkedCount > 0)
             {
                 // exportTotal must be set before the first ReportProgress, because the progress
                 // handler divides by it.
-                this.exportTotal = num2;
+                this.exportTotal = checkedCount;
                 foreach (GLItem glitem in this.list.Items)
                 {
                     if (glitem.SubItems.GetSubItem(0).Checked)
                     {
                         Record record = (Record)glitem.Tag;
                         streamWriter.WriteLine(record.ToCsvString(categoryList));
-                        num++;
-                        this.exportWorker.ReportProgress(num);
+                        written++;
+                        this.exportWorker.ReportProgress(written);
                     }
                 }
             }
@@ -405,8 +405,8 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
                 while (this.GetWindow().database.GetNextRecord())
                 {
                     streamWriter.WriteLine(this.GetWindow().database.CurrentRecord.ToCsvString(categoryList));
-                    num++;
-                    this.exportWorker.ReportProgress(num);
+                    written++;
+                    this.exportWorker.ReportProgress(written);
                 }
             }
             streamWriter.Close();
@@ -527,13 +527,13 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
         {
             this.list.BeginUpdate();
             this.list.Items.Clear();
-            List<Record> list = new List<Record>();
+            List<Record> records = new List<Record>();
             this.GetWindow().database.BeginReadFromCategory(category.Id);
             while (this.GetWindow().database.GetNextRecord())
             {
-                list.Add(this.GetWindow().database.CurrentRecord);
+                records.Add(this.GetWindow().database.CurrentRecord);
             }
-            foreach (Record record in list)
+            foreach (Record record in records)
             {
                 this.AddRecordRow(record);
             }
@@ -573,15 +573,15 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
 
     private int CountChecked()
     {
-        int num = 0;
+        int count = 0;
         foreach (GLItem glitem in this.list.Items)
         {
             if (glitem.SubItems.GetSubItem(0).Checked)
             {
-                num++;
+                count++;
             }
         }
-        return num;
+        return count;
     }
 
     /// <summary>
@@ -593,30 +593,30 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
         GLItem glitem = new GLItem(this.list);
         glitem.ForeColor = ThemeColors.ColorPalette.color_4;
         glitem.Tag = record;
-        string text = StringExtensions.MaskString(record.Password, '*');
-        GLSubItem item = new GLSubItem
+        string maskedPassword = StringExtensions.MaskString(record.Password, '*');
+        GLSubItem urlCell = new GLSubItem
         {
             Text = record.Url,
             Tag = "Url",
             Checked = false
         };
-        GLSubItem item2 = new GLSubItem
+        GLSubItem loginCell = new GLSubItem
         {
             Text = record.Login,
             Tag = "Login"
         };
-        GLSubItem item3 = new GLSubItem
+        GLSubItem passwordCell = new GLSubItem
         {
-            Text = text,
+            Text = maskedPassword,
             ImageIndex = 0,
             ImageAlignment = HorizontalAlignment.Right,
             Tag = "Password"
         };
         glitem.SubItems.AddRange(new GLSubItem[]
         {
-            item,
-            item2,
-            item3
+            urlCell,
+            loginCell,
+            passwordCell
         });
         this.list.Items.AddItem(glitem);
     }
@@ -629,14 +629,14 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
             BackColor = ThemeColors.ColorPalette.color_0,
             Tag = category
         };
-        GLSubItem item = new GLSubItem
+        GLSubItem nameCell = new GLSubItem
         {
             Text = category.Name,
             ForeColor = ThemeColors.ColorPalette.color_15,
             BackColor = ThemeColors.ColorPalette.color_0
         };
         int recordCount = this.GetWindow().database.GetRecordCount(category, false);
-        GLSubItem item2 = new GLSubItem
+        GLSubItem countCell = new GLSubItem
         {
             Text = recordCount.ToString(),
             ForeColor = ThemeColors.ColorPalette.color_15,
@@ -644,8 +644,8 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
         };
         glitem.SubItems.AddRange(new GLSubItem[]
         {
-            item,
-            item2
+            nameCell,
+            countCell
         });
         this.listCategory.Items.AddItem(glitem);
     }
@@ -754,12 +754,12 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
         }
         else
         {
-            bool flag = true;
-            bool flag2 = true;
-            bool flag3 = true;
-            bool flag4 = true;
-            bool flag5 = true;
-            List<Record> list = new List<Record>();
+            bool searchTitle = true;
+            bool searchUrl = true;
+            bool searchAbout = true;
+            bool searchPassword = true;
+            bool searchLogin = true;
+            List<Record> matches = new List<Record>();
             List<Category> categoryList = this.GetWindow().database.GetCategoryList();
             foreach (Category category in categoryList)
             {
@@ -768,19 +768,19 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
                     this.GetWindow().database.BeginReadFromCategory(category.Id);
                     while (this.GetWindow().database.GetNextRecord())
                     {
-                        list.Add(this.GetWindow().database.CurrentRecord);
+                        matches.Add(this.GetWindow().database.CurrentRecord);
                     }
                 }
             }
             this.GetWindow().database.BeginReadFromCategory(this.GetSelectedCategory().Id);
             while (this.GetWindow().database.GetNextRecord())
             {
-                if ((flag5 && this.GetWindow().database.CurrentRecord.Login.ToLower().Contains(term.ToLower())) || (flag && this.GetWindow().database.CurrentRecord.Title.ToLower().Contains(term.ToLower())) || (flag2 && this.GetWindow().database.CurrentRecord.Url.ToLower().Contains(term.ToLower())) || (flag3 && this.GetWindow().database.CurrentRecord.About.ToLower().Contains(term.ToLower())) || (flag4 && this.GetWindow().database.CurrentRecord.Password.Contains(term.ToLower())))
+                if ((searchLogin && this.GetWindow().database.CurrentRecord.Login.ToLower().Contains(term.ToLower())) || (searchTitle && this.GetWindow().database.CurrentRecord.Title.ToLower().Contains(term.ToLower())) || (searchUrl && this.GetWindow().database.CurrentRecord.Url.ToLower().Contains(term.ToLower())) || (searchAbout && this.GetWindow().database.CurrentRecord.About.ToLower().Contains(term.ToLower())) || (searchPassword && this.GetWindow().database.CurrentRecord.Password.Contains(term.ToLower())))
                 {
-                    list.Add(this.GetWindow().database.CurrentRecord);
+                    matches.Add(this.GetWindow().database.CurrentRecord);
                 }
             }
-            if (list.Count == 0)
+            if (matches.Count == 0)
             {
                 result = false;
             }
@@ -788,28 +788,28 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
             {
                 // Removes duplicates by Id while keeping first-seen order, because a record can
                 // match by category name and by field at once.
-                List<Record> list2 = new List<Record>();
-                list2.Add(list[0]);
-                foreach (Record record in list)
+                List<Record> distinctMatches = new List<Record>();
+                distinctMatches.Add(matches[0]);
+                foreach (Record record in matches)
                 {
-                    bool flag6 = true;
-                    foreach (Record record2 in list2)
+                    bool isNew = true;
+                    foreach (Record added in distinctMatches)
                     {
-                        if (record2.Id == record.Id)
+                        if (added.Id == record.Id)
                         {
-                            flag6 = false;
+                            isNew = false;
                         }
                     }
-                    if (flag6)
+                    if (isNew)
                     {
-                        list2.Add(record);
+                        distinctMatches.Add(record);
                     }
                 }
                 this.list.BeginUpdate();
                 this.list.Items.Clear();
-                foreach (Record record3 in list2)
+                foreach (Record match in distinctMatches)
                 {
-                    this.AddRecordRow(record3);
+                    this.AddRecordRow(match);
                 }
                 this.list.EndUpdate();
                 result = true;
@@ -1131,10 +1131,10 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
     {
         if (e.GetItemIndex() != -1)
         {
-            string text = this.list.Items.ItemAt(e.GetItemIndex()).SubItems.GetSubItem(e.GetSubItemIndex()).Text;
-            if (!string.IsNullOrEmpty(text))
+            string cellText = this.list.Items.ItemAt(e.GetItemIndex()).SubItems.GetSubItem(e.GetSubItemIndex()).Text;
+            if (!string.IsNullOrEmpty(cellText))
             {
-                this.toolTip.SetToolTip(this.list, text);
+                this.toolTip.SetToolTip(this.list, cellText);
             }
         }
     }
@@ -1231,7 +1231,7 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
                 this.list.BeginUpdate();
                 this.list.Items.Clear();
                 this.listCategory.BeginUpdate();
-                List<Record> list = new List<Record>();
+                List<Record> records = new List<Record>();
                 if (category != null)
                 {
                     if (category.Id == 1)
@@ -1246,9 +1246,9 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
                         this.GetWindow().database.BeginReadFromCategory(category.Id);
                         while (this.GetWindow().database.GetNextRecord())
                         {
-                            list.Add(this.GetWindow().database.CurrentRecord);
+                            records.Add(this.GetWindow().database.CurrentRecord);
                         }
-                        foreach (Record record in list)
+                        foreach (Record record in records)
                         {
                             this.GetWindow().database.MoveRecord(record.Id, 1);
                         }
@@ -1388,8 +1388,8 @@ public sealed class ScreenCredentialsManager : UserControl, IScreenHost
         string directoryName = Path.GetDirectoryName(executingAssembly.Location);
         if (directoryName != null)
         {
-            string text = Path.Combine(directoryName, "uninstall.exe");
-            Process.Start(text);
+            string uninstallerPath = Path.Combine(directoryName, "uninstall.exe");
+            Process.Start(uninstallerPath);
         }
     }
 
