@@ -80,17 +80,17 @@ public sealed class CreateMasterPassword : Form
         }
         // Some cultures get smaller label fonts than the 9.75 pt default from the designer. A null
         // or unlisted culture keeps the default.
-        string str = Setup.Helper.MyCultureInfo();
-        if (str != null)
+        string culture = Setup.Helper.MyCultureInfo();
+        if (culture != null)
         {
-            if (!(str == "de"))
+            if (!(culture == "de"))
             {
-                if (str == "fr")
+                if (culture == "fr")
                 {
                     this.lPassword.Font = new Font("Trebuchet MS", 8.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
                     this.lRepeatPassword.Font = new Font("Trebuchet MS", 8.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
                 }
-                else if (str == "es")
+                else if (culture == "es")
                 {
                     this.lPassword.Font = new Font("Trebuchet MS", 8.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
                     this.lRepeatPassword.Font = new Font("Trebuchet MS", 8.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -98,37 +98,37 @@ public sealed class CreateMasterPassword : Form
                     this.lRepeatEmail.Font = new Font("Trebuchet MS", 6.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
                     this.lSecurityQuestion.Font = new Font("Trebuchet MS", 7.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
                 }
-                else if (str == "no")
+                else if (culture == "no")
                 {
                     this.lEmail.Font = new Font("Trebuchet MS", 8.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
                     this.lSecurityQuestion.Font = new Font("Trebuchet MS", 8.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
                 }
-                else if (str == "da")
+                else if (culture == "da")
                 {
                     this.lEmail.Font = new Font("Trebuchet MS", 8.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
                     this.lRepeatPassword.Font = new Font("Trebuchet MS", 8.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
                     this.lSecurityQuestion.Font = new Font("Trebuchet MS", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
                 }
-                else if (str == "nl")
+                else if (culture == "nl")
                 {
                     this.lRepeatPassword.Font = new Font("Trebuchet MS", 8.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
                     this.lEmail.Font = new Font("Trebuchet MS", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
                 }
-                else if (str == "se-FI")
+                else if (culture == "se-FI")
                 {
                     this.lEmail.Font = new Font("Trebuchet MS", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
                 }
-                else if (str == "sv")
+                else if (culture == "sv")
                 {
                     this.lRepeatEmail.Font = new Font("Trebuchet MS", 7.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
                 }
-                else if (str == "pt")
+                else if (culture == "pt")
                 {
                     this.lEmail.Font = new Font("Trebuchet MS", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
                     this.lRepeatEmail.Font = new Font("Trebuchet MS", 8.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
                     this.lSecurityQuestion.Font = new Font("Trebuchet MS", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
                 }
-                else if (str == "ru")
+                else if (culture == "ru")
                 {
                     this.lRepeatEmail.Font = new Font("Trebuchet MS", 7.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
                     this.lSecurityQuestion.Font = new Font("Trebuchet MS", 8.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -154,12 +154,12 @@ public sealed class CreateMasterPassword : Form
 
     private void AddQuestion(GlacialList list, string question)
     {
-        GLItem gLItem = new GLItem();
-        GLSubItem gLSubItem = new GLSubItem();
-        gLItem.ForeColor = ThemeColors.ColorPalette.TextColor;
-        gLSubItem.Text = question;
-        gLItem.SubItems.Add(gLSubItem);
-        list.Items.AddItem(gLItem);
+        GLItem item = new GLItem();
+        GLSubItem subItem = new GLSubItem();
+        item.ForeColor = ThemeColors.ColorPalette.TextColor;
+        subItem.Text = question;
+        item.SubItems.Add(subItem);
+        list.Items.AddItem(item);
     }
 
     /// <summary>
@@ -309,23 +309,23 @@ public sealed class CreateMasterPassword : Form
         {
             string address = this.txtEmail.Text;
             this.mailAddress = new MailAddress(address);
-            int num = 0;
+            int topLevelLength = 0;
             bool atBeforeDot = false;
             // Scans backward from the end and counts characters until the first '.' or '@'.
-            for (int num2 = address.Length - 1; num2 >= 0; num2--)
+            for (int i = address.Length - 1; i >= 0; i--)
             {
-                if (address[num2] == '@')
+                if (address[i] == '@')
                 {
                     atBeforeDot = true;
                     break;
                 }
-                if (address[num2] == '.')
+                if (address[i] == '.')
                 {
                     break;
                 }
-                num++;
+                topLevelLength++;
             }
-            if (atBeforeDot || (num < 2))
+            if (atBeforeDot || (topLevelLength < 2))
             {
                 this.errorProvider.SetIconPadding(this.txtEmail, 3);
                 this.errorProvider.SetError(this.txtEmail, errorMessage);
@@ -474,11 +474,11 @@ public sealed class CreateMasterPassword : Form
     /// </summary>
     private void txtPassword_Validating(object sender, CancelEventArgs e)
     {
-        bool flag = this.txtPassword.Text.Length >= 8;
-        bool flag2 = this.txtPassword.Text.Any<char>(new Func<char, bool>(char.IsUpper));
-        bool flag3 = this.txtPassword.Text.Any<char>(new Func<char, bool>(char.IsDigit));
-        bool flag4 = this.txtPassword.Text == string.Empty;
-        this.passwordValid = flag && (flag2 != false) && ((flag3 != false) && !flag4);
+        bool longEnough = this.txtPassword.Text.Length >= 8;
+        bool hasUpper = this.txtPassword.Text.Any<char>(new Func<char, bool>(char.IsUpper));
+        bool hasDigit = this.txtPassword.Text.Any<char>(new Func<char, bool>(char.IsDigit));
+        bool isEmpty = this.txtPassword.Text == string.Empty;
+        this.passwordValid = longEnough && (hasUpper != false) && ((hasDigit != false) && !isEmpty);
         if (!this.passwordValid)
         {
             this.errorProvider.SetIconPadding(this.txtPassword, 3);
@@ -514,13 +514,13 @@ public sealed class CreateMasterPassword : Form
         {
             this.txtPassword.PasswordChar = '\0';
             this.txtRepeatPassword.PasswordChar = '\0';
-            this.btnShow.Image = (Image) ImageResources.PopupPassHide();
+            this.btnShow.Image = ImageResources.PopupPassHide();
         }
         else
         {
             this.txtPassword.PasswordChar = Settings.Default.PasswordChar;
             this.txtRepeatPassword.PasswordChar = Settings.Default.PasswordChar;
-            this.btnShow.Image = (Image) ImageResources.PopupPassHidePressed();
+            this.btnShow.Image = ImageResources.PopupPassHidePressed();
         }
     }
 
@@ -531,12 +531,12 @@ public sealed class CreateMasterPassword : Form
 
     private void btnToggle_MouseEnter(object sender, EventArgs e)
     {
-        this.btnToggle.Image = (Image) ImageResources.PopupLockPressed();
+        this.btnToggle.Image = ImageResources.PopupLockPressed();
     }
 
     private void btnToggle_MouseLeave(object sender, EventArgs e)
     {
-        this.btnToggle.Image = (Image) ImageResources.PopupLock();
+        this.btnToggle.Image = ImageResources.PopupLock();
     }
 
     protected override void Dispose(bool disposing)
