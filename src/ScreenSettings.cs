@@ -241,15 +241,14 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
         }
         // A few translations give longer button captions, so a smaller font is set on the affected
         // buttons for those cultures only. A null culture leaves every button unchanged.
-        string text = Helper.MyCultureInfo();
-        string text2 = text;
-        if (text2 != null)
+        string culture = Helper.MyCultureInfo();
+        if (culture != null)
         {
-            if (!(text2 == "es"))
+            if (!(culture == "es"))
             {
-                if (!(text2 == "it"))
+                if (!(culture == "it"))
                 {
-                    if (text2 == "se-FI")
+                    if (culture == "se-FI")
                     {
                         this.btnGoBack.SetTextFont(new System.Drawing.Font("Trebuchet MS", 9f));
                     }
