@@ -195,20 +195,14 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		this.btnApplyGeneral.SetTextColor(ThemeColors.ButtonColors.color_0);
 		this.btnClean.SetTextColor(ThemeColors.ButtonColors.color_3);
 		this.cbUser.ForeColor = ThemeColors.color_0;
-		ImageButton control = this.btnChangeMaster;
-		ImageButton control2 = this.btnResetMaster;
-		ImageButton control3 = this.btnAddSchd;
-		ImageButton control4 = this.btnRemoveSchd;
-		ImageButton control5 = this.btnApplySchd;
-		ImageButton control6 = this.btnApply;
 		// Only these buttons get a disabled text colour; the others keep their default.
 		this.btnApplyGeneral.SetDisabledTextColor(ThemeColors.color_10);
-		control6.SetDisabledTextColor(ThemeColors.color_10);
-		control5.SetDisabledTextColor(ThemeColors.color_10);
-		control4.SetDisabledTextColor(ThemeColors.color_10);
-		control3.SetDisabledTextColor(ThemeColors.color_10);
-		control2.SetDisabledTextColor(ThemeColors.color_10);
-		control.SetDisabledTextColor(ThemeColors.color_10);
+		this.btnApply.SetDisabledTextColor(ThemeColors.color_10);
+		this.btnApplySchd.SetDisabledTextColor(ThemeColors.color_10);
+		this.btnRemoveSchd.SetDisabledTextColor(ThemeColors.color_10);
+		this.btnAddSchd.SetDisabledTextColor(ThemeColors.color_10);
+		this.btnResetMaster.SetDisabledTextColor(ThemeColors.color_10);
+		this.btnChangeMaster.SetDisabledTextColor(ThemeColors.color_10);
 		// Raised above its neighbours in the z-order, which otherwise comes from the designer
 		// layout.
 		this.chkAutoCleanNewCookies.BringToFront();
@@ -281,10 +275,10 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		// The visible text is held in a sub-item, and the item colour comes from the current
 		// palette.
 		GLItem item = new GLItem();
-		GLSubItem item2 = new GLSubItem();
+		GLSubItem subItem = new GLSubItem();
 		item.ForeColor = ThemeColors.ColorPalette.color_4;
-		item2.Text = text;
-		item.SubItems.Add(item2);
+		subItem.Text = text;
+		item.SubItems.Add(subItem);
 		list.Items.AddItem(item);
 	}
 
@@ -325,13 +319,13 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 
 	public void LoadGeneralSettings()
 	{
-		string str;
+		string languageName;
 		// An unknown current culture falls back to the first language name.
-		if (!this.LanguageLookup.TryGetValue(Setup.Helper.MyCultureInfo(), out str))
+		if (!this.LanguageLookup.TryGetValue(Setup.Helper.MyCultureInfo(), out languageName))
 		{
-			str = this.LanguageNames[0];
+			languageName = this.LanguageNames[0];
 		}
-		this.cbLanguage.Text = str;
+		this.cbLanguage.Text = languageName;
 		this.chkCleanByDate.SetChecked(LocalSettings.CleanByDate);
 		this.dtFrom.SetDate(LocalSettings.CleanDateFrom);
 		this.dtTo.SetDate(LocalSettings.CleanDateTo);
@@ -364,38 +358,37 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 
 	private bool IsLanguageChanged()
 	{
-		string str = Setup.Helper.MyCultureInfo();
-		string str2 = "";
+		string currentCulture = Setup.Helper.MyCultureInfo();
+		string chosenCode = "";
 		for (int i = 0; i < this.LanguageNames.Length; i++)
 		{
 			if (this.LanguageNames[i] == this.cbLanguage.Text)
 			{
 				// An unmatched combo text leaves the code empty, which differs from any non-empty
 				// current culture and therefore counts as a change.
-				str2 = this.LanguageCodes[i];
+				chosenCode = this.LanguageCodes[i];
 				break;
 			}
 		}
 		// The result is also stored in IsLoaded, which HasGeneralChanges returns when nothing else
 		// differs, so a pending language switch alone keeps Apply enabled.
-		this.IsLoaded = str != str2;
+		this.IsLoaded = currentCulture != chosenCode;
 		return this.IsLoaded;
 	}
 
 	private bool HasGeneralChanges()
 	{
-		// The date settings are grouped here; flag2 below holds every other general option. Either
+		// The date settings are grouped here; otherChanged below holds every other general option. Either
 		// group differing, or a pending language change, enables Apply.
-		bool flag = ((LocalSettings.CleanByDate != this.chkCleanByDate.GetChecked()) || (LocalSettings.CleanDateFrom != this.dtFrom.GetDate())) || (LocalSettings.CleanDateTo != this.dtTo.GetDate());
-		bool flag2 = (((((((((((((LocalSettings.LaunchAtStartup != this.chkRunAtStartup.GetChecked()) || (LocalSettings.CloseAfterClean != this.chkMinimizeAfterCleaning.GetChecked())) || (LocalSettings.CheckForUpdate != this.chkAutoCheckForUpdates.GetChecked())) || (LocalSettings.ScanOnStart != this.chkStartScanAfterStartup.GetChecked())) || (LocalSettings.ShowPasswordPopup != this.chkShowPasswordPopup.GetChecked())) || (LocalSettings.ShowCookiePopup != this.chkShowCookieWarning.GetChecked())) || (LocalSettings.CleanAllNewCookies != this.chkAutoCleanNewCookies.GetChecked())) || (LocalSettings.ShowPasswordPopup != this.chkShowPasswordPopup.GetChecked())) || (LocalSettings.PlaySounds != this.chkPlaySounds.GetChecked())) || (LocalSettings.DisableScanNotificationPopup != this.chkShowSplash.GetChecked())) || (LocalSettings.CookieInterval != Convert.ToInt32(this.numHours.Value))) || (LocalSettings.RecentLoginsPopupEnabled != this.chkRecetWebsiteLoginRecords.GetChecked())) || (LocalSettings.HidePasswords != this.chkHidePasswords.GetChecked())) || (LocalSettings.NotifierTask != this.chkDisableProductMessages.GetChecked());
+		bool dateChanged = ((LocalSettings.CleanByDate != this.chkCleanByDate.GetChecked()) || (LocalSettings.CleanDateFrom != this.dtFrom.GetDate())) || (LocalSettings.CleanDateTo != this.dtTo.GetDate());
+		bool otherChanged = (((((((((((((LocalSettings.LaunchAtStartup != this.chkRunAtStartup.GetChecked()) || (LocalSettings.CloseAfterClean != this.chkMinimizeAfterCleaning.GetChecked())) || (LocalSettings.CheckForUpdate != this.chkAutoCheckForUpdates.GetChecked())) || (LocalSettings.ScanOnStart != this.chkStartScanAfterStartup.GetChecked())) || (LocalSettings.ShowPasswordPopup != this.chkShowPasswordPopup.GetChecked())) || (LocalSettings.ShowCookiePopup != this.chkShowCookieWarning.GetChecked())) || (LocalSettings.CleanAllNewCookies != this.chkAutoCleanNewCookies.GetChecked())) || (LocalSettings.ShowPasswordPopup != this.chkShowPasswordPopup.GetChecked())) || (LocalSettings.PlaySounds != this.chkPlaySounds.GetChecked())) || (LocalSettings.DisableScanNotificationPopup != this.chkShowSplash.GetChecked())) || (LocalSettings.CookieInterval != Convert.ToInt32(this.numHours.Value))) || (LocalSettings.RecentLoginsPopupEnabled != this.chkRecetWebsiteLoginRecords.GetChecked())) || (LocalSettings.HidePasswords != this.chkHidePasswords.GetChecked())) || (LocalSettings.NotifierTask != this.chkDisableProductMessages.GetChecked());
 		// IsDirty is set only here and read by btnApplyGeneral_Click after NotifierTask has
 		// already been overwritten, so this comparison must run before saving to decide whether
 		// the notifier restarts.
 		this.IsDirty = LocalSettings.NotifierTask != this.chkDisableProductMessages.GetChecked();
-		bool flag3 = this.IsLoaded;
-		if (!(flag2 || flag))
+		if (!(otherChanged || dateChanged))
 		{
-			return flag3;
+			return this.IsLoaded;
 		}
 		return true;
 	}
@@ -418,22 +411,22 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		try
 		{
 			this.Cursor = Cursors.WaitCursor;
-			string str = Setup.Helper.MyCultureInfo();
-			string str2 = "";
+			string currentCulture = Setup.Helper.MyCultureInfo();
+			string chosenCode = "";
 			for (int i = 0; i < this.LanguageNames.Length; i++)
 			{
 				if (this.LanguageNames[i] == this.cbLanguage.Text)
 				{
-					str2 = this.LanguageCodes[i];
+					chosenCode = this.LanguageCodes[i];
 					break;
 				}
 			}
 			// Clears the pending-language flag so later change checks start clean after this save.
 			this.IsLoaded = false;
-			Setup.Helper.SaveLang(str2);
+			Setup.Helper.SaveLang(chosenCode);
 			// Captured before the assignment below, since after it the stored value always equals
 			// the check box.
-			bool flag = LocalSettings.DisableScanNotificationPopup != this.chkShowSplash.GetChecked();
+			bool splashChanged = LocalSettings.DisableScanNotificationPopup != this.chkShowSplash.GetChecked();
 			LocalSettings.DisableScanNotificationPopup = this.chkShowSplash.GetChecked();
 			LocalSettings.CleanByDate = this.chkCleanByDate.GetChecked();
 			// The date range is stored only while clean-by-date is on; otherwise the previously
@@ -445,7 +438,7 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 			}
 			// Captured before HidePasswords is overwritten; it decides whether the user/password
 			// screen reloads at the end.
-			bool flag3 = LocalSettings.HidePasswords != this.chkHidePasswords.GetChecked();
+			bool hidePasswordsChanged = LocalSettings.HidePasswords != this.chkHidePasswords.GetChecked();
 			LocalSettings.LaunchAtStartup = this.chkRunAtStartup.GetChecked();
 			LocalSettings.CloseAfterClean = this.chkMinimizeAfterCleaning.GetChecked();
 			LocalSettings.CleanAllNewCookies = this.chkAutoCleanNewCookies.GetChecked();
@@ -462,7 +455,7 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 			LocalSettings.HidePasswords = this.chkHidePasswords.GetChecked();
 			// Captured before overwriting; together with the splash flag, it decides whether tasks
 			// are rescheduled.
-			bool flag4 = LocalSettings.RecentLoginsPopupEnabled != this.chkRecetWebsiteLoginRecords.GetChecked();
+			bool recentLoginsChanged = LocalSettings.RecentLoginsPopupEnabled != this.chkRecetWebsiteLoginRecords.GetChecked();
 			LocalSettings.RecentLoginsPopupEnabled = this.chkRecetWebsiteLoginRecords.GetChecked();
 			LocalSettings.NotifierTask = this.chkDisableProductMessages.GetChecked();
 			// Set by HasGeneralChanges, so it reflects the notifier option as it was before this
@@ -480,18 +473,18 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 			// Runs on every apply, whatever the startup check box shows, so the registration
 			// always follows the value just saved.
 			MainWindow.RegisterInStartup();
-			if (flag4 || flag)
+			if (recentLoginsChanged || splashChanged)
 			{
 				this.GetMainWindow().RescheduleTasksAfterScan();
 			}
 			// The application restarts only when the chosen language code differs from the current
 			// culture. SaveLang has already run by then, so the new language is in place before
 			// the restart.
-			if (str != str2)
+			if (currentCulture != chosenCode)
 			{
 				this.GetMainWindow().RestartApplication(null);
 			}
-			if (flag3)
+			if (hidePasswordsChanged)
 			{
 				this.GetMainWindow().scrUserPass.LoadAllSettings();
 			}
