@@ -83,14 +83,13 @@ public sealed class ChangeMasterPassword : Form
 		this.GetMainWindow().LoadMasterCredentials(out this.masterPassword, out this.masterExtra, out this.securityQuestion, out this.securityAnswer);
 		this.lSecurityQuestion.Text += this.securityQuestion;
 		string culture = Setup.Helper.MyCultureInfo();
-		string cultureName;
 		// Only French and Dutch get a smaller font for the repeat label; every other culture, or
 		// null, keeps the designer font.
-		if ((cultureName = culture) != null)
+		if (culture != null)
 		{
-			if (!(cultureName == "fr"))
+			if (!(culture == "fr"))
 			{
-				if (cultureName == "nl")
+				if (culture == "nl")
 				{
 					this.lRepeatPassword.Font = new Font("Trebuchet MS", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
 				}
