@@ -117,17 +117,14 @@ public sealed class EntryMasterPassword : Form
 
     private void LoadCategoryItems()
     {
-        Category category;
-
         // Nothing is loaded while there is no main window or the database is closed; the list then
         // keeps its earlier items.
         if (MainWindow is null || !MainWindow.database.IsOpen) return;
 
         sqList.Items.Clear();
 
-        foreach (var t in MainWindow.database.Categories)
+        foreach (var category in MainWindow.database.Categories)
         {
-            category = t;
             AddItem(sqList, category);
         }
 
