@@ -96,13 +96,13 @@ public sealed class ColumnCollection : CollectionBase
 
     public int TotalWidth()
     {
-        int num = 0;
+        int totalWidth = 0;
         for (int i = 0; i < this.List.Count; i++)
         {
             GLColumn GLColumn = this.List[i] as GLColumn;
-            num += GLColumn.Width;
+            totalWidth += GLColumn.Width;
         }
-        return num;
+        return totalWidth;
     }
 
     /// <summary>
@@ -130,8 +130,7 @@ public sealed class ColumnCollection : CollectionBase
     public void AddColumn(GLColumn column)
     {
         column.Parent = GetOwner();
-        GLColumn glcolumn = column;
-        glcolumn.ChangedEvent += OnColumnChanged;
+        column.ChangedEvent += OnColumnChanged;
         while (IndexOfName(column.Name) != -1)
             column.Name = column.Name + "x";
         this.List.Add(column);
