@@ -142,12 +142,12 @@ public sealed class ItemCollection : CollectionBase
 
     public void AddRange(GLItem[] items)
     {
-        bool flag = false;
+        bool lockTaken = false;
         try
         {
             // The SyncRoot lock is held for the whole batch, and each AddItem raises its own
             // notification, so handlers run once per item while the lock is held.
-            Monitor.Enter(List.SyncRoot, ref flag);
+            Monitor.Enter(List.SyncRoot, ref lockTaken);
             for (int i = 0; i < items.Length; i++)
             {
                 AddItem(items[i]);
@@ -155,7 +155,7 @@ public sealed class ItemCollection : CollectionBase
         }
         finally
         {
-            if (flag)
+            if (lockTaken)
             {
                 Monitor.Exit(List.SyncRoot);
             }
@@ -177,10 +177,10 @@ public sealed class ItemCollection : CollectionBase
     /// </summary>
     public GLItem CreateItem(int index, string text)
     {
-        GLItem glitem_ = new GLItem(GetOwner());
-        glitem_.SubItems.GetSubItem(0).Text = text;
-        index = InsertItem(index, glitem_);
-        return glitem_;
+        GLItem item = new GLItem(GetOwner());
+        item.SubItems.GetSubItem(0).Text = text;
+        index = InsertItem(index, item);
+        return item;
     }
 
     /// <summary>
