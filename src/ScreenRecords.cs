@@ -35,8 +35,8 @@ public sealed class ScreenRecords : UserControl, IScreenHost
 		// and 698 become 225 and 872 (truncated from 872.5), and heights of 24 become 30.
 		list.Columns.ColumnAt(0).Width = (int)(list.Columns.ColumnAt(0).Width * MainWindow.dpiScale);
 		list.Columns.ColumnAt(1).Width = (int)(list.Columns.ColumnAt(1).Width * MainWindow.dpiScale);
-		list.HeaderHeight = (int)((float)list.HeaderHeight * MainWindow.dpiScale);
-		list.ItemHeight = (int)((float)list.ItemHeight * MainWindow.dpiScale);
+		list.HeaderHeight = (int)(list.HeaderHeight * MainWindow.dpiScale);
+		list.ItemHeight = (int)(list.ItemHeight * MainWindow.dpiScale);
 		list.Items.Clear();
 		// These settings run after InitializeComponent, so they replace the designer's xml
 		// defaults.
@@ -68,11 +68,9 @@ public sealed class ScreenRecords : UserControl, IScreenHost
 		list.BorderColor = ThemeColors.ColorPalette.color_3;
 		list.SelectionColor = ThemeColors.ColorPalette.color_6;
 		list.SelectedTextColor = ThemeColors.ColorPalette.color_7;
-		ImageButton button = btnGoBack;
-		Label label = btnExport;
-		Color color2;
-		btnGoBack.SetTextColor(color2 = ThemeColors.color_0);
-		button.ForeColor = (label.ForeColor = color2);
+		Color textColor;
+		btnGoBack.SetTextColor(textColor = ThemeColors.color_0);
+		btnGoBack.ForeColor = (btnExport.ForeColor = textColor);
 		btnGoBack.SetPressedTextColor(ThemeColors.color_0);
 		btnGoBack.SetHoverTextColor(ThemeColors.color_0);
 	}
@@ -110,9 +108,9 @@ public sealed class ScreenRecords : UserControl, IScreenHost
 			System.Collections.Generic.List<LocalRecords> records = GetViewRecords(scanner);
 			if (records != null)
 			{
-				foreach (LocalRecords item2 in records)
+				foreach (LocalRecords record in records)
 				{
-					AddRecord(glacialList, item2, scanner);
+					AddRecord(glacialList, record, scanner);
 				}
 			}
 		}
@@ -193,15 +191,15 @@ public sealed class ScreenRecords : UserControl, IScreenHost
 			ForeColor = ThemeColors.ColorPalette.color_4,
 			Tag = record
 		};
-		GLSubItem item2 = new GLSubItem
+		GLSubItem titleSubItem = new GLSubItem
 		{
 			Text = record.Title
 		};
-		GLSubItem item3 = new GLSubItem
+		GLSubItem pathSubItem = new GLSubItem
 		{
 			Text = CombinePath(record.Source, record.Value)
 		};
-		item.SubItems.AddRange(new GLSubItem[2] { item2, item3 });
+		item.SubItems.AddRange(new GLSubItem[2] { titleSubItem, pathSubItem });
 		glacialList.Items.AddItem(item);
 	}
 
@@ -215,15 +213,15 @@ public sealed class ScreenRecords : UserControl, IScreenHost
 		{
 			return 0;
 		}
-		int num = 0;
+		int checkedCount = 0;
 		foreach (GLItem item in glacialList.Items)
 		{
 			if (item.SubItems.GetSubItem(0).Checked)
 			{
-				num++;
+				checkedCount++;
 			}
 		}
-		return num;
+		return checkedCount;
 	}
 
 	private void ScreenRecords_VisibleChanged(object sender, EventArgs e)
@@ -247,13 +245,13 @@ public sealed class ScreenRecords : UserControl, IScreenHost
 		Helper.SavedLogsLocations(saveFileDialog.FileName);
 		foreach (GLItem item in list.Items)
 		{
-			LocalRecords item2 = item.Tag as LocalRecords;
-			if (item2 != null)
+			LocalRecords record = item.Tag as LocalRecords;
+			if (record != null)
 			{
 				using (StreamWriter streamWriter = new StreamWriter(saveFileDialog.FileName, append: true))
 				{
 					// The file gets Title and Value, not the combined path shown in the list.
-					streamWriter.WriteLine("Source: " + item2.Title + " Value: " + item2.Value);
+					streamWriter.WriteLine("Source: " + record.Title + " Value: " + record.Value);
 				}
 			}
 		}
@@ -276,10 +274,10 @@ public sealed class ScreenRecords : UserControl, IScreenHost
 		{
 			return;
 		}
-		string text = list.Items.ItemAt(e.GetItemIndex()).SubItems.GetSubItem(e.GetSubItemIndex()).Text;
-		if (!string.IsNullOrEmpty(text))
+		string cellText = list.Items.ItemAt(e.GetItemIndex()).SubItems.GetSubItem(e.GetSubItemIndex()).Text;
+		if (!string.IsNullOrEmpty(cellText))
 		{
-			toolTip.SetToolTip(list, text);
+			toolTip.SetToolTip(list, cellText);
 		}
 	}
 
@@ -388,9 +386,7 @@ public sealed class ScreenRecords : UserControl, IScreenHost
 		gLColumn2.Text = "Value";
 		gLColumn2.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
 		gLColumn2.Width = 698;
-		ColumnCollection columns = list.Columns;
-		GLColumn[] array = new GLColumn[2] { gLColumn, gLColumn2 };
-		columns.AddRange(array);
+		list.Columns.AddRange(new GLColumn[2] { gLColumn, gLColumn2 });
 		list.ControlStyle = DalleTec.UI.ListView.GLControlStyles.SuperFlat;
 		list.Font = new System.Drawing.Font("Trebuchet MS", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 		list.ForeColor = System.Drawing.Color.WhiteSmoke;
