@@ -37,13 +37,13 @@ public sealed class ImageLabel : Control
     {
         if (this.image != null)
         {
-            Single num = MainWindow.dpiScale;
+            Single scale = MainWindow.dpiScale;
             // Both source and target rectangles are scaled by DPI, so at 1.25 a 100 by 40 image is
             // read as 125 by 50.
             e.Graphics.DrawImage(this.image,
-                new Rectangle(0, 0, (Int32)(this.Width * num), (Int32)(this.Height * num)),
-                new Rectangle(0, 0, (Int32)((Single)this.image.Width * num),
-                    (Int32)((Single)this.image.Height * num)), GraphicsUnit.Pixel);
+                new Rectangle(0, 0, (Int32)(this.Width * scale), (Int32)(this.Height * scale)),
+                new Rectangle(0, 0, (Int32)(this.image.Width * scale),
+                    (Int32)(this.image.Height * scale)), GraphicsUnit.Pixel);
             StringFormat stringFormat = new StringFormat();
             try
             {
@@ -57,9 +57,9 @@ public sealed class ImageLabel : Control
                 Size size = TextRenderer.MeasureText(this.Text, this.Font);
                 // Centres on the scaled image rather than on the control: a 100 wide image at
                 // scale 1 and text 30 wide gives x of 35.
-                Int32 x = (Int32)((Single)this.image.Width * num / 2f) -
+                Int32 x = (Int32)(this.image.Width * scale / 2f) -
                           size.Width / 2;
-                Int32 y = (Int32)((Single)this.image.Height * num / 2f) -
+                Int32 y = (Int32)(this.image.Height * scale / 2f) -
                           size.Height / 2;
                 Rectangle rectangle = new Rectangle(x, y, size.Width, size.Height);
                 // The brush created here is not disposed with the string format.
