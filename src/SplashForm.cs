@@ -85,7 +85,7 @@ public sealed class SplashForm : System.Windows.Forms.Form
         // InitializeComponent.
         if ((culture == "fr") || (culture == "ru") || (culture == "it") || (culture == "pt"))
 		{
-            this.lText.Font = new Font("Segoe UI", (float)8, FontStyle.Regular);
+            this.lText.Font = new Font("Segoe UI", 8f, FontStyle.Regular);
 		}
 
 		this.ApplyThemeColors();
@@ -155,19 +155,19 @@ public sealed class SplashForm : System.Windows.Forms.Form
 		// Starts at the working-area bottom and rises 10 px every 40 ms. Because the check runs
 		// after each step, the last position is 1 to 10 px above point.Y; for example, start 1040
 		// and target 585 ends at 580.
-		int num = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height - SplashForm.GetTaskbarHeight();
+		int top = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height - SplashForm.GetTaskbarHeight();
 		do
 		{
-			num -= 10;
+			top -= 10;
 			// DoWork runs on a pool thread, so each move is posted to the UI thread rather than
 			// setting DesktopLocation directly.
 			this.BeginInvoke(new SplashForm.PositionChangedHandler(this.MoveToTop), new object[]
 				{
-					num
+					top
 				});
 			Thread.Sleep(40);
 		}
-		while (num >= point.Y);
+		while (top >= point.Y);
 	}
 
 	private void MoveToTop(int top)
