@@ -216,43 +216,39 @@ public sealed class ScreenSandbox : UserControl, IScreenHost, ILocalizable
 
 	private void AddItemToGuard(URL url)
 	{
-		var glitem = new GLItem();
-		GLSubItem subItem, subItem2, subItem3;
-		GLSubItem glsubItem3 = new GLSubItem
+		var item = new GLItem();
+		GLSubItem websiteSubItem = new GLSubItem
 									{
 										Text = url.Url
 									};
-		subItem = glsubItem3;
-		GLSubItem glsubItem4 = new GLSubItem
+		GLSubItem allPagesSubItem = new GLSubItem
 									{
 										Checked = (url.Checked == false)
 									};
-		subItem2 = glsubItem4;
-		GLSubItem glsubItem5 = new GLSubItem { Checked = url.Checked };
-		subItem3 = glsubItem5;
-		glitem.SubItems.AddRange(new[] { subItem, subItem2, subItem3 });
+		GLSubItem specificUrlSubItem = new GLSubItem { Checked = url.Checked };
+		item.SubItems.AddRange(new[] { websiteSubItem, allPagesSubItem, specificUrlSubItem });
 		// The row's Tag holds the same URL object that SaveUrls writes and List_ItemChanged edits.
-		glitem.Tag = url;
+		item.Tag = url;
 
 		//usually i would use custom colored SubItems but problem here,it would show
 		//selection colors of the subitem if selected
-		glitem.ForeColor = ThemeColors.ColorPalette.Text;
-		list.Items.AddItem(glitem);
+		item.ForeColor = ThemeColors.ColorPalette.Text;
+		list.Items.AddItem(item);
 	}
 	#endregion AddItemToGuard
 
 	#region CountChecked
 	private int CountChecked()
 	{
-		int i = 0;
+		int checkedCount = 0;
 		foreach (GLItem item in list.Items)
 		{
 			if (item.SubItems.GetSubItem(0).Checked)
 			{
-				i++;
+				checkedCount++;
 			}
 		}
-		return i;
+		return checkedCount;
 	}
 	#endregion CountChecked
 
@@ -264,11 +260,11 @@ public sealed class ScreenSandbox : UserControl, IScreenHost, ILocalizable
 			return;
 		}
 		// The typed text is trimmed by TrimUrl before it is stored, after the duplicate check.
-		string text = txtEntry.Text.TrimUrl();
+		string trimmedUrl = txtEntry.Text.TrimUrl();
 
 		var url = new URL
 						{
-							Url = text,
+							Url = trimmedUrl,
 							Checked = false
 						};
 		AddItemToGuard(url);
@@ -284,9 +280,9 @@ public sealed class ScreenSandbox : UserControl, IScreenHost, ILocalizable
 	public void SaveUrls()
 	{
 		var list = new List<URL>();
-		foreach (GLItem glitem in this.list.Items)
+		foreach (GLItem item in this.list.Items)
 		{
-			list.Add((URL)glitem.Tag);
+			list.Add((URL)item.Tag);
 		}
 		UrlManager.Save(list);
 		// The list is reloaded from storage so later change detection compares against what was
@@ -299,10 +295,10 @@ public sealed class ScreenSandbox : UserControl, IScreenHost, ILocalizable
 	#region ItemExists
 	private bool ItemExists(string text)
 	{
-		foreach (GLItem value in list.Items)
+		foreach (GLItem item in list.Items)
 		{
 			// Duplicates are found by a case-insensitive comparison against the website column.
-			if (String.Equals(value.SubItems.GetSubItem(0).Text, text, StringComparison.InvariantCultureIgnoreCase))
+			if (String.Equals(item.SubItems.GetSubItem(0).Text, text, StringComparison.InvariantCultureIgnoreCase))
 			{
 				return true;
 			}
@@ -329,13 +325,13 @@ public sealed class ScreenSandbox : UserControl, IScreenHost, ILocalizable
 		while (CountChecked() > 0)
 		{
 			GLItem itemToRemove = null;
-			foreach (GLItem glitem in list.Items)
+			foreach (GLItem item in list.Items)
 			{
-				if (!glitem.SubItems.GetSubItem(0).Checked)
+				if (!item.SubItems.GetSubItem(0).Checked)
 				{
 					continue;
 				}
-				itemToRemove = glitem;
+				itemToRemove = item;
 				break;
 			}
 			if (itemToRemove != null)
@@ -474,7 +470,7 @@ public sealed class ScreenSandbox : UserControl, IScreenHost, ILocalizable
 		bool itemsHasChanged = !(list.Items.Count == savedUrls.Count);
 		if (!itemsHasChanged)
 		{
-			int num = 0;
+			int matchCount = 0;
 			for (int i = 0; i < savedUrls.Count; i++)
 			{
 				for (int j = 0; j < list.Items.Count; j++)
@@ -482,11 +478,11 @@ public sealed class ScreenSandbox : UserControl, IScreenHost, ILocalizable
 					if (savedUrls[i].Equals((URL) list.Items.ItemAt(j).Tag) &&
 						savedUrls[i].Checked == ((URL) list.Items.ItemAt(j).Tag).Checked)
 					{
-						num++;
+						matchCount++;
 					}
 				}
 			}
-			if (num != list.Items.Count)
+			if (matchCount != list.Items.Count)
 			{
 				itemsHasChanged = true;
 			}
