@@ -266,19 +266,19 @@ public sealed class ScreenImHist : UserControl, IScanScreen, IScreenHost, IMainW
   }
 
   private bool AnimateCount(Perpetuum.ImScanner scanner, System.Windows.Forms.Label label) {
-    int num = scanner.Count;
+    int count = scanner.Count;
     // When the screen is hidden the animation is skipped, so no waits are spent on a control
     // nobody can see. The counter and the label jump straight to the scanner's count.
     if (!this.Visible) {
-      lctpImHist.SetValue(num);
+      lctpImHist.SetValue(count);
       label.Text = lctpImHist.GetValue().ToString();
       return true;
     }
-    int num2 = Math.Max(num / 40, 1);
+    int step = Math.Max(count / 40, 1);
     // Steps of max(count / 40, 1) keep the animation to about 40 frames, each after a 20 ms wait.
     // For a count of 1000 the step is 25 and the loop shows 1, 26, 51 … 976. For a count under 40
     // the step is 1 and every value is shown. A count of zero skips the loop entirely.
-    for (int i = 0; i < num; i += num2) {
+    for (int i = 0; i < count; i += step) {
       lctpImHist.SetValue(i + 1);
       label.Text = lctpImHist.GetValue().ToString();
       // A true result from the wait ends the animation early, and the false return stops
