@@ -162,18 +162,18 @@ public sealed class ScanProfilePanel : UserControl, IProgressHost
 
             if ((int)this.scrollStopwatch.ElapsedMilliseconds < delayMs)
             {
-                int num = delayMs - (int)this.scrollStopwatch.ElapsedMilliseconds;
+                int remainingMs = delayMs - (int)this.scrollStopwatch.ElapsedMilliseconds;
 
                 this.scrollStopwatch.Reset();
                 this.scrollStopwatch.Start();
 
-                if (num < 0)
+                if (remainingMs < 0)
                 {
-                    num = 0;
+                    remainingMs = 0;
                 }
 
                 // Spins until the whole step has taken delayMs.
-                while (this.scrollStopwatch.ElapsedMilliseconds < (long)num)
+                while (this.scrollStopwatch.ElapsedMilliseconds < remainingMs)
                 {
                 }
             }
@@ -244,7 +244,7 @@ public sealed class ScanProfilePanel : UserControl, IProgressHost
         // 
         // pbLine
         // 
-        this.pbLine.Image = (Image)ImageResources.Line();
+        this.pbLine.Image = ImageResources.Line();
         this.pbLine.Location = new Point(3, 270);
         this.pbLine.Name = "pbLine";
         this.pbLine.Size = new Size(591, 2);
@@ -307,7 +307,7 @@ public sealed class ScanProfilePanel : UserControl, IProgressHost
         // 
         // progressGif
         // 
-        this.progressGif.Image = (Image)ImageResources.ProgressGif();
+        this.progressGif.Image = ImageResources.ProgressGif();
         this.progressGif.Location = new Point(22, 16);
         this.progressGif.Name = "progressGif";
         this.progressGif.Size = new Size(556, 3);
