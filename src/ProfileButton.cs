@@ -181,7 +181,7 @@ public sealed class ProfileButton : UserControl
         // btnPhone
         // 
         this.btnPhone.SetHoverColorsEnabled(false);
-        this.btnPhone.Image = (Image)ImageResources.UserPhone1();
+        this.btnPhone.Image = ImageResources.UserPhone1();
         this.btnPhone.SetDisabledImage(ImageResources.UserPhone2());
         this.btnPhone.SetNormalImage(ImageResources.UserPhone1());
         this.btnPhone.SetCheckedImage(ImageResources.UserPhone4());
@@ -204,7 +204,7 @@ public sealed class ProfileButton : UserControl
         // btnEmail
         // 
         this.btnEmail.SetHoverColorsEnabled(false);
-        this.btnEmail.Image = (Image)ImageResources.UserEmail1();
+        this.btnEmail.Image = ImageResources.UserEmail1();
         this.btnEmail.SetDisabledImage(ImageResources.UserEmail2());
         this.btnEmail.SetNormalImage(ImageResources.UserEmail1());
         this.btnEmail.SetCheckedImage(ImageResources.UserEmail4());
@@ -227,7 +227,7 @@ public sealed class ProfileButton : UserControl
         // btnAddress
         // 
         this.btnAddress.SetHoverColorsEnabled(false);
-        this.btnAddress.Image = (Image)ImageResources.UserAddress1();
+        this.btnAddress.Image = ImageResources.UserAddress1();
         this.btnAddress.SetDisabledImage(ImageResources.UserAddress2());
         this.btnAddress.SetNormalImage(ImageResources.UserAddress1());
         this.btnAddress.SetCheckedImage(ImageResources.UserAddress4());
@@ -250,7 +250,7 @@ public sealed class ProfileButton : UserControl
         // btnCard
         // 
         this.btnCard.SetHoverColorsEnabled(false);
-        this.btnCard.Image = (Image)ImageResources.UserCard1();
+        this.btnCard.Image = ImageResources.UserCard1();
         this.btnCard.SetDisabledImage(ImageResources.UserCard2());
         this.btnCard.SetNormalImage(ImageResources.UserCard1());
         this.btnCard.SetCheckedImage(ImageResources.UserCard4());
@@ -275,7 +275,7 @@ public sealed class ProfileButton : UserControl
         this.btnDetails.BackColor = Color.Transparent;
         this.btnDetails.BackgroundImageLayout = ImageLayout.Stretch;
         this.btnDetails.SetHoverColorsEnabled(false);
-        this.btnDetails.Image = (Image)ImageResources.TransparentNormal();
+        this.btnDetails.Image = ImageResources.TransparentNormal();
 
 
         this.btnDetails.SetDisabledImage(null);

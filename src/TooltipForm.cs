@@ -89,7 +89,7 @@ public sealed class TooltipForm : Form
         this.lbClose.FlatStyle = FlatStyle.Flat;
         this.lbClose.Font = new Font("Trebuchet MS", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
         this.lbClose.ForeColor = Color.White;
-        this.lbClose.Image = (Image)ImageResources.Close();
+        this.lbClose.Image = ImageResources.Close();
         this.lbClose.Location = new Point(235, 2);
         this.lbClose.Name = "lbClose";
         this.lbClose.Size = new Size(13, 13);
