@@ -45,28 +45,28 @@ public sealed class QuestionCombo : UserControl
 
     public void AddSelectionChanged(EventHandler handler)
     {
-        EventHandler eventHandler = this.selectionChanged;
-        EventHandler eventHandler2;
+        EventHandler current = this.selectionChanged;
+        EventHandler expected;
         do
         {
-            eventHandler2 = eventHandler;
-            EventHandler value2 = (EventHandler)Delegate.Combine(eventHandler2, handler);
-            eventHandler = Interlocked.CompareExchange<EventHandler>(ref this.selectionChanged, value2, eventHandler2);
+            expected = current;
+            EventHandler updated = (EventHandler)Delegate.Combine(expected, handler);
+            current = Interlocked.CompareExchange<EventHandler>(ref this.selectionChanged, updated, expected);
         }
-        while ((object)eventHandler != eventHandler2);
+        while ((object)current != expected);
     }
 
     public void RemoveSelectionChanged(EventHandler handler)
     {
-        EventHandler eventHandler = this.selectionChanged;
-        EventHandler eventHandler2;
+        EventHandler current = this.selectionChanged;
+        EventHandler expected;
         do
         {
-            eventHandler2 = eventHandler;
-            EventHandler value2 = (EventHandler)Delegate.Remove(eventHandler2, handler);
-            eventHandler = Interlocked.CompareExchange<EventHandler>(ref this.selectionChanged, value2, eventHandler2);
+            expected = current;
+            EventHandler updated = (EventHandler)Delegate.Remove(expected, handler);
+            current = Interlocked.CompareExchange<EventHandler>(ref this.selectionChanged, updated, expected);
         }
-        while ((object)eventHandler != eventHandler2);
+        while ((object)current != expected);
     }
 
     public GlacialList GetDropdownList()
@@ -173,7 +173,7 @@ public sealed class QuestionCombo : UserControl
         this.btnDropdown.FlatAppearance.MouseDownBackColor = Color.FromArgb(20, 240, 240, 240);
         this.btnDropdown.FlatAppearance.MouseOverBackColor = Color.FromArgb(60, 240, 240, 240);
         this.btnDropdown.FlatStyle = FlatStyle.Flat;
-        this.btnDropdown.Image = (Image)ImageResources.ComboArrowWhite();
+        this.btnDropdown.Image = ImageResources.ComboArrowWhite();
         this.btnDropdown.Location = new Point(190, 1);
         this.btnDropdown.Margin = new Padding(0);
         this.btnDropdown.Name = "btnDropdown";
