@@ -61,7 +61,7 @@ public sealed class LocalPanel : UserControl, IAnimatedPanel
 		this.chkRecycleBin.Text = Strings.RecycleBinItem();
 		this.chkFileHist.Text = Strings.FileHistoryItem();
 		// The label is read once here so the split below works on the same string it measures.
-		string text = Strings.BrokenShortcutsCleanerItem();
+		string caption = Strings.BrokenShortcutsCleanerItem();
 		// Only these three cultures get a two-line label; every other culture keeps the text on
 		// one line.
 		if (!(culture == "de") && !(culture == "nl") && !(culture == "ru"))
@@ -74,7 +74,7 @@ public sealed class LocalPanel : UserControl, IAnimatedPanel
 			// middle. For a 20-character label the search starts at index 10. If no space follows
 			// the middle, IndexOf returns -1 and Insert throws, so translations for these cultures
 			// need a space in their second half.
-			this.chkBrokenShorts.Text = text.Insert(text.IndexOf(' ', text.Length / 2), Environment.NewLine);
+			this.chkBrokenShorts.Text = caption.Insert(caption.IndexOf(' ', caption.Length / 2), Environment.NewLine);
 		}
 		this.chkWordPadRecent.Text = Strings.WordPadRecentItem();
 		this.chkMediaPlayerRecent.Text = Strings.MediaPlayerRecentItem();
@@ -119,15 +119,15 @@ public sealed class LocalPanel : UserControl, IAnimatedPanel
 	/// </summary>
 	public void AddSelectionChanged(EventHandler handler)
 	{
-		EventHandler eventHandler = this.selectionChanged;
-		EventHandler eventHandler2;
+		EventHandler current = this.selectionChanged;
+		EventHandler expected;
 		do
 		{
-			eventHandler2 = eventHandler;
-			EventHandler value = (EventHandler)Delegate.Combine(eventHandler2, handler);
-			eventHandler = Interlocked.CompareExchange<EventHandler>(ref this.selectionChanged, value, eventHandler2);
+			expected = current;
+			EventHandler updated = (EventHandler)Delegate.Combine(expected, handler);
+			current = Interlocked.CompareExchange<EventHandler>(ref this.selectionChanged, updated, expected);
 		}
-		while (eventHandler != eventHandler2);
+		while (current != expected);
 	}
 
 	/// <summary>
@@ -136,15 +136,15 @@ public sealed class LocalPanel : UserControl, IAnimatedPanel
 	/// </summary>
 	public void RemoveSelectionChanged(EventHandler handler)
 	{
-		EventHandler eventHandler = this.selectionChanged;
-		EventHandler eventHandler2;
+		EventHandler current = this.selectionChanged;
+		EventHandler expected;
 		do
 		{
-			eventHandler2 = eventHandler;
-			EventHandler value = (EventHandler)Delegate.Remove(eventHandler2, handler);
-			eventHandler = Interlocked.CompareExchange<EventHandler>(ref this.selectionChanged, value, eventHandler2);
+			expected = current;
+			EventHandler updated = (EventHandler)Delegate.Remove(expected, handler);
+			current = Interlocked.CompareExchange<EventHandler>(ref this.selectionChanged, updated, expected);
 		}
-		while (eventHandler != eventHandler2);
+		while (current != expected);
 	}
 
 	private void AttachCheckHandlers()
@@ -296,10 +296,10 @@ public sealed class LocalPanel : UserControl, IAnimatedPanel
 	public void SetOpacity(float duration)
 	{
 		this.slideOffset = 0f;
-		this.slideTarget = (float)base.Height;
+		this.slideTarget = base.Height;
 		this.slideFrames = 20f;
 		// A duration of zero makes the step infinite, so the slide finishes in one step.
-		this.slideStep = (float)base.Height / (duration * this.slideFrames);
+		this.slideStep = base.Height / (duration * this.slideFrames);
 	}
 
 	private void SlideStep()
