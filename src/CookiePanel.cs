@@ -140,8 +140,8 @@ public sealed class CookiePanel : UserControl, IAnimatedPanel
 	public void SetOpacity(float duration)
 	{
 		this.slideOffset = 0f;
-		this.slideTarget = (float)base.Height;
-		this.slideStep = (float)base.Height / (duration * 20f);
+		this.slideTarget = base.Height;
+		this.slideStep = base.Height / (duration * 20f);
 	}
 
 	public void StartAnimation()
