@@ -80,7 +80,7 @@ public sealed class Cdtpicker : UserControl
         this.AutoScaleMode = AutoScaleMode.Dpi;
         this.currentDay = DateTime.Now;
         this.lbHours.Text = this.currentDay.ToString("hh");
-        this.lbMinutes.Text = (this.currentDay.AddMinutes((double)1f)).ToString("mm");
+        this.lbMinutes.Text = (this.currentDay.AddMinutes(1.0)).ToString("mm");
         this.lbSeconds.Text = this.currentDay.ToString("ss");
         // InvariantCulture keeps the designator "AM"/"PM" in every UI culture.
         this.lbAmPm.Text = this.currentDay.ToString("tt", CultureInfo.InvariantCulture);
@@ -107,12 +107,12 @@ public sealed class Cdtpicker : UserControl
         }
         if (this.isSelectedSeconds)
         {
-            this.currentDay = this.currentDay.AddSeconds((double)1f);
+            this.currentDay = this.currentDay.AddSeconds(1.0);
         }
         // If the step lands at or before now, it resets to now. At 10:00 with a value of 10:05,
         // one hour down gives 9:05, which resets to the current time.
-        int a = DateTime.Compare(this.currentDay,this.currentTime);
-        if (a <= 0)
+        int comparison = DateTime.Compare(this.currentDay,this.currentTime);
+        if (comparison <= 0)
         {
             this.currentDay = DateTime.Now;
         }
@@ -144,8 +144,8 @@ public sealed class Cdtpicker : UserControl
             this.currentDay = this.currentDay.AddHours(-12f);
         }
         // Same clamp as btnUp_Click, so stepping down can never reach the past.
-        int a = DateTime.Compare(this.currentDay, this.currentTime);
-        if (a <= 0)
+        int comparison = DateTime.Compare(this.currentDay, this.currentTime);
+        if (comparison <= 0)
         {
             this.currentDay = DateTime.Now;
         }
