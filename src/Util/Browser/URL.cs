@@ -63,17 +63,17 @@ namespace Util.Browser
 
 		private static string Strip(string address)
 		{
-			string text = (address ?? string.Empty).Trim().ToLowerInvariant();
-			int scheme = text.IndexOf("://");
+			string stripped = (address ?? string.Empty).Trim().ToLowerInvariant();
+			int scheme = stripped.IndexOf("://");
 			if (scheme >= 0)
 			{
-				text = text.Substring(scheme + 3);
+				stripped = stripped.Substring(scheme + 3);
 			}
-			if (text.StartsWith("www."))
+			if (stripped.StartsWith("www."))
 			{
-				text = text.Substring(4);
+				stripped = stripped.Substring(4);
 			}
-			return text.TrimEnd('/');
+			return stripped.TrimEnd('/');
 		}
 
 		private static string HostOf(string address)
