@@ -135,7 +135,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 
 	private ImageButton btnSandbox;
 
-	private ScreenProfile1 scrProfile;
+	private ScreenProfiles scrProfile;
 
 	private ScreenBrowserHist scrBrowserHist;
 
@@ -145,7 +145,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 
 	private System.Windows.Forms.Button btnMinimize;
 
-	private ScreenProfile2 scrProfile2;
+	private ScreenProfileDetails scrProfileDetails;
 
 	private System.ComponentModel.BackgroundWorker scanWorker;
 
@@ -286,7 +286,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 		list2.Add(scrBrowserHist);
 		list2.Add(scrImHist);
 		list2.Add(scrSandbox);
-		list2.Add(scrProfile2);
+		list2.Add(scrProfileDetails);
 		list2.Add(scrSettings);
 		list2.Add(scrRecords);
 		list2.Add(scrCredentialsManager);
@@ -3664,7 +3664,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 		toolStripMenuItemLiceseInformation = new System.Windows.Forms.ToolStripMenuItem();
 		toolStripSeparatorUpdate = new System.Windows.Forms.ToolStripSeparator();
 		toolStripMenuItemUpdate = new System.Windows.Forms.ToolStripMenuItem();
-		scrProfile2 = new ScreenProfile2();
+		scrProfileDetails = new ScreenProfileDetails();
 		scrCredentialsManager = new ScreenCredentialsManager();
 		btnSandbox = new ImageButton();
 		btnImHist = new ImageButton();
@@ -3674,7 +3674,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 		btnScanClean = new ImageButton();
 		btnStatus = new ImageButton();
 		scrScanClean = new ScreenScanClean();
-		scrProfile = new ScreenProfile1();
+		scrProfile = new ScreenProfiles();
 		scrBrowserHist = new ScreenBrowserHist();
 		scrSandbox = new ScreenSandbox();
 		scrSettings = new ScreenSettings();
@@ -3918,15 +3918,15 @@ public sealed class MainWindow : System.Windows.Forms.Form
 		toolStripMenuItemUpdate.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		toolStripMenuItemUpdate.TextImageRelation = System.Windows.Forms.TextImageRelation.TextAboveImage;
 		toolStripMenuItemUpdate.Click += toolStripMenuItemUpdate_Click;
-		scrProfile2.BackColor = System.Drawing.Color.Transparent;
-		scrProfile2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-		scrProfile2.Location = new System.Drawing.Point(0, 100);
-		scrProfile2.SetMainWindow(null);
-		scrProfile2.Margin = new System.Windows.Forms.Padding(6, 3, 3, 3);
-		scrProfile2.Name = "scrProfile2";
-		scrProfile2.Size = new System.Drawing.Size(900, 430);
-		scrProfile2.TabIndex = 18;
-		scrProfile2.TabStop = false;
+		scrProfileDetails.BackColor = System.Drawing.Color.Transparent;
+		scrProfileDetails.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+		scrProfileDetails.Location = new System.Drawing.Point(0, 100);
+		scrProfileDetails.SetMainWindow(null);
+		scrProfileDetails.Margin = new System.Windows.Forms.Padding(6, 3, 3, 3);
+		scrProfileDetails.Name = "scrProfileDetails";
+		scrProfileDetails.Size = new System.Drawing.Size(900, 430);
+		scrProfileDetails.TabIndex = 18;
+		scrProfileDetails.TabStop = false;
 		scrCredentialsManager.AllowDrop = true;
 		scrCredentialsManager.BackColor = System.Drawing.Color.Transparent;
 		scrCredentialsManager.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
@@ -4193,7 +4193,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 		BackgroundImage = ImageResources.Main();
 		BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 		ClientSize = new System.Drawing.Size(900, 600);
-		Controls.Add(scrProfile2);
+		Controls.Add(scrProfileDetails);
 		Controls.Add(lbTrial);
 		Controls.Add(btnHelp);
 		Controls.Add(btnSettings);

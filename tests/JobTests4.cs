@@ -67,7 +67,7 @@ public class JobTests4 : IDisposable
 
 		window.SetSelectedBrowserProfile(Assert.Single(window.GetPrivacyEngine().ChromeProfileScanner.Profiles));
 		window.NavigateTo(AppScreen.ProfileDetails);
-		ScreenProfile2 screen = Get<ScreenProfile2>(window, "scrProfile2");
+		ScreenProfileDetails screen = Get<ScreenProfileDetails>(window, "scrProfileDetails");
 		Assert.Equal("Ann Lee", Get<Label>(screen, "lName").Text);
 		Assert.Equal("ann@example.com", Get<GlacialList>(screen, "list2").Items.ItemAt(0).SubItems.GetSubItem(1).Text);
 		Answer("PopTrial", "btnAction");

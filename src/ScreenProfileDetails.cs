@@ -13,7 +13,7 @@ using DalleTec.UI.ListView;
 /// Screen that shows the browser profile chosen in the main window, split into an address table and
 /// a contact table.
 /// </summary>
-public sealed class ScreenProfile2 : UserControl, IScreenHost
+public sealed class ScreenProfileDetails : UserControl, IScreenHost
 {
 	private IContainer components;
 
@@ -31,7 +31,7 @@ public sealed class ScreenProfile2 : UserControl, IScreenHost
 
 	private bool columnsScaled;
 
-	public ScreenProfile2()
+	public ScreenProfileDetails()
 	{
 		this.InitializeComponent();
 		this.btnDelete.Text = Strings.DeleteProfileText();
@@ -296,13 +296,13 @@ public sealed class ScreenProfile2 : UserControl, IScreenHost
 		}
 	}
 
-	private void ScreenProfile2_MouseMove(object sender, MouseEventArgs e)
+	private void ScreenProfileDetails_MouseMove(object sender, MouseEventArgs e)
 	{
 		// Dragging anywhere on the screen's background moves the whole main window.
 		Util.Window.Move(this.GetMainWindow().Handle);
 	}
 
-	private void ScreenProfile2_VisibleChanged(object sender, EventArgs e)
+	private void ScreenProfileDetails_VisibleChanged(object sender, EventArgs e)
 	{
 		// The profile is reloaded every time the screen is shown, so it always reflects the
 		// current selection.
@@ -658,10 +658,10 @@ public sealed class ScreenProfile2 : UserControl, IScreenHost
 		base.Controls.Add(this.btnGoBack);
 		base.DoubleBuffered = true;
 		base.Margin = new Padding(6, 3, 3, 3);
-		base.Name = "ScreenProfile2";
+		base.Name = "ScreenProfileDetails";
 		base.Size = new Size(900, 430);
-		base.VisibleChanged += new EventHandler(this.ScreenProfile2_VisibleChanged);
-		base.MouseMove += new MouseEventHandler(this.ScreenProfile2_MouseMove);
+		base.VisibleChanged += new EventHandler(this.ScreenProfileDetails_VisibleChanged);
+		base.MouseMove += new MouseEventHandler(this.ScreenProfileDetails_MouseMove);
 		((ISupportInitialize)this.btnDelete).EndInit();
 		((ISupportInitialize)this.btnGoBack).EndInit();
 		base.ResumeLayout(false);

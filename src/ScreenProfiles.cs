@@ -9,7 +9,7 @@ using Util.Browser;
 /// The browser autofill profiles that the scan found, one tile each; a tile opens the profile's
 /// details.
 /// </summary>
-public sealed class ScreenProfile1 : UserControl, IScreenHost
+public sealed class ScreenProfiles : UserControl, IScreenHost
 {
     private MainWindow mainWindow;
     private IContainer components;
@@ -17,7 +17,7 @@ public sealed class ScreenProfile1 : UserControl, IScreenHost
     private Label lbMessage;
     private FlowLayoutPanel fpProfiles;
 
-    public ScreenProfile1()
+    public ScreenProfiles()
     {
         InitializeComponent();
     }
@@ -134,13 +134,13 @@ public sealed class ScreenProfile1 : UserControl, IScreenHost
         fpProfiles.Name = "fpProfiles";
         fpProfiles.Size = new Size(820, 320);
         // 
-        // ScreenProfile1
+        // ScreenProfiles
         // 
         BackColor = Color.Transparent;
         Controls.Add(lbTitle);
         Controls.Add(lbMessage);
         Controls.Add(fpProfiles);
-        Name = "ScreenProfile1";
+        Name = "ScreenProfiles";
         Size = new Size(900, 430);
         ResumeLayout(false);
     }
