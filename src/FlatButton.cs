@@ -18,7 +18,7 @@ public sealed class FlatButton : PictureBox
     /// <summary>
     /// Where the icon is drawn; empty centres it.
     /// </summary>
-    public Rectangle rectangle_0;
+    public Rectangle iconBounds;
 
     private EventHandler click;
     private MouseEventHandler mouseClick;
@@ -63,12 +63,12 @@ public sealed class FlatButton : PictureBox
     /// <summary>
     /// True when clicks leave the checked state alone.
     /// </summary>
-    public bool method_4()
+    public bool GetReadOnly()
     {
         return this.readOnly;
     }
 
-    public void method_5(bool value)
+    public void SetReadOnly(bool value)
     {
         this.readOnly = value;
     }
@@ -198,7 +198,7 @@ public sealed class FlatButton : PictureBox
     /// <summary>
     /// Moves the icon down (or up, when negative) by this many pixels.
     /// </summary>
-    public void method_49(int offset)
+    public void SetIconOffset(int offset)
     {
         this.iconOffset = offset;
         this.Invalidate();
@@ -301,9 +301,9 @@ public sealed class FlatButton : PictureBox
         }
         float scale = this.autoScaleMode == AutoScaleMode.Dpi ? pe.Graphics.DpiX / 96f : 1f;
         Size size = new Size((int)(this.icon.Width * scale), (int)(this.icon.Height * scale));
-        Rectangle bounds = this.rectangle_0.IsEmpty
+        Rectangle bounds = this.iconBounds.IsEmpty
             ? new Rectangle((this.Width - size.Width) / 2, (this.Height - size.Height) / 2, size.Width, size.Height)
-            : this.rectangle_0;
+            : this.iconBounds;
         bounds.Offset(0, this.iconOffset);
         pe.Graphics.DrawImage(this.icon, bounds);
     }

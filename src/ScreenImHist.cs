@@ -847,7 +847,7 @@ public sealed class ScreenImHist : UserControl, IScanScreen, IScreenHost, IMainW
     chkIcq.AddCheckedChanged(new EventHandler(ScannerCheckBox_CheckedChanged));
     // icYahoo
     icYahoo.SetAutoScaleMode(AutoScaleMode.Dpi);
-    icYahoo.method_5(false);
+    icYahoo.SetReadOnly(false);
     icYahoo.Image = ImageResources.ImYahoo2();
     icYahoo.SetRedCheckedImage(null);
     icYahoo.SetRedUncheckedImage(null);
@@ -867,7 +867,7 @@ public sealed class ScreenImHist : UserControl, IScanScreen, IScreenHost, IMainW
     icYahoo.Location = new Point(37, 73);
     icYahoo.Name = "icYahoo";
     icYahoo.SetIcon(null);
-    icYahoo.method_49(0);
+    icYahoo.SetIconOffset(0);
     icYahoo.Size = new Size(70, 40);
     icYahoo.SizeMode = PictureBoxSizeMode.StretchImage;
     icYahoo.TabIndex = 41;
@@ -875,7 +875,7 @@ public sealed class ScreenImHist : UserControl, IScanScreen, IScreenHost, IMainW
     icYahoo.AddClickHandler(new EventHandler(Icon_Click));
     // icSkype
     icSkype.SetAutoScaleMode(AutoScaleMode.Dpi);
-    icSkype.method_5(false);
+    icSkype.SetReadOnly(false);
     icSkype.Image = ImageResources.ImSkype2();
     icSkype.SetRedCheckedImage(null);
     icSkype.SetRedUncheckedImage(null);
@@ -895,7 +895,7 @@ public sealed class ScreenImHist : UserControl, IScanScreen, IScreenHost, IMainW
     icSkype.Location = new Point(157, 73);
     icSkype.Name = "icSkype";
     icSkype.SetIcon(null);
-    icSkype.method_49(0);
+    icSkype.SetIconOffset(0);
     icSkype.Size = new Size(70, 40);
     icSkype.SizeMode = PictureBoxSizeMode.StretchImage;
     icSkype.TabIndex = 40;
@@ -903,7 +903,7 @@ public sealed class ScreenImHist : UserControl, IScanScreen, IScreenHost, IMainW
     icSkype.AddClickHandler(new EventHandler(Icon_Click));
     // icOoVoo
     icOoVoo.SetAutoScaleMode(AutoScaleMode.Dpi);
-    icOoVoo.method_5(false);
+    icOoVoo.SetReadOnly(false);
     icOoVoo.Image = ImageResources.ImOovoo2();
     icOoVoo.SetRedCheckedImage(null);
     icOoVoo.SetRedUncheckedImage(null);
@@ -923,7 +923,7 @@ public sealed class ScreenImHist : UserControl, IScanScreen, IScreenHost, IMainW
     icOoVoo.Location = new Point(277, 73);
     icOoVoo.Name = "icOoVoo";
     icOoVoo.SetIcon(null);
-    icOoVoo.method_49(0);
+    icOoVoo.SetIconOffset(0);
     icOoVoo.Size = new Size(70, 40);
     icOoVoo.SizeMode = PictureBoxSizeMode.StretchImage;
     icOoVoo.TabIndex = 38;
@@ -931,7 +931,7 @@ public sealed class ScreenImHist : UserControl, IScanScreen, IScreenHost, IMainW
     icOoVoo.AddClickHandler(new EventHandler(Icon_Click));
     // icICQ
     icICQ.SetAutoScaleMode(AutoScaleMode.Dpi);
-    icICQ.method_5(false);
+    icICQ.SetReadOnly(false);
     icICQ.Image = ImageResources.ImIcq2();
     icICQ.SetRedCheckedImage(null);
     icICQ.SetRedUncheckedImage(null);
@@ -951,7 +951,7 @@ public sealed class ScreenImHist : UserControl, IScanScreen, IScreenHost, IMainW
     icICQ.Location = new Point(397, 73);
     icICQ.Name = "icICQ";
     icICQ.SetIcon(null);
-    icICQ.method_49(0);
+    icICQ.SetIconOffset(0);
     icICQ.Size = new Size(70, 40);
     icICQ.SizeMode = PictureBoxSizeMode.StretchImage;
     icICQ.TabIndex = 37;
@@ -959,7 +959,7 @@ public sealed class ScreenImHist : UserControl, IScanScreen, IScreenHost, IMainW
     icICQ.AddClickHandler(new EventHandler(Icon_Click));
     // icTrillian
     icTrillian.SetAutoScaleMode(AutoScaleMode.Dpi);
-    icTrillian.method_5(false);
+    icTrillian.SetReadOnly(false);
     icTrillian.Image = ImageResources.ImTrillian2();
     icTrillian.SetRedCheckedImage(null);
     icTrillian.SetRedUncheckedImage(null);
@@ -979,7 +979,7 @@ public sealed class ScreenImHist : UserControl, IScanScreen, IScreenHost, IMainW
     icTrillian.Location = new Point(517, 73);
     icTrillian.Name = "icTrillian";
     icTrillian.SetIcon(null);
-    icTrillian.method_49(0);
+    icTrillian.SetIconOffset(0);
     icTrillian.Size = new Size(70, 40);
     icTrillian.SizeMode = PictureBoxSizeMode.StretchImage;
     icTrillian.TabIndex = 39;

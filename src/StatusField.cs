@@ -86,22 +86,22 @@ public class StatusField : UserControl
 
     public bool IsButtonChecked()
     {
-        return this._imageCheckBox.method_4();
+        return this._imageCheckBox.GetReadOnly();
     }
 
     public void SetButtonChecked(bool value)
     {
-        this._imageCheckBox.method_5(value);
+        this._imageCheckBox.SetReadOnly(value);
     }
 
     public Rectangle GetButtonBounds()
     {
-        return this._imageCheckBox.rectangle_0;
+        return this._imageCheckBox.iconBounds;
     }
 
     public void SetButtonBounds(Rectangle bounds)
     {
-        this._imageCheckBox.rectangle_0 = bounds;
+        this._imageCheckBox.iconBounds = bounds;
     }
 
     public Size GetButtonSize()
@@ -484,7 +484,7 @@ public class StatusField : UserControl
 		this._imageCheckBox.SetAutoScaleMode(System.Windows.Forms.AutoScaleMode.Dpi);
 		this._imageCheckBox.BackColor = System.Drawing.Color.Transparent;
 		this._imageCheckBox.SetChecked(true);
-		this._imageCheckBox.method_5(false);
+		this._imageCheckBox.SetReadOnly(false);
 		this._imageCheckBox.Image = ImageResources.ChkWhiteChecked();
 		this._imageCheckBox.SetRedCheckedImage(ImageResources.ChkRedChecked());
 		this._imageCheckBox.SetRedUncheckedImage(ImageResources.ChkRedUnchecked());
@@ -504,7 +504,7 @@ public class StatusField : UserControl
 		this._imageCheckBox.Location = new Point(10, 0x32);
 		this._imageCheckBox.Name = "_imageCheckBox";
 		this._imageCheckBox.SetIcon(ImageResources.SUser());
-		this._imageCheckBox.method_49(0);
+		this._imageCheckBox.SetIconOffset(0);
 		this._imageCheckBox.Size = new Size(100, 0x71);
 		this._imageCheckBox.SizeMode = PictureBoxSizeMode.StretchImage;
 		this._imageCheckBox.TabIndex = 7;
