@@ -15,7 +15,7 @@ public sealed class CounterPictureBox : PictureBox
     /// <summary>
     /// Draws the number with digit grouping (1,234).
     /// </summary>
-    public bool bool_2 = true;
+    public bool groupDigits = true;
 
     private List<Image> images = new List<Image>();
     private int value;
@@ -87,7 +87,7 @@ public sealed class CounterPictureBox : PictureBox
     /// <summary>
     /// The number of levels used, 1 to 4; counts past the last level stay on it.
     /// </summary>
-    public void method_24(int count)
+    public void SetLevelCount(int count)
     {
         this.levelCount = Math.Max(1, Math.Min(this.levelColors.Length, count));
         this.UpdateImage();
@@ -96,7 +96,7 @@ public sealed class CounterPictureBox : PictureBox
     /// <summary>
     /// Whether the level ring is drawn.
     /// </summary>
-    public void method_17(bool value)
+    public void SetShowRing(bool value)
     {
         this.showRing = value;
         this.Invalidate();
@@ -105,7 +105,7 @@ public sealed class CounterPictureBox : PictureBox
     /// <summary>
     /// Moves the number down (or up, when negative) by this many pixels.
     /// </summary>
-    public void method_19(int offset)
+    public void SetTextOffset(int offset)
     {
         this.textOffset = offset;
         this.Invalidate();
@@ -114,7 +114,7 @@ public sealed class CounterPictureBox : PictureBox
     /// <summary>
     /// The widest text the counter must fit; the font shrinks until it does.
     /// </summary>
-    public void method_3(string text)
+    public void SetWidestText(string text)
     {
         this.widestText = text ?? string.Empty;
         this.Invalidate();
@@ -152,7 +152,7 @@ public sealed class CounterPictureBox : PictureBox
                 g.DrawEllipse(pen, 3, 3, this.Width - 7, this.Height - 7);
             }
         }
-        string text = this.bool_2 ? this.value.ToString("N0") : this.value.ToString();
+        string text = this.groupDigits ? this.value.ToString("N0") : this.value.ToString();
         float size = this.Font.Size;
         string widest = this.widestText.Length > text.Length ? this.widestText : text;
         Font font = this.Font;

@@ -53,14 +53,14 @@ public sealed class ScreenImHist : UserControl, IScanScreen, IScreenHost, IMainW
     btnScan.SetTextColor(ThemeColors.ButtonColors.color_2);
     btnClean.SetTextColor(ThemeColors.ButtonColors.color_3);
     lctpImHist.Font = new System.Drawing.Font("Trebuchet MS", 18F, System.Drawing.FontStyle.Bold);
-    lctpImHist.bool_2 = false;
+    lctpImHist.groupDigits = false;
     lctpImHist.GetImages().Add(ImageResources.Bar11());
     lctpImHist.GetImages().Add(ImageResources.Bar12());
     lctpImHist.GetImages().Add(ImageResources.Bar22());
     lctpImHist.GetImages().Add(ImageResources.Bar32());
     lctpImHist.GetImages().Add(ImageResources.Bar42());
-    lctpImHist.method_24(4);
-    lctpImHist.method_17(true);
+    lctpImHist.SetLevelCount(4);
+    lctpImHist.SetShowRing(true);
     Color barColor = ThemeColors.IconColors.color_0;
     lctpImHist.SetSevereColor(barColor);
     lctpImHist.SetHighColor(barColor);
@@ -493,7 +493,7 @@ public sealed class ScreenImHist : UserControl, IScanScreen, IScreenHost, IMainW
     pnlDetails.TabIndex = 27;
     pnlDetails.MouseMove += new MouseEventHandler(ScreenImHist_MouseMove);
     // lctpImHist
-    lctpImHist.method_24(4);
+    lctpImHist.SetLevelCount(4);
     lctpImHist.Font = new Font("Trebuchet MS", 14F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(238)));
     lctpImHist.Image = ImageResources.Bar12();
     lctpImHist.SetImages((List<Image>)resources.GetObject("lctpImHist.Images"));
@@ -501,8 +501,8 @@ public sealed class ScreenImHist : UserControl, IScanScreen, IScreenHost, IMainW
     lctpImHist.Location = new Point(71, 148);
     lctpImHist.Margin = new Padding(0);
     lctpImHist.Name = "lctpImHist";
-    lctpImHist.method_17(false);
-    lctpImHist.method_19(0);
+    lctpImHist.SetShowRing(false);
+    lctpImHist.SetTextOffset(0);
     lctpImHist.Size = new Size(135, 135);
     lctpImHist.TabIndex = 112;
     lctpImHist.SetTextColor(Color.White);
@@ -510,7 +510,7 @@ public sealed class ScreenImHist : UserControl, IScanScreen, IScreenHost, IMainW
     lctpImHist.SetMediumColor(Color.FromArgb(255, 175, 20));
     lctpImHist.SetHighColor(Color.FromArgb(255, 129, 51));
     lctpImHist.SetSevereColor(Color.FromArgb(255, 64, 64));
-    lctpImHist.method_3("99999999");
+    lctpImHist.SetWidestText("99999999");
     // btnScan
     btnScan.SetHoverColorsEnabled(false);
     btnScan.Image = ImageResources.B1Normal();
