@@ -146,7 +146,7 @@ public sealed class CalendarControl : Control
     /// <summary>
     /// Shows the week numbers column.
     /// </summary>
-    public void method_172(bool value)
+    public void SetShowWeeknumbers(bool value)
     {
         showWeeknumbers = value;
         Invalidate();
@@ -155,7 +155,7 @@ public sealed class CalendarControl : Control
     /// <summary>
     /// Shows the days of the neighbouring months that fill the first and last weeks.
     /// </summary>
-    public void method_208(bool value)
+    public void SetShowTrailing(bool value)
     {
         showTrailing = value;
         Invalidate();
@@ -164,7 +164,7 @@ public sealed class CalendarControl : Control
     /// <summary>
     /// Width in pixels of the border around the control.
     /// </summary>
-    public void method_160(int value)
+    public void SetBorderWidth(int value)
     {
         borderWidth = value < 0 ? 0 : value;
         Invalidate();
@@ -173,7 +173,7 @@ public sealed class CalendarControl : Control
     /// <summary>
     /// The date marked as today and shown in the footer.
     /// </summary>
-    public void method_188(DateTime value)
+    public void SetTodayDate(DateTime value)
     {
         todayDate = value.Date;
         Invalidate();

@@ -38,11 +38,11 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		{
 			calendarControl.SetTextColor(ThemeColors.CalendarColors.color_0);
 			calendarControl.SetBorderColor(ThemeColors.CalendarColors.color_1);
-			calendarControl.method_172(ThemeColors.CalendarColors.bool_0);
-			calendarControl.method_208(ThemeColors.CalendarColors.bool_1);
-			calendarControl.method_160(ThemeColors.CalendarColors.int_0);
+			calendarControl.SetShowWeeknumbers(ThemeColors.CalendarColors.bool_0);
+			calendarControl.SetShowTrailing(ThemeColors.CalendarColors.bool_1);
+			calendarControl.SetBorderWidth(ThemeColors.CalendarColors.int_0);
 			calendarControl.BackColor = ThemeColors.CalendarColors.color_2;
-			calendarControl.method_188(DateTime.Today.Date);
+			calendarControl.SetTodayDate(DateTime.Today.Date);
 			calendarControl.GetMonthStyle().GetColors().SetBackColor1(ThemeColors.CalendarColors.color_2);
 			calendarControl.GetMonthStyle().GetColors().SetBackColor2(ThemeColors.CalendarColors.color_2);
 			calendarControl.GetMonthStyle().GetColors().GetSelectedColors().SetBackColor(ThemeColors.CalendarColors.color_3);
