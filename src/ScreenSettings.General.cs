@@ -38,9 +38,9 @@ public sealed partial class ScreenSettings : UserControl, IScreenHost, ILocaliza
 		{
 			calendarControl.SetTextColor(ThemeColors.CalendarColors.color_0);
 			calendarControl.SetBorderColor(ThemeColors.CalendarColors.color_1);
-			calendarControl.SetShowWeeknumbers(ThemeColors.CalendarColors.bool_0);
-			calendarControl.SetShowTrailing(ThemeColors.CalendarColors.bool_1);
-			calendarControl.SetBorderWidth(ThemeColors.CalendarColors.int_0);
+			calendarControl.SetShowWeeknumbers(ThemeColors.CalendarColors.ShowWeeknumbers);
+			calendarControl.SetShowTrailing(ThemeColors.CalendarColors.ShowTrailing);
+			calendarControl.SetBorderWidth(ThemeColors.CalendarColors.BorderWidth);
 			calendarControl.BackColor = ThemeColors.CalendarColors.color_2;
 			calendarControl.SetTodayDate(DateTime.Today.Date);
 			calendarControl.GetMonthStyle().GetColors().SetBackColor1(ThemeColors.CalendarColors.color_2);

@@ -120,9 +120,9 @@ public static class ThemeColors
 		public static readonly Color color_31 = Line;
 		public static readonly Color color_32 = Dark;
 		public static readonly Color color_33 = Back;
-		public static readonly bool bool_0 = true;
-		public static readonly bool bool_1 = false;
-		public static readonly int int_0 = 1;
+		public static readonly bool ShowWeeknumbers = true;
+		public static readonly bool ShowTrailing = false;
+		public static readonly int BorderWidth = 1;
 	}
 
 	public static class CheckBoxColors
