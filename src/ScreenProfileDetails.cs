@@ -218,7 +218,7 @@ public sealed class ScreenProfileDetails : UserControl, IScreenHost
 			glacialList.SuperFlatClickedColor = ThemeColors.ColorPalette.color_2;
 			glacialList.SuperFlatHeaderColor = ThemeColors.ColorPalette.color_1;
 			glacialList.GridColor = ThemeColors.ColorPalette.color_5;
-			glacialList.GridLineWidth = ThemeColors.ColorPalette.float_0;
+			glacialList.GridLineWidth = ThemeColors.ColorPalette.GridLineWidth;
 			glacialList.BorderColor = ThemeColors.ColorPalette.color_3;
 			glacialList.SelectionColor = ThemeColors.ColorPalette.color_6;
 			glacialList.SelectedTextColor = ThemeColors.ColorPalette.color_7;

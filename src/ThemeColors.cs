@@ -146,7 +146,7 @@ public static class ThemeColors
 		public static readonly Color color_13 = Dark;
 		public static readonly Color color_14 = Line;
 		public static readonly Color color_15 = Dark;
-		public static readonly float float_0 = 1f;
+		public static readonly float GridLineWidth = 1f;
 		public static readonly Color BackColor = Back;
 		public static readonly Color Background = Back;
 		public static readonly Color BlackFontColor = Dark;
