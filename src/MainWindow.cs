@@ -610,7 +610,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 			// The working-area size is only compared with the value from start-up. The state file
 			// is written and the app restarts on every display-settings change, even when the size
 			// is unchanged.
-			WindowLayout.smethod_5(LocalSettings.Regged);
+			WindowLayout.MoveWindowsOnScreen(LocalSettings.Regged);
 		}
 		// Two strings are stored in order: whether the window is hidden, then ShowInTaskbar. The
 		// "res" argument in MainWindow_Load reads them back by index 0 and 1 as (pShowInTray,

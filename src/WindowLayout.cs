@@ -10,7 +10,7 @@ public static class WindowLayout
 	/// Moves every open window that no longer lies within a screen's working area into the
 	/// primary working area.
 	/// </summary>
-	public static void smethod_5(bool registered)
+	public static void MoveWindowsOnScreen(bool registered)
 	{
 		Rectangle area = Screen.PrimaryScreen.WorkingArea;
 		foreach (Form form in Application.OpenForms)
