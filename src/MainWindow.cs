@@ -2464,7 +2464,7 @@ public sealed class MainWindow : System.Windows.Forms.Form
 		}
 		SystemEvents.DisplaySettingsChanged += OnDisplaySettingsChanged;
 		SystemEvents.PowerModeChanged += OnPowerModeChanged;
-		StartupTasks.smethod_1();
+		StartupTasks.UpdateTaskPaths();
 		loaded = true;
 	}
 

@@ -11,7 +11,7 @@ namespace Setup
 		/// Points the actions of the label's tasks that run a program of an older install folder at
 		/// the same program in this folder.
 		/// </summary>
-		public static void smethod_1()
+		public static void UpdateTaskPaths()
 		{
 			string folder = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
 			using (TaskService taskService = new TaskService())
