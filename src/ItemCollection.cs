@@ -57,7 +57,7 @@ public sealed class ItemCollection : CollectionBase
     /// </summary>
     public void OnItemChanged(object sender, ItemChangedEventArgs e)
     {
-        GlacialList.smethod_0("GLItemCollection::Item_Changed");
+        GlacialList.WriteTrace("GLItemCollection::Item_Changed");
         if (changedHandler != null && !IsSuspended())
         {
             changedHandler(sender, e);
