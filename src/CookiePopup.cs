@@ -164,11 +164,11 @@ public sealed partial class CookiePopup : Form
 		return this._cookieInfoList;
 	}
 
-	public void LoadCookies(List<CookieInfo> list_1)
+	public void LoadCookies(List<CookieInfo> cookies)
 	{
 		// Appends to the records already held rather than replacing them, so a repeated cookie
 		// appears twice. The list view is then rebuilt from the whole list.
-		this._cookieInfoList.AddRange(list_1);
+		this._cookieInfoList.AddRange(cookies);
 		this.listCookieData.Items.Clear();
 		foreach (var current in this._cookieInfoList)
 		{
