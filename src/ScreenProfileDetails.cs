@@ -205,14 +205,14 @@ public sealed class ScreenProfileDetails : UserControl, IScreenHost
 
 	private void ApplyTheme()
 	{
-		GlacialList[] array = new GlacialList[]
+		GlacialList[] lists = new GlacialList[]
 		{
 			this.list1,
 			this.list2
 		};
-		for (int i = 0; i < array.Length; i++)
+		for (int i = 0; i < lists.Length; i++)
 		{
-			GlacialList glacialList = array[i];
+			GlacialList glacialList = lists[i];
 			glacialList.ForeColor = ThemeColors.ColorPalette.color_4;
 			glacialList.BackColor = ThemeColors.ColorPalette.color_0;
 			glacialList.SuperFlatClickedColor = ThemeColors.ColorPalette.color_2;
