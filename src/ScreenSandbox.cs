@@ -131,11 +131,6 @@ public sealed class ScreenSandbox : UserControl, IScreenHost, ILocalizable
 		chkSelectAll.SetChecked(list.Items.Count != 0 && CountChecked() == list.Items.Count);
 		chkSelectAll.AddCheckedChanged(chkSelectAll_Clicked);
 
-		if (chkSelectAll.GetChecked())
-		{
-			SelectAll(true);
-		}
-
 		chkSelectAll.SetCheckBoxVisible(list.Items.Count > 0);
 	}
 
