@@ -161,7 +161,8 @@ public class JobTests2 : IDisposable
 		ScreenCredentialsManager screen = window.scrCredentialsManager;
 		AddEntry(screen, "Mail", "https://mail.example.org", "alice", "Secret42");
 		SaveFileDialog picker = Get<SaveFileDialog>(screen, "saveFileDialog");
-		When<Form>(form => Click(picker, "cancelButton"), form => form == Get<Form>(picker, "form"));
+		Form dialog = Get<Form>(picker, "form");
+		When<Form>(form => Click(picker, "cancelButton"), form => form == dialog);
 		screen.RequestUninstallExport();
 
 		string file = Path.Combine(folder, "logins.csv");
@@ -170,7 +171,7 @@ public class JobTests2 : IDisposable
 		{
 			Fill(picker, "fileNameComboBox", file);
 			Click(picker, "openSaveButton");
-		}, form => form == Get<Form>(picker, "form"));
+		}, form => form == dialog);
 		Click(screen, "btnExport");
 		Pump(() => !Get<System.ComponentModel.BackgroundWorker>(screen, "animationWorker").IsBusy);
 
