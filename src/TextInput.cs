@@ -141,14 +141,14 @@ public sealed class TextInput : RichTextBox
         this.SelectionLength = 0;
         if (IsMasked())
         {
-            // The edit is inferred from the length change alone. One character longer counts as
-            // typed at the end and is appended; any other growth replaces the buffer with the
-            // control's text.
+            // The edit is inferred from the length change and the caret. One character longer
+            // counts as typed just before the caret and is inserted there; any other growth
+            // replaces the buffer with the control's text.
             if (this.plainText.Length < this.Text.Length)
             {
                 if (this.Text.Length == (this.plainText.Length + 1))
                 {
-                    this.plainText.Append(this.Text[this.Text.Length - 1]);
+                    this.plainText.Insert(selectionStart - 1, this.Text[selectionStart - 1]);
                 }
                 else
                 {
@@ -158,9 +158,9 @@ public sealed class TextInput : RichTextBox
             }
             else if (this.Text.Length == (this.plainText.Length - 1))
             {
-                // One character shorter drops the last buffered character. For example, "abcd"
-                // with one backspace becomes "abc".
-                this.plainText.Length = this.Text.Length;
+                // One character shorter drops the buffered character at the caret. For example,
+                // "abcd" with one backspace after the "b" becomes "acd".
+                this.plainText.Remove(selectionStart, 1);
             }
             else
             {
@@ -178,8 +178,8 @@ public sealed class TextInput : RichTextBox
             }
             this.writingMask = false;
 
-            // The caret goes to the end, matching the append-at-end assumption above.
-            this.Select(this.Text.Length, 0);
+            // The caret goes back to where the edit left it.
+            this.Select(selectionStart, 0);
         }
 
         // base.OnTextChanged is not called, so only handlers added through AddTextChangedHandler

@@ -147,12 +147,21 @@ public class JobTests5 : IDisposable
 		DialogResult refused = DialogResult.OK;
 		When<PasswordDialog>(dialog =>
 		{
-			Enter(dialog, "txtPassword", "Sandy2024");
+			TextInput password = Get<TextInput>(dialog, "txtPassword"), repeat = Get<TextInput>(dialog, "txtRepeatPassword");
+			Enter(dialog, "txtPassword", "Sandy224");
+			password.Select(6, 0);
+			password.SelectedText = "0";
 			Enter(dialog, "txtRepeatPassword", "Sandy2025");
 			Click(dialog, "btnOk");
 			refused = dialog.DialogResult;
-			Enter(dialog, "txtRepeatPassword", "Sandy2024");
+			Enter(dialog, "txtRepeatPassword", "SSandy2024");
+			repeat.Select(0, 1);
+			repeat.SelectedText = string.Empty;
 			Click(dialog, "btnOk");
+			if (dialog.DialogResult == DialogResult.None)
+			{
+				Click(dialog, "btnClose");
+			}
 		});
 		Click(window, "btnSandbox");
 		Assert.Equal(DialogResult.None, refused);
@@ -379,7 +388,7 @@ public class JobTests5 : IDisposable
 		input.ClearText();
 		foreach (char key in text)
 		{
-			input.Text += key;
+			input.SelectedText = key.ToString();
 		}
 	}
 
