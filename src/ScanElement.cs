@@ -465,9 +465,6 @@ public sealed class ScanElement : UserControl
         // cloning. Handlers added to this row afterwards never reach the clone.
         scanElement.AddScannedHandler(this.scannedHandler);
 
-        // The clone takes over this row's button instance instead of keeping its own, so the
-        // action settings applied above end up on that shared button.
-        scanElement.btnAction = btnAction;
         scanElement.Enabled = Enabled;
 
         if (useHoverImage)
