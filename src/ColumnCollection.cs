@@ -72,7 +72,8 @@ public sealed class ColumnCollection : CollectionBase
 
     public GLColumn ColumnByName(string name)
     {
-        return this.List[IndexOfName(name)] as GLColumn;
+        int index = IndexOfName(name);
+        return index < 0 ? null : this.List[index] as GLColumn;
     }
 
     /// <summary>
