@@ -1,9 +1,11 @@
 using System;
 using System.ComponentModel;
 using System.ComponentModel.Design.Serialization;
+using System.Globalization;
 
 /// <summary>
-/// Only CanConvertTo is overridden; the actual ConvertTo call stays the base implementation.
+/// Converts a value to an instance descriptor that builds it with its parameterless constructor;
+/// its properties are left for the designer to set.
 /// </summary>
 public sealed class InstanceDescriptorConverter : TypeConverter
 {
@@ -18,5 +20,14 @@ public sealed class InstanceDescriptorConverter : TypeConverter
             return true;
         }
         return base.CanConvertTo(context, destinationType);
+    }
+
+    public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
+    {
+        if (destinationType == typeof(InstanceDescriptor) && value != null)
+        {
+            return new InstanceDescriptor(value.GetType().GetConstructor(Type.EmptyTypes), null, false);
+        }
+        return base.ConvertTo(context, culture, value, destinationType);
     }
 }
